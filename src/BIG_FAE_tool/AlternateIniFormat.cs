@@ -1,0 +1,3 @@
+namespace BIG2FBXcs
+{
+}

@@ -1,0 +1,10 @@
+using System.Security.Policy;
+using System.Windows.Forms;
+
+using OpenTK;
+using OpenTK.Graphics;
+using OpenTK.Graphics.OpenGL;
+
+namespace BIG2FBXcs
+{
+}

@@ -1,0 +1,6 @@
+using System.Security.Policy;
+using System.Windows.Forms;
+
+namespace BIG2FBXcs
+{
+}

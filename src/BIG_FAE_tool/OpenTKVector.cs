@@ -1,0 +1,5 @@
+using OpenTK;
+
+namespace BIG2FBXcs
+{
+}

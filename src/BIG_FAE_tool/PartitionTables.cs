@@ -1,0 +1,6 @@
+using Microsoft.Office.Interop.Excel;
+using BIG2FBXcs;
+
+namespace BIG2FBXcs
+{
+}

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+using OpenTK.Input;
+
+namespace BIG2FBXcs
+{
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using BIG2FBXcs;
+
+namespace fae_tool
+{
+}

@@ -1,0 +1,6 @@
+using System.Drawing.Drawing2D;
+
+
+namespace fae_tool
+{
+}

@@ -1,0 +1,6 @@
+using Classes;
+using BIG2FBXcs;
+
+namespace fae_tool
+{
+}

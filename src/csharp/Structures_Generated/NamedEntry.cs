@@ -1,0 +1,6 @@
+public struct NamedEntry
+{
+	public int Id;
+	public string Name;
+	public string Text;
+}

@@ -1,0 +1,1220 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Drawing.Printing;
+using System.Runtime.InteropServices;
+
+// DLL参照
+internal sealed partial class LabelExporter
+{
+
+    // DLL参照コード
+    [DllImport("CQPrint.dll", CharSet = CharSet.Auto)]
+    static private extern void WriteBarcode128([MarshalAs(UnmanagedType.LPStr)] string text, IntPtr BitmapData);
+
+
+    /// <summary>
+    /// 高負荷データ　設定
+    /// </summary>
+    /// <param name="pd"></param>
+    private static void FillLabelFields(ref FullDeviceReport pd, SmartLogPage2 conf_data)
+    {
+        // 印字データをintoStringに格納
+        pd.Identity.vb = conf_data.Controller.fnp.ToString();
+        pd.Identity.vc = conf_data.Controller.fnq.ToString();
+        pd.Identity.vd = conf_data.Controller.fnr.ToString();
+        pd.Identity.ve = conf_data.Controller.fns.ToString();
+        pd.Identity.vf = conf_data.SpanB.ToString();
+        if(conf_data.Controller.flp!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827332), conf_data.Controller.flp);
+        if(conf_data.Controller.flq!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827705), conf_data.Controller.flq);
+        if(conf_data.Controller.fls!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827678), conf_data.Controller.fls);
+        if(conf_data.Controller.flt!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827775), conf_data.Controller.flt);
+        if(conf_data.Controller.flu!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827716), conf_data.Controller.flu);
+        if(conf_data.Controller.flv!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827559), conf_data.Controller.flv);
+        if(conf_data.Controller.flw!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827523), conf_data.Controller.flw);
+        if(conf_data.Controller.flx!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827631), conf_data.Controller.flx);
+        if(conf_data.Controller.flz!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827595), conf_data.Controller.flz); 
+        if(conf_data.Controller.fmb!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026826927), conf_data.Controller.fmb);
+        if(conf_data.Controller.fmc!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026826883), conf_data.Controller.fmc);
+        if(pd.Identity.vg==string.Empty) pd.Identity.vg="00000000";
+
+        if(conf_data.Controller.fmd!=0) pd.Identity.vh+=String.Format(StringTable2.fan(2026826981), conf_data.Controller.fmd);
+        if(conf_data.Controller.fme!=0) pd.Identity.vh+=String.Format(StringTable2.fan(2026826968), conf_data.Controller.fme);
+        if(pd.Identity.vh==string.Empty) pd.Identity.vh="00000000";
+
+        if(conf_data.Controller.fmf!=0) pd.Identity.vi+=String.Format(StringTable2.fan(2026826803), conf_data.Controller.fmf);
+        if(conf_data.Controller.fmg!=0) pd.Identity.vi+=String.Format(StringTable2.fan(2026826772), conf_data.Controller.fmg);
+        if(conf_data.Controller.fmh!=0) pd.Identity.vi+=String.Format(StringTable2.fan(2026826765), conf_data.Controller.fmh);
+        if(pd.Identity.vi==string.Empty) pd.Identity.vi="00000000";
+
+        if(conf_data.Controller.fmi!=0) pd.Identity.vj+=String.Format(StringTable2.fan(2026826854), conf_data.Controller.fmi);
+        if(conf_data.Controller.fmj!=0) pd.Identity.vj+=String.Format(StringTable2.fan(2026826823), conf_data.Controller.fmj);
+        if(conf_data.Controller.fmk!=0) pd.Identity.vj+=String.Format(StringTable2.fan(2026827175), conf_data.Controller.fmk);
+        if(pd.Identity.vj==string.Empty) pd.Identity.vj="00000000";
+
+        if(conf_data.Controller.fml!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827143), conf_data.Controller.fml);
+        if(conf_data.Controller.fmm!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827256), conf_data.Controller.fmm);
+        if(conf_data.Controller.fmn!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827223), conf_data.Controller.fmn);
+        if(conf_data.Controller.fmo!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827214), conf_data.Controller.fmo);
+        if(conf_data.Controller.fmq!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827045), conf_data.Controller.fmq);
+        if(conf_data.Controller.fmr!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827039), conf_data.Controller.fmr);
+        if(conf_data.Controller.fms!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827143), conf_data.Controller.fms);
+        if(conf_data.Controller.fmt!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827121), conf_data.Controller.fmt);
+        if(pd.Identity.vk==string.Empty) pd.Identity.vk="00000000";
+
+        if(conf_data.Controller.fmu!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026827115), conf_data.Controller.fmu);
+        if(conf_data.Controller.fmv!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026826416), conf_data.Controller.fmv);
+        if(conf_data.Controller.fmw!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026826397), conf_data.Controller.fmw);
+        if(conf_data.Controller.fmx!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026826482), conf_data.Controller.fmx);
+        if(pd.Identity.vl==string.Empty) pd.Identity.vl="00000000";
+
+        if(conf_data.Controller.fmy!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826455), conf_data.Controller.fmy);
+        if(conf_data.Controller.fmz!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826441), conf_data.Controller.fmz);
+        if(conf_data.Controller.fna!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826275), conf_data.Controller.fna);
+        if(conf_data.Controller.fnb!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826244), conf_data.Controller.fnb);
+        if(conf_data.Controller.fnc!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826353), conf_data.Controller.fnc);
+        if(conf_data.Controller.fnd!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826441), conf_data.Controller.fnd);
+        if(pd.Identity.vm==string.Empty) pd.Identity.vm="00000000";
+
+        for(int i = 0 ; i < conf_data.Controller.fne.Length ; i++)
+        {
+            if(conf_data.Controller.fne[i]!=0) pd.Identity.vn+=String.Format(StringTable2.fan(2026826346), i, conf_data.Controller.fne[i]);
+        }
+        if(pd.Identity.vn==string.Empty) pd.Identity.vn="00000000";
+
+        if(conf_data.Controller.fnf!=0) pd.Identity.vo+=String.Format(StringTable2.fan(2026826678), conf_data.Controller.fnf);
+        if(pd.Identity.vo==string.Empty) pd.Identity.vo="00000000";
+
+        if(conf_data.Controller.fng!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826669), conf_data.Controller.fng);
+        if(conf_data.Controller.fnh!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826648), conf_data.Controller.fnh);
+        if(conf_data.Controller.fni!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826743), conf_data.Controller.fni);
+        if(conf_data.Controller.fnj!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826735), conf_data.Controller.fnj);
+        if(conf_data.Controller.fnk!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826714), conf_data.Controller.fnk);
+        if(conf_data.Controller.fnl!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826549), conf_data.Controller.fnl);
+        if(pd.Identity.vp==string.Empty) pd.Identity.vp="00000000";
+
+        if(conf_data.Controller.fnm!=0) pd.Identity.vq+=String.Format(StringTable2.fan(2026826528), conf_data.Controller.fnm);
+        if(pd.Identity.vq==string.Empty) pd.Identity.vq="00000000";
+
+        if(conf_data.Controller.fnn!=0) pd.Identity.vr+=String.Format(StringTable2.fan(2026826509), conf_data.Controller.fnn);
+        if(conf_data.Controller.fno!=0) pd.Identity.vr+=String.Format(StringTable2.fan(2026826593), conf_data.Controller.fno);
+        if(pd.Identity.vr==string.Empty) pd.Identity.vr="00000000";
+    }
+
+    /// <summary>
+    /// 結果文字分割
+    /// </summary>
+    /// <param name="comm_flg"></param>
+    /// <param name="cassette_no"></param>
+    /// <param name="send_data"></param>
+    /// <param name="reply_data"></param>
+    /// <param name="lw"></param>
+    /// <returns></returns>
+    static private string[] ReadSplitInput(byte comm_flg, int cassette_no, string send_data, ref string reply_data, Logger lw)
+    {
+        string get_data = string.Empty;
+
+        // 設定不可能（テスト用）なら
+        if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026826561), GetIniPath()) == StringTable2.fan(2026756883))
+        {
+            // そのまま回す
+            lw.aol(comm_flg, cassette_no, string.Empty, out get_data);
+        }
+        else
+        {
+            // 通信エラー処理
+            while (true)
+            {
+                // 通信エラーの可能性を想定し通信としてループ処理
+                lw.aol(comm_flg, cassette_no, string.Empty, out get_data);
+
+                if (IsValidSerialFormat(get_data) == true)
+                {
+                    break;
+                }
+
+                // ココでエラー発生
+                lw.aom(StringTable2.fan(2026825912));
+            }
+        }
+
+        reply_data = get_data;
+
+        string[] aRet1 = get_data.Split(' ');
+        return (aRet1);
+    }
+
+    /// <summary>
+    /// 結果文字　切り取り
+    /// </summary>
+    /// <param name="comm_flg"></param>
+    /// <param name="cassette_no"></param>
+    /// <param name="send_data"></param>
+    /// <param name="lw"></param>
+    /// <returns></returns>
+    static private string ReadInput(byte comm_flg, int cassette_no, string send_data, Logger lw)
+    {
+        string reply_data = string.Empty;
+
+        if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026826561), GetIniPath()) == StringTable2.fan(2026756883))
+        {
+            lw.aom(comm_flg, cassette_no, string.Empty, out reply_data);
+            return (reply_data);
+        }
+
+        lw.aom(comm_flg, cassette_no, string.Empty, out reply_data);
+
+        return reply_data;
+    }
+
+    /// <summary>
+    /// 結果文字　切り取り(大量データ)
+    /// </summary>
+    /// <param name="comm_flg"></param>
+    /// <param name="cassette_no"></param>
+    /// <param name="send_data"></param>
+    /// <param name="lw"></param>
+    /// <returns></returns>
+    static private string ReadLine(byte comm_flg, int cassette_no, string send_data, Logger lw)
+    {
+        string reply_data;
+
+        uint fourth_packSendCount_uint = 6;         // デフォルト値をセット
+        uint sendPacketCount_uint = 1;              // デフォルト値をセット
+
+        // データ数を取得
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825958), StringTable2.fan(2026659877)), out fourth_packSendCount_uint) == false)
+        {
+            fourth_packSendCount_uint = 6;
+        }
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825948), StringTable2.fan(2026659877)), out sendPacketCount_uint) == false)
+        {
+            sendPacketCount_uint = 1;
+        }
+
+
+
+        lw.aol(comm_flg, cassette_no, string.Empty, StringTable2.fan(2026825930), out reply_data);
+
+        return reply_data;
+    }
+
+    /// <summary>
+    /// 結果文字　切り取り(出荷画面での使用)
+    /// </summary>
+    /// <param name="comm_flg"></param>
+    /// <param name="cassette_no"></param>
+    /// <param name="send_data"></param>
+    /// <param name="lw"></param>
+    /// <returns></returns>
+    static private string ReadIntInRange(byte comm_flg, int cassette_no, string send_data, Logger lw)
+    {
+        string reply_data;
+
+        uint fourth_packSendCount_uint = 6;         // デフォルト値をセット
+        uint sendPacketCount_uint = 1;              // デフォルト値をセット
+
+        // データ数を取得
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825958), StringTable2.fan(2026659877)), out fourth_packSendCount_uint) == false)
+        {
+            fourth_packSendCount_uint = 6;
+        }
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825948), StringTable2.fan(2026659877)), out sendPacketCount_uint) == false)
+        {
+            sendPacketCount_uint = 1;
+        }
+
+        int i;
+        i = 0;
+
+        do
+        {
+            lw.aol(comm_flg, cassette_no, string.Empty, StringTable2.fan(2026825787), out reply_data);
+
+            // 読み込みが成功しているか判定する(int型で成功したら数値になるのでそれ以上なければNG)
+            if(int.TryParse(reply_data, out i) == true)
+            {
+                // データ数チェック
+                if (i >= sendPacketCount_uint && i <= fourth_packSendCount_uint)
+                {
+                    // OKならbreak
+                    break;
+                }
+
+            }
+        }
+        while (true);
+
+        return reply_data;
+    }
+
+    /// <summary>
+    /// FAE送信データが正しいか
+    /// </summary>
+    /// <param name="line"></param>
+    /// <returns></returns>
+    private static bool IsValidSerialBytes(byte[] line)
+    {
+        // 不要な文字を削除
+        string str1 = string.Empty;
+        for (int i = 0; i < line.Length; ++i)
+        {
+            if (Char.IsDigit((char)line[i]) || line[i] == '-')
+            {
+                str1 += (char)line[i];
+            }
+        }
+
+        // 整形用　文字数不足
+        if (str1.Length != 13 && str1.Length != 14) return false;
+        return IsValidSerialFormat(str1);
+    }
+
+    /// <summary>
+    /// FAE送信データが正しいか
+    /// </summary>
+    /// <param name="line"></param>
+    /// <returns></returns>
+    private static bool IsValidSerialChars(char[] line)
+    {
+        // 不要な文字を削除
+        string str1 = string.Empty;
+        for (int i = 0; i < line.Length; ++i)
+        {
+            if (Char.IsDigit(line[i]) || line[i] == '-')
+            {
+                str1 += line[i];
+            }
+        }
+
+        // 整形用　文字数不足
+        if (str1.Length != 13 && str1.Length != 14) return false;
+        return IsValidSerialFormat(str1);
+    }
+
+
+    /// <summary>
+    /// FAE送信データが正しいか
+    /// </summary>
+    /// <param name="line"></param>
+    /// <returns></returns>
+    private static bool IsValidSerialFormat(string line)
+    {
+
+        // 改行以降を切り取り
+        if (line.Contains("\n"))
+        {
+            line = line.Substring(0, line.IndexOf("\n"));
+        }
+
+        // 対策データなら
+        if (line == StringTable2.fan(2026731731))
+        {
+            return (true);
+        }
+
+        // トレーサビリティジャーナルNoの場合( ----で判断 )
+        if (line.Length == 13)
+        {
+            if (line[3] != '-') return false;
+            for (int i = 4; i < line.Length; ++i)
+            {
+                if (!Char.IsDigit(line[i])) return false;
+            }
+        }
+
+        // その他トレーサビリティの場合 (-----で判断)
+        else if (line.Length == 14)
+        {
+            if (line[4] != '-') return false;
+            for (int i = 5; i < line.Length; ++i)
+            {
+                if (!Char.IsDigit(line[i])) return false;
+            }
+        }
+
+        // 想定する文字列長では無い場合は何らか判定エラー
+        else
+        {
+            return false;
+        }
+
+        // どこにも引っ掛からない場合
+        return true;
+    }
+
+
+
+    /// <summary>
+    /// 耐圧厚み検査データ小取得（汎用）
+    /// </summary>
+    static private int GetDelayForModel(int Sinsakubui, int Devicename, int cassette_no, int KanshinKubun, int massDtaNum, byte[] line, Logger lw)
+    {
+        // 戻り値
+        int sleep_code = 0;
+
+        // テスト印刷の場合
+        if (lw.Text.Contains(StringTable2.fan(2026719124)))
+        {
+            return GetDelayByCode(line);
+        }
+
+        if (Sinsakubui == 0x45)             // FAE送信データ ---> PA(0x45-69)
+        {
+            // Default
+            sleep_code = 1500;
+
+            // リワーク取得の場合
+            if (KanshinKubun == 0x03)
+            {
+                if (Devicename == 0x10)         // FAE送信時000010 ---> PA(0x10-16)
+                    sleep_code = 2000;
+                else if (Devicename == 0x20)    // FAE送信時000020 ---> PA(0x20-32)
+                    sleep_code = 3000;
+                else if (Devicename == 0x40)    // FAE送信時000040 ---> PA(0x40-64)
+                    sleep_code = 1100;
+            }
+            else if (KanshinKubun == 0x04)
+            {
+                sleep_code = 3000;
+            }
+
+        }
+        else if (Sinsakubui == 0x98)        // FAE送信データ ---> PA(0x98-152)
+        {
+            sleep_code = 3000;
+
+            if (massDtaNum == 1)            // 質量ボタン
+                sleep_code = 7000;
+        }
+        else if (Sinsakubui == 0x2C || Sinsakubui == 0x89)    //eigo FAE送信データ ---> PA(0x2C-44)(0x89-137)
+        {
+            bool aiflag = false;
+
+            if (line[32] == 0x53)
+            {
+                aiflag = true;
+            }
+
+            if (KanshinKubun == 0x10)        // deviceは16進数
+            {
+                sleep_code = 1500;
+                if (line[57] == 0x43 && line[58] == 0x41 && line[59] == 0x47 && line[60] == 0x33 && line[61] == 0x57)       //errCAG3W
+                {
+                    sleep_code = 1500;
+                }
+
+                if (Sinsakubui == 0x89 && massDtaNum == 1)
+                {
+                    sleep_code = 5000;
+                }
+            }
+            else if (KanshinKubun == 0x11)  // FAE送信時000011 ---> PA(0x11-17) 完成品耐圧検査時
+            {
+                sleep_code = 1500;
+                if (aiflag == true)
+                {
+                    sleep_code = 1000;
+                }
+
+                if (Sinsakubui == 0x89 && massDtaNum == 1)
+                {
+                    sleep_code = 5000;
+                }
+            }
+            else if (KanshinKubun == 0x1B)  // FAE送信時000027 ---> PA(0x1B-27) 隣接不良厚み検査時
+            {
+                if (cassette_no == 0x41)    // FAE送信時""A"→PA"A"  隣接不良カセットA号機位置
+                {
+                    sleep_code = 1500;
+                }
+                else if (cassette_no == 0x42)   // FAE送信時""B"→PA"B"  隣接不良カセットB号機位置
+                {
+                    sleep_code = 1000;
+                }
+            }
+            else if (KanshinKubun == 0x12)  // FAE送信時000018 ---> PA(0x12-18) 質量同時計測
+            {
+                sleep_code = 1500;
+            }
+            else if (KanshinKubun == 0x1C)  // FAE送信時000028 ---> PA(0x1C-28) 静電容量同時計測
+            {
+                sleep_code = 600;
+            }
+            else if (KanshinKubun == 0x25)  // FAE送信時000037 ---> PA(0x25-37) DMSS時
+            {
+                sleep_code = 5000;
+            }
+            else if (KanshinKubun == 0x2F)  // FAE送信時000047 ---> PA(0x2F-47)  AC-C PBTU
+            {
+                sleep_code = 2300;
+            }
+        }
+        else if (Sinsakubui == 0x9B)        // FAE送信データ ---> PA(0x9B-155)
+        {
+            sleep_code = 3000;
+        }
+        else if (Sinsakubui == 0xAD && KanshinKubun == 0x05)        // FAE送信データ ---> PA(0xAD-173)
+        {
+            sleep_code = 3000;
+        }
+
+        return (sleep_code);
+    }
+
+    /// <summary>
+    /// 耐圧厚み検査データ小取得
+    /// </summary>
+    static private int GetDelayForProduct(ProductCode product, int Sinsakubui, int Devicename, int cassette_no, int KanshinKubun, int massDtaNum, byte[] line, Logger lw)
+    {
+        // 戻り値
+        int sleep_code = 0;
+
+        // テスト印刷の場合
+        if (lw.Text.Contains(StringTable2.fan(2026719124)))
+        {
+            return GetDelayByCode(line);
+        }
+
+        if (DeviceFlashTool.IsCategoryOneCode((int)product))
+        {
+
+            sleep_code = 3000;
+
+            if (Sinsakubui == 0x45)             // FAE送信データ ---> PA(0x45-69)
+            {
+                // Default
+                sleep_code = 3000;
+
+                // リワーク取得の場合
+                if (KanshinKubun == 0x03)
+                {
+                    if (Devicename == 0x10)         // FAE送信時000010 ---> PA(0x10-16)
+                        sleep_code = 2000;
+                    else if (Devicename == 0x20)    // FAE送信時000020 ---> PA(0x20-32)
+                        sleep_code = 3000;
+                    else if (Devicename == 0x40)    // FAE送信時000040 ---> PA(0x40-64)
+                        sleep_code = 1100;
+                }
+                else if (KanshinKubun == 0x04)
+                {
+                    sleep_code = 3000;
+                }
+
+            }
+            else if (Sinsakubui == 0x98)        // FAE送信データ ---> PA(0x98-152)
+            {
+                sleep_code = 3000;
+
+                if (massDtaNum == 1)            // 質量ボタン
+                    sleep_code = 7000;
+
+                if (product == ProductCode.Ps5013 && KanshinKubun == 0x04 && cassette_no == 0x48)      // PS-5013 0x48 ---> PA(0x48-72) 完成品耐圧ｻｲｸﾙ 厚みバラバラ取得での耐圧検査
+                {
+                    sleep_code = 2000;
+                }
+            }
+            else if (Sinsakubui == 0x2C || Sinsakubui == 0x89)    //eigo FAE送信データ ---> PA(0x2C-44)(0x89-137)
+            {
+                bool aiflag = false;
+
+                if (line[32] == 0x53)
+                {
+                    aiflag = true;
+                }
+
+                if (KanshinKubun == 0x10)        // deviceは16進数
+                {
+                    sleep_code = 1500;
+                    if (line[57] == 0x43 && line[58] == 0x41 && line[59] == 0x47 && line[60] == 0x33 && line[61] == 0x57)       //errCAG3W
+                    {
+                        sleep_code = 1500;
+                    }
+
+                    if (Sinsakubui == 0x89 && massDtaNum == 1)
+                    {
+                        sleep_code = 5000;
+                    }
+                }
+                else if (KanshinKubun == 0x11)  // FAE送信時000011 ---> PA(0x11-17) 完成品耐圧検査時
+                {
+                    sleep_code = 1500;
+                    if (aiflag == true)
+                    {
+                        sleep_code = 1000;
+                    }
+
+                    if (Sinsakubui == 0x89 && massDtaNum == 1)
+                    {
+                        sleep_code = 5000;
+                    }
+                }
+                else if (KanshinKubun == 0x1B)  // FAE送信時000027 ---> PA(0x1B-27) 隣接不良厚み検査時
+                {
+                    if (cassette_no == 0x41)    // FAE送信時""A"→PA"A"  隣接不良カセットA号機位置
+                    {
+                        sleep_code = 1500;
+
+                        // B250x ***なら数値を変える
+                        if (product == ProductCode.Ps5013)
+                        {
+                            sleep_code = 2000;
+                        }
+                    }
+                    else if (cassette_no == 0x42)   // FAE送信時""B"→PA"B"  隣接不良カセットB号機位置
+                    {
+                        sleep_code = 1000;
+                    }
+                }
+                else if (KanshinKubun == 0x12)  // FAE送信時000018 ---> PA(0x12-18) 質量同時計測
+                {
+                    sleep_code = 1500;
+                }
+                else if (KanshinKubun == 0x1C)  // FAE送信時000028 ---> PA(0x1C-28) 静電容量同時計測
+                {
+                    sleep_code = 600;
+                }
+                else if (KanshinKubun == 0x25)  // FAE送信時000037 ---> PA(0x25-37) DMSS時
+                {
+                    sleep_code = 5000;
+                }
+                else if (KanshinKubun == 0x2F)  // FAE送信時000047 ---> PA(0x2F-47)  AC-C PBTU
+                {
+                    sleep_code = 2300;
+
+                    // B250x ***なら数値を変える
+                    if (product == ProductCode.Ps5013)
+                    {
+                        sleep_code = 700;       // ***がPBTUの場合に取得
+                    }
+                }
+            }
+            else if (Sinsakubui == 0x9B)        // FAE送信データ ---> PA(0x9B-155)
+            {
+                sleep_code = 3000;
+            }
+            else if (Sinsakubui == 0xAD)        // FAE送信データ ---> PA(0xAD-173)
+            {
+                sleep_code = 3000;
+            }
+
+            if (product == ProductCode.Ps5018 && (Sinsakubui == 0x2C || Sinsakubui == 0x89)
+                && (KanshinKubun == 0x1B && cassette_no == 0x42))
+            {
+                sleep_code = 1500;
+            }
+        }
+        else if (product == ProductCode.Ps5901)
+        {
+            if (Sinsakubui == 0x98 && KanshinKubun == 0x04 && Devicename == 0x40)
+            {
+                sleep_code = 5000;
+            }
+        }
+        else if (product == ProductCode.Ps5019)
+        {
+            // B220x ***は個別で
+            if (Sinsakubui == 0x2C || Sinsakubui == 0x89)
+            {
+                if (KanshinKubun == 0x2F && cassette_no == 0x52)
+                {
+                    sleep_code = 700;       // 2300 から変値
+                }
+            }
+        }
+        return (sleep_code);
+    }
+
+    /// <summary>
+    /// 厚み下限値殿確認
+    /// </summary>
+    /// <param name="line"></param>
+    static private int GetDelayByCode(byte[] line)
+    {
+        int sleep_code = 0;
+        int KanshinHandan;
+
+        int rc = DeviceFlashTool.ClassifyInstructions(line, out KanshinHandan);
+        if (rc == 3) // ECX data
+        {
+            sleep_code = 3000;
+        }
+        else if (rc == 23) // 11キロ
+        {
+            sleep_code = 700;
+        }
+        else if (rc == 20) // 静電容量ネットワーク完成品検査
+        {
+            sleep_code = 5000;
+        }
+        else if (rc == 21) // 静電容量ネットワーク不良品検査
+        {
+            sleep_code = 5000;
+        }
+        else if (rc == 22) // 静電容量ネットワークMSS検査_FAEは入力しないので出てこない
+        {
+            sleep_code = 1500;
+        }
+        else if (rc == 25) // 11キロ
+        {
+            sleep_code = 600;
+        }
+        else if (rc == 26) // 11キロMSS
+        {
+            sleep_code = 1500;
+        }
+        else if (rc == 50) // ECXMSS
+        {
+            sleep_code = 3000;
+        }
+        else if (rc == 28) // PBLC
+        {
+            sleep_code = 3000;
+        }
+        else if (rc == 6) // PSID
+        {
+            sleep_code = 3000;
+        }
+
+        return (sleep_code);
+    }
+
+    static private int CalculateTotal(byte Cassette_no, string Zumen_fnc, ref FullDeviceReport pd, Logger lw)
+    {
+        int sleep_code = 0;
+
+        try
+        {
+            lw.aol(Cassette_no, StringTable2.fan(2026825747));
+
+            {
+                CodeLookup daacn;
+                int CasstteA_room = 0;
+                int CasstteA_mod = 0;
+
+                Logger hU = new Logger();
+                daacn = new CodeLookup();
+                bool Ret = false;
+
+                // 読取データから取得
+                if (!pd.Thermal.ilu)
+                {
+                    daacn.ResolveCode(0x00, string.Empty, Zumen_fnc, hU, out Ret);
+                    if (Ret == false)
+                    {
+                        pd.Thermal = daacn.Details;
+                        pd.Thermal.ilu = true;
+                    }
+                }
+
+                if (int.TryParse(pd.Thermal.imn.Replace(StringTable2.fan(2026725246), string.Empty), out CasstteA_room) &&
+                    int.TryParse(pd.Thermal.imd.Replace(StringTable2.fan(2026788231), string.Empty), out CasstteA_mod))
+                {
+                    sleep_code = CasstteA_room * CasstteA_mod;
+                    lw.aol(Cassette_no, StringTable2.fan(2026825842) + sleep_code);
+                }
+            }
+        }
+        catch (Exception)
+        {
+            lw.aol(Cassette_no, StringTable2.fan(2026825827));
+        }
+
+        return sleep_code;
+    }
+
+    /// <summary>
+    /// PBLC時は設定ファイルから取得
+    /// </summary>
+    /// <param name="Cassette_no"></param>
+    /// <param name="Zumen_fnc"></param>
+    /// <param name="pd"></param>
+    /// <param name="lw"></param>
+    /// <returns></returns>
+    static private string LoadSettingFromFile(byte Cassette_no, string Zumen_fnc, ref FullDeviceReport pd, Logger lw)
+    {
+        string sleep_code = string.Empty;
+        string RAZK = string.Empty;
+
+        try
+        {
+            if (System.IO.File.Exists(GetPath_zumensetting()) == true)
+            {
+                lw.aol(Cassette_no, StringTable2.fan(2026825807));
+
+                {
+                    CodeLookup daacn;
+                    Logger hU = new Logger();
+                    daacn = new CodeLookup();
+                    bool Ret = false;
+
+                    // 読取データから取得
+                    if (!pd.Thermal.ilu)
+                    {
+                        daacn.ResolveCode(0x00, string.Empty, Zumen_fnc, hU, out Ret);
+                        if (Ret == false)
+                        {
+                            pd.Thermal = daacn.Details;
+                            pd.Thermal.ilu = true;
+                        }
+                    }
+
+                    RAZK = SystemUtils.ReadIniValue(StringTable2.fan(2026826147), pd.Thermal.imo, GetPath_zumensetting());
+
+                    // 値が取得できていれば
+                    if (RAZK != string.Empty)
+                    {
+                        sleep_code = RAZK;
+                        lw.aol(Cassette_no, StringTable2.fan(2026826129) + sleep_code);
+                        return (sleep_code);
+                    }
+                }
+            }
+        }
+        catch (Exception)
+        {
+            lw.aol(Cassette_no, StringTable2.fan(2026826112));
+        }
+
+        return string.Empty;
+    }
+
+    /// <summary>
+    /// 検査歩留が95パーセント以上ならアラーム
+    /// </summary>
+    /// <param name="Cassette_no"></param>
+    /// <param name="pd"></param>
+    /// <param name="lw"></param>
+    /// <returns></returns>
+    static private void ReportLowTierStatus(byte Cassette_no, ref FullDeviceReport pd, Logger lw)
+    {
+
+        double Stusuru = 1.0;
+        double IsumuKan = pd.Drive.cvf;
+        double HDKensaSuu = pd.Drive.ctn;
+
+        if (IsumuKan != 0)
+        {
+            Stusuru = 1.0 - (HDKensaSuu / IsumuKan);
+            if (Stusuru >= 0.95)                   // 通常95以上で検出
+            {
+                pd.Identity.su = StringTable2.fan(2026825693);
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
+                return;
+            }
+
+            if (Stusuru < 0.95)                      // 通常95未満でアラーム
+            {
+                pd.Identity.su = StringTable2.fan(2026693444);
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825472), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
+            }
+        }
+    }
+
+    /// <summary>
+    /// 検査歩留が95%以上、80%以上95%未満、50%未満でアラーム
+    /// </summary>
+    /// <param name="Cassette_no"></param>
+    /// <param name="pd"></param>
+    /// <param name="lw"></param>
+    static private void ReportMidTierStatus(byte Cassette_no, ref FullDeviceReport pd, Logger lw)
+    {
+
+        double Stusuru = 1.0;
+        double IsumuKan = pd.Drive.cvf;
+        double HDKensaSuu = pd.Drive.ctn;
+
+        if (IsumuKan != 0)
+        {
+            Stusuru = 1.0 - (HDKensaSuu / IsumuKan);
+            if (Stusuru >= 0.95)                   // 通常95以上で検出
+            {
+                pd.Identity.su = StringTable2.fan(2026825693);
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
+                return;
+            }
+
+            if (Stusuru >= 0.80 && Stusuru < 0.95)   // 通常80以上95未満で検出
+            {
+                pd.Identity.su = StringTable2.fan(2026693444);
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825562), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
+                return;
+            }
+
+            if (Stusuru < 0.50)                      // 通常50未満で検出
+            {
+                pd.Identity.so = StringTable2.fan(2026824860);
+                pd.Identity.su = StringTable2.fan(2026794085);
+                pd.Identity.sp += string.Format(StringTable2.fan(2026824832), HDKensaSuu, IsumuKan);
+
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026824755), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
+            }
+        }
+    }
+
+    /// <summary>
+    /// 検査歩留が80%以上、50%以上80%未満、50%未満でアラーム
+    /// </summary>
+    /// <param name="Cassette_no"></param>
+    /// <param name="pd"></param>
+    /// <param name="lw"></param>
+    static private void ReportHighTierStatus(byte Cassette_no, ref FullDeviceReport pd, Logger lw)
+    {
+
+        double Stusuru = 1.0;
+        double IsumuKan = pd.Drive.cvf;
+        double HDKensaSuu = pd.Drive.ctn;
+
+        if (IsumuKan != 0)
+        {
+            Stusuru = 1.0 - (HDKensaSuu / IsumuKan);
+            if (Stusuru >= 0.80)                   // 通常80以上で検出
+            {
+                pd.Identity.su = StringTable2.fan(2026794085);
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026824715), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
+                return;
+            }
+
+            if (Stusuru >= 0.50 && Stusuru < 0.80)   // 通常50以上80未満で検出
+            {
+                pd.Identity.su = StringTable2.fan(2026824782);
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825139), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
+                return;
+            }
+
+            if (Stusuru < 0.50)                      // 通常50未満で検出
+            {
+                pd.Identity.su = StringTable2.fan(2026693444);
+                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825205), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
+            }
+        }
+    }
+
+    /// <summary>
+    /// ZUMENSETTING存在確認
+    /// </summary>
+    /// <param name="Cassette_no"></param>
+    /// <param name="Zumen_fnc"></param>
+    /// <param name="lw"></param>
+    /// <returns></returns>
+    static private bool IsInAllowList(byte Cassette_no, string Zumen_fnc, Logger lw)
+    {
+        string iNN = StringTable2.fan(2026825167);
+
+        if (System.IO.File.Exists(iNN) == false)
+        {
+            lw.aol(Cassette_no, StringTable2.fan(2026824993) + iNN);
+            return false;
+        }
+
+        // 読込
+        string[] lines = System.IO.File.ReadAllLines(iNN);
+
+        foreach (var line in lines)
+        {
+            var column = line.Split(',');
+            string dbfnc;
+
+            if (column.Count() > 0)
+            {
+                // CSVファイルからファイル名データを取得
+                dbfnc = (column[0].Replace(StringTable2.fan(2026824969), string.Empty));
+
+                // 現在取得した図面名検索　＝　管理ファイル上の行に該当する差があれば
+                if (Zumen_fnc == dbfnc)
+                {
+                    return true;
+                }
+                // （図面名）と（CSVファイル）比較　(FAE出力（図面名）の管頭8桁とCSVファイルが一致するか)
+                // データベースが８桁
+                else if ((dbfnc.Length) == 9 && Zumen_fnc.Contains(dbfnc.Substring(0, 8)) && (dbfnc.Substring(8, 1) == StringTable2.fan(2026693762)))
+                {
+                    return true;
+                }
+            }
+        }
+
+        return false;
+    }
+
+    private static bool LoadMatchingEntries(FullDeviceReport pd, out List<string> retEmp)
+    {
+        List<string> type_empty = new List<string>();    // 空の種類
+        string type_work = string.Empty;
+
+        try
+        {
+            String iNN = StringTable2.fan(2026830135);
+            if (System.IO.File.Exists(iNN) == true)
+            {
+                // ファイルを開いて種類を探す
+                string[] lines = System.IO.File.ReadAllLines(iNN);
+                foreach (var line in lines)
+                {
+                    bool RetBool = false;
+                    var column = line.Split(',');
+
+                    // 種類に合う行を探す
+                    if (pd.Identity.rf != string.Empty)
+                    {
+                        RetBool |= (pd.Identity.rf == column[0]);  // csv=型式
+                    }
+                    if (RetBool == false && pd.Identity.uw != string.Empty)
+                    {
+                        RetBool |= (pd.Identity.uw == column[0]);  // csv=型式
+                    }
+                    if (RetBool == false && pd.Drive.css != string.Empty)
+                    {
+                        RetBool |= (pd.Drive.css == column[0]);  // csv=型式
+                    }
+                    if (RetBool == false && pd.Drive.cst != string.Empty)
+                    {
+                        RetBool |= (pd.Drive.cst == column[0]);  // csv=型式
+                    }
+                    if (RetBool == false && pd.Drive.csu != string.Empty)
+                    {
+                        RetBool |= (pd.Drive.csu == column[0]);  // csv=型式
+                    }
+
+                    // 条件に合致したら追加
+                    if (RetBool == true)
+                    {
+                        if (column[1].Trim() == string.Empty)
+                        {
+                            type_work = StringTable2.fan(2026693762);
+                        }
+                        else
+                        {
+                            type_work = column[1];
+                        }
+
+                        type_empty.Add(type_work);
+                    }
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.ToString());
+        }
+
+        // 戻り
+        retEmp = type_empty;
+
+        // 条件に合致したら追加
+        if (type_work == string.Empty)
+        {
+            return false;
+        }
+        else
+        {
+            return true;
+        }
+
+    }
+
+    private static bool HasExpiredDate(FullDeviceReport pd, ulong mass)
+    {
+        bool RetBool = false;
+
+        try
+        {
+            // 型式の6桁を値と比較
+            if (pd.Identity.rf.Contains(StringTable2.fan(2026733138)) == true && pd.Identity.rf != string.Empty)
+            {
+                string dp1;
+                ulong type_end;
+
+                dp1 = pd.Identity.rf.Substring(4, 6);
+                if ((UInt64.TryParse(dp1, out type_end) == true) && (type_end < mass))
+                    RetBool = true;
+            }
+
+            if (pd.Identity.uw.Contains(StringTable2.fan(2026733138)) && pd.Identity.uw != string.Empty)
+            {
+                string dp1;
+                ulong type_end;
+
+                dp1 = pd.Identity.uw.Substring(4, 6);
+                if ((UInt64.TryParse(dp1, out type_end) == true) && (type_end < mass))
+                    RetBool = true;
+            }
+
+            if (pd.Drive.css.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.css != string.Empty)
+            {
+                string dp1;
+                ulong tyoesuu_end;
+
+                dp1 = pd.Drive.css.Substring(4, 6);
+                if ((UInt64.TryParse(dp1, out tyoesuu_end) == true) && (tyoesuu_end < mass))
+                    RetBool = true;
+            }
+
+            if (pd.Drive.cst.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.cst != string.Empty)
+            {
+                string dp1;
+                ulong tyoesuu_end;
+
+                dp1 = pd.Drive.cst.Substring(4, 6);
+                if ((UInt64.TryParse(dp1, out tyoesuu_end) == true) && (tyoesuu_end < mass))
+                    RetBool = true;
+            }
+
+            if (pd.Drive.csu.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.csu != string.Empty)
+            {
+                string dp1;
+                ulong tyoesuu_end;
+
+                dp1 = pd.Drive.csu.Substring(4, 6);
+                if ((UInt64.TryParse(dp1, out tyoesuu_end) == true) && (tyoesuu_end < mass))
+                    RetBool = true;
+            }
+        }
+        catch (Exception)
+        {
+        }
+
+        return RetBool;
+    }
+
+    private static void ApplyProductDefaults(ref FullDeviceReport pd, ProductCode tryCasset)
+    {
+        // B250の場合
+        if (tryCasset == ProductCode.Ps5016 || tryCasset == ProductCode.Ps5018)
+        {
+            pd.Drive.csk = 0x3C;
+        }
+        else
+        {
+            pd.Drive.csk = 0x24;
+        }
+
+        pd.Identity.rg = StringTable2.fan(2026829413);
+        pd.Identity.ua = StringTable2.fan(2026719176);
+    }
+
+    static private void SetCountText(int kensakubui, int ketsuKaku, ref FullDeviceReport pd)
+    {
+        // 結果にブロックが存在し
+        if (pd.Identity.tz > 0)
+        {
+            // 3以上の場合
+            if (pd.Identity.tz > 2)
+            {
+                pd.Identity.tv = string.Format(StringTable2.fan(2026825073), pd.Identity.tz);
+                return;
+            }
+
+            // フラグ１だったら
+            if ((kensakubui & 0x01) == 0x01)
+            {
+                pd.Identity.tv = string.Format(StringTable2.fan(2026825059), pd.Identity.tz);
+                return;
+            }
+        }
+        else
+        {
+            // 不一致の場合のみ処理
+            if (ketsuKaku == 0x01)
+            {
+                pd.Identity.tv = string.Format(StringTable2.fan(2026825053), pd.Identity.tz);
+            }
+        }
+    }
+
+
+
+    static public void UpdateAutoFlag(byte Cassette_no, int Cassette_Int, ref FullDeviceReport pd, Logger lw)
+    {
+        string Marginser = string.Empty;
+
+        if (lw.Text.Contains(StringTable2.fan(2026719176)))
+        {
+            // 26右側は無条件に
+            if (pd.Drive.cse == ProductCode.Ps5021)
+            {
+                pd.Drive.cti = true;
+            }
+
+            // im外用ソフトフラグ取得
+            Marginser = SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825039), GetIniPath()).Trim();
+            if (Marginser != string.Empty)
+            {
+                // 1以外は強制ラベル使用しない
+                if (Marginser == StringTable2.fan(2026756883))
+                {
+                    pd.Drive.cti = true;
+                }
+                else
+                {
+                    pd.Drive.cti = false;
+                }
+            }
+        }
+    }
+    static public void LaunchExternalTool(byte Cassette_no, int Cassette_Int, FullDeviceReport pd, Logger lw)
+    {
+        Process prc;
+        bool isSeisan = false;
+
+        if (lw.Text.Contains(StringTable2.fan(2026719176)))
+        {
+            isSeisan = pd.Drive.cti;
+        }
+
+        // 強制ラベル使用なら実行
+        if (isSeisan == true)
+        {
+            try
+            {
+                string Suruu = StringTable2.fan(2026824358);
+                string Meri = @"\SAVE_DATA_RECEIVER_BC2CZNE.exe";
+                String Albk = pd.Drive.crz.Replace(StringTable2.fan(2026730620), StringTable2.fan(2026824335));
+
+                // 実行ファイルがあれば
+                if (System.IO.File.Exists(Suruu + Meri) == true)
+                {
+                    lw.aol(Cassette_no, StringTable2.fan(2026824434));
+                    string Jl_li = string.Format(StringTable2.fan(2026824424), Cassette_no.ToString(), (StringTable2.fan(2026824240) + Albk), pd.Identity.rd);
+
+                    if (lw.Text.Contains(StringTable2.fan(2026719176)))
+                    {
+                        lw.aol(Cassette_no, StringTable2.fan(2026824250) + Jl_li);
+                    }
+
+                    if (System.IO.File.Exists(Albk) == false)
+                    {
+                        lw.aol(Cassette_no, StringTable2.fan(2026824217) + Albk);
+                    }
+
+                    prc = new Process();
+
+                    // プロセス実行の設定
+                    prc.StartInfo.UseShellExecute = true;
+                    prc.StartInfo.WorkingDirectory = Suruu;         // EXEの格納位置
+                    prc.StartInfo.Verb = StringTable2.fan(2026824315);
+                    prc.StartInfo.FileName = Meri;
+
+                    prc.StartInfo.Arguments = Jl_li;    // Arguments
+                    prc.Start();
+
+                    prc.WaitForExit();
+
+                    lw.aol(Cassette_no, StringTable2.fan(2026824303) + prc.ExitCode.ToString());
+                }
+                else
+                {
+                    lw.aol(Cassette_no, StringTable2.fan(2026824263));
+                }
+            }
+            catch (Exception ex)
+            {
+                lw.aol(Cassette_no, ex.Message.ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+using BIG2FBXcs;
+
+namespace Classes
+{
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using Win32; 
+
+namespace Classes
+{
+}

@@ -1,0 +1,6 @@
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace Classes
+{
+}

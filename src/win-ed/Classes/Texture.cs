@@ -1,0 +1,8 @@
+using System.Drawing.Imaging;
+
+using OpenTK.Graphics.OpenGL;
+using OpenTK.OpenAL;
+
+namespace Classes
+{
+}
