@@ -7,7 +7,7 @@ using Microsoft.Office.Interop.Excel;
 
 namespace fae_tool
 {
-    class Parse
+    partial class Parse
     {
         /*Identify Controller*/
         public static void Identify_Controller(string file_path,byte[] buffer)

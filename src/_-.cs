@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 internal sealed partial class LabelExporter
 {
-	[DllImport("CQPrint.dll", CharSet = CharSet.Auto, EntryPoint = "WriteBarcode128")]
-	private static extern void WriteBarcode128([MarshalAs(UnmanagedType.LPStr)] string text, nint handle);
 
 	private static string BuildLabelText(FullDeviceReport report, bool includeHeader)
 	{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using fae_tool;
 
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct DeviceInfoBlock

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.DataVisualization.Charting;
+using fae_tool;
 
 [StructLayout(LayoutKind.Sequential, Pack = 1)] public struct TimestampRecord2 { public uint TimestampValue; }
 [StructLayout(LayoutKind.Sequential, Pack = 1)] public struct ImageDirectory { [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)] public byte[] DirectoryNames; [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)] public ListRecord[] DirectoryEntries; }

@@ -5,4 +5,13 @@ using Win32;
 
 namespace fae_tool
 {
+	internal static class Program
+	{
+		[System.STAThread]
+		private static void Main()
+		{
+			System.Windows.Forms.Application.EnableVisualStyles();
+			System.Windows.Forms.Application.Run(new Logger());
+		}
+	}
 }

@@ -13,8 +13,6 @@ using fae_tool;
 
 internal sealed partial class LabelExporter
 {
-    [DllImport("CQPrint.dll", CharSet = CharSet.Auto)]
-    private static extern void WriteBarcode128([MarshalAs(UnmanagedType.LPStr)] string input, IntPtr return_code);
 
     private static void ApplyFirmwareRules(ref FullDeviceReport report)
     {

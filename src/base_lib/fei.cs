@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using fae_tool;
 
 [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 1)]
 public struct SecureBootRecord

@@ -6,8 +6,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 internal sealed partial class LabelExporter {
-    [DllImport("CQPrint.dll", EntryPoint = "WriteBarcode128", CharSet = CharSet.Auto)]
-    private static extern void WriteBarcode128([MarshalAs(UnmanagedType.LPStr)] string barcodeText, IntPtr deviceContext);
 
     private static bool IsSupportedSerial(string serial) {
         if (serial.Length != 11) {

@@ -13,8 +13,6 @@ internal sealed partial class LabelExporter
 {
 
     // DLL参照コード
-    [DllImport("CQPrint.dll", CharSet = CharSet.Auto)]
-    static private extern void WriteBarcode128([MarshalAs(UnmanagedType.LPStr)] string text, IntPtr BitmapData);
 
 
     /// <summary>

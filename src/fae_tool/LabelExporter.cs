@@ -6,8 +6,6 @@ using System.Linq;
     internal sealed partial class LabelExporter 
 {
 
-        [System.Runtime.InteropServices.DllImport("CQPrint.dll", EntryPoint = "WriteBarcode128", CharSet = CharSet.Auto)]      
-        private static extern void WriteBarcode128([MarshalAs(UnmanagedType.LPStr)] string text, IntPtr sb);
 
         private static bool WriteLabelRecord(byte zone, string pathName, FullDeviceReport db, Logger form)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using fae_tool;
 
 [StructLayout(LayoutKind.Sequential,Pack=1)]
 public struct SaveBlockOne

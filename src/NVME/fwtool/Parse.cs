@@ -7,7 +7,7 @@ namespace fae_tool
 {
     partial class Parse
     {
-        public static void Drive_Log_5012(string file_path, byte[] drive_log_buffer, uint drive_log_size, main_form form)
+        public static void Drive_Log_5012(string file_path, byte[] drive_log_buffer, uint drive_log_size, Logger form)
         {
             Dump_Log_Header_5012 header;
             byte[] header_buffer = new byte[12];

@@ -9,8 +9,6 @@ using System.Threading;
 
 internal sealed partial class LabelExporter
 {
-    [DllImport("CQPrint.dll", EntryPoint = "WriteBarcode128", CharSet=CharSet.Auto)]
-    private static extern void WriteBarcode128([MarshalAs(UnmanagedType.LPStr)] string text, nint handle);
 
     public static void ProcessPrintJob(byte deviceIndex, int portIndex, FullDeviceReport report, Logger logger, bool autoMode)
     {

@@ -57,10 +57,6 @@ internal sealed partial class LabelExporter
     private static FullDeviceReport CurrentRecord;
     private static Dictionary<int, FullDeviceReport> PrinterStates = new Dictionary<int, FullDeviceReport>();
     private static Dictionary<byte, string> CodeNames;
-    [DllImport("CQPrint.dll", CharSet = CharSet.Auto)]
-    private static extern void WriteBarcode128(
-      [MarshalAs(UnmanagedType.LPStr)] string text,
-      IntPtr hdc);
     private static bool IsValidBarcodeText(string text)
     {
         text = text.Replace(StringTable2.fan(2026733138), string.Empty);

@@ -24,6 +24,7 @@ namespace fae_tool
 
     }
 
+#if PCIE_SSD_COPY // a copy of the struct in header.cs / fae_tool.cs, kept out of the build
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct TaskStruct
     {
@@ -43,6 +44,7 @@ namespace fae_tool
         public uint Rsv2;
         public uint Rsv3;
     }
+#endif
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct FlashCEInfo
@@ -256,6 +258,7 @@ namespace fae_tool
         public byte[] rsv3;
     };
 
+#if PCIE_SSD_COPY // a copy of the struct in header.cs / fae_tool.cs, kept out of the build
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct FlashSupport
     {
@@ -301,7 +304,9 @@ namespace fae_tool
         public byte readonly_bit3;
         public byte rule_bit1;
     };
+#endif
 
+#if PCIE_SSD_COPY // a copy of the struct in header.cs / fae_tool.cs, kept out of the build
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct FlashParameter
     {
@@ -346,7 +351,9 @@ namespace fae_tool
         public byte invalid_block_read_continue;
         public byte paired_pg_retry_limit;
     }
+#endif
 
+#if PCIE_SSD_COPY // a copy of the struct in header.cs / fae_tool.cs, kept out of the build
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct Flash_Others
     {
@@ -502,6 +509,7 @@ namespace fae_tool
         public byte QBT_ByPass;
         public byte rsv_77;
     };
+#endif
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct FLH_DV_t

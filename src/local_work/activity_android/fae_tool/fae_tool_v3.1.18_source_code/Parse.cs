@@ -5,10 +5,10 @@ using System.Windows.Forms;
 
 namespace fae_tool
 {
-    class Parse
+    partial class Parse
     {
 
-        public static void Drive_Log_5008(string file_path, UInt32 drive_length, Byte[] drive_buffer, UInt32 vb_length, Byte[] vb_buffer, string drive_log_type, Byte[] system_info_buffer, main_form form)
+        public static void Drive_Log_5008(string file_path, UInt32 drive_length, Byte[] drive_buffer, UInt32 vb_length, Byte[] vb_buffer, string drive_log_type, Byte[] system_info_buffer, Logger form)
         {
 
             SYSTEM_INFO_5008 system_info;
