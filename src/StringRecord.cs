@@ -32,4 +32,22 @@ public sealed class StringRecord
 	public string Text26 = string.Empty;
 	public string Text27 = string.Empty;
 	public string Text28 = string.Empty;
+
+	// Names the other tool versions use for the looked-up details.
+	public string BatchNumber = string.Empty;
+	public string ComponentDetail = string.Empty;
+	public string ControllerName = string.Empty;
+	public string DateCode = string.Empty;
+	public string Description = string.Empty;
+	public string Flags = string.Empty;
+	public string FlashType = string.Empty;
+	public string LotNumber = string.Empty;
+	public string Notes = string.Empty;
+	public string PartNumber = string.Empty;
+	public string PrimaryId = string.Empty;
+	public string SecondaryId = string.Empty;
+	public string Section = string.Empty;
+	public string SerialNumber = string.Empty;
+	public string ShortDetail = string.Empty;
+	public string TertiaryId = string.Empty;
 }

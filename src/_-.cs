@@ -135,58 +135,58 @@ internal sealed partial class LabelExporter
 			header += StringTable2.fan(2026724389);
 		}
 		string line = header + report.Security.iop + StringTable2.fan(2026732340);
-		line = line + report.Identity.so + StringTable2.fan(2026732340);
-		line = line + report.Identity.sp.Replace(StringTable2.fan(2026732340), string.Empty) + StringTable2.fan(2026732340);
-		line = line + report.Identity.sv + StringTable2.fan(2026732340);
-		line = line + report.Identity.ue + StringTable2.fan(2026732340);
-		line = line + report.Identity.rd + StringTable2.fan(2026732340);
-		line = line + report.Identity.tw + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field038 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field039.Replace(StringTable2.fan(2026732340), string.Empty) + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field045 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field080 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field001 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field072 + StringTable2.fan(2026732340);
 		line = line + report.Security.ioq + StringTable2.fan(2026732340);
-		line = line + report.Identity.rf + StringTable2.fan(2026732340);
-		line = line + report.Identity.rx + StringTable2.fan(2026732340);
-		line = line + report.Identity.ry + StringTable2.fan(2026732340);
-		line = line + report.Identity.ri + StringTable2.fan(2026732340);
-		line = line + report.Identity.rj + StringTable2.fan(2026732340);
-		line = line + report.Identity.rl + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field003 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field021 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field022 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field006 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field007 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field009 + StringTable2.fan(2026732340);
 		line = line + report.Author + StringTable2.fan(2026732340);
-		line = line + report.Identity.rq + StringTable2.fan(2026732340);
-		line = line + report.Identity.rt + StringTable2.fan(2026732340);
-		line = line + report.Identity.rp + StringTable2.fan(2026732340);
-		line = line + report.Identity.rs + StringTable2.fan(2026732340);
-		line = line + report.Identity.ru + StringTable2.fan(2026732340);
-		line = line + report.Identity.sr + StringTable2.fan(2026732340);
-		line = line + report.Identity.ti + StringTable2.fan(2026732340);
-		if (report.Product.dze)
+		line = line + report.Identity.Field014 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field017 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field013 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field016 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field018 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field041 + StringTable2.fan(2026732340);
+		line = line + report.Identity.Field058 + StringTable2.fan(2026732340);
+		if (report.Product.IsPrimary)
 		{
-			line = string.Concat(line, report.Product.dzg.byx, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.byy, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.byz, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bza, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzb, StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bze, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzf, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzg, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzh, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzi, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzj, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzk, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzl, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzm, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, BitConverter.ToUInt64(report.Product.dzg.bzn, 0), StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzo, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzp, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzq, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzr, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzs, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzt, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzu, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzv, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzw, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzx, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzy, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.bzz, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.caa, StringTable2.fan(2026732340));
-			line = string.Concat(line, report.Product.dzg.cab, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Stage, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Cycle, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Pad1, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Pad2, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Pad3, StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key1, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key2, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key3, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key4, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key5, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key6, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key7, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key8, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key9, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, BitConverter.ToUInt64(report.Product.Mode.Key10, 0), StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Time1, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Time2, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short1, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short2, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short3, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short4, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short5, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short6, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short7, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Short8, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Size1, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Size2, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Size3, StringTable2.fan(2026732340));
+			line = string.Concat(line, report.Product.Mode.Size4, StringTable2.fan(2026732340));
 		}
 		else
 		{
@@ -205,27 +205,27 @@ internal sealed partial class LabelExporter
 		line = line + report.Revision + StringTable2.fan(2026732340);
 		line = line + report.Template + StringTable2.fan(2026732340);
 		line = line + report.LastAuthor + StringTable2.fan(2026732340);
-		if (report.Drive.cse == ProductCode.Ps5021)
+		if (report.Drive.Health == ProductCode.Ps5021)
 		{
-			line = line + report.Drive.cvu.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cvx.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Identity.si.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Identity.sj.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cvy.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwa.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cvz.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Identity.uj.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Identity.sn.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Identity.sm.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwb.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cvw.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwc.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwd.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwe.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwf.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwg.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwh.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.ctt.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.TotalBytes.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.BlockCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Identity.Field032.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Identity.Field033.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.PageCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.ProgramCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.EraseCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Identity.Field085.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Identity.Field037.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Identity.Field036.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.ReadCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.SectorSize.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.WriteCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.ReadErrors.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.WriteErrors.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.EraseErrors.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.RetryCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.TimeoutCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.PortC.ToString() + StringTable2.fan(2026732340);
 		}
 		else
 		{
@@ -253,7 +253,7 @@ internal sealed partial class LabelExporter
 		line = line + report.Security.ipm + StringTable2.fan(2026732340);
 		line = line + report.Security.ipn + StringTable2.fan(2026732340);
 		line += StringTable2.fan(2026781801);
-		if (report.Drive.cse == ProductCode.Ps5008)
+		if (report.Drive.Health == ProductCode.Ps5008)
 		{
 			line += StringTable2.fan(2026781801);
 		}
@@ -265,17 +265,17 @@ internal sealed partial class LabelExporter
 		int slot = 0;
 		while (slot < 32)
 		{
-			if (report.Drive.csw[slot] != string.Empty)
+			if (report.Drive.Tags[slot] != string.Empty)
 			{
-				line = line + StringTable2.fan(2026732340) + report.Drive.csw[slot];
-				if (report.Drive.csx[slot] != string.Empty)
+				line = line + StringTable2.fan(2026732340) + report.Drive.Tags[slot];
+				if (report.Drive.Aliases[slot] != string.Empty)
 				{
-					line = line + StringTable2.fan(2026860716) + report.Drive.csx[slot] + StringTable2.fan(2026729952);
+					line = line + StringTable2.fan(2026860716) + report.Drive.Aliases[slot] + StringTable2.fan(2026729952);
 				}
 			}
-			else if (report.Drive.csx[slot] != string.Empty)
+			else if (report.Drive.Aliases[slot] != string.Empty)
 			{
-				line = line + StringTable2.fan(2026781779) + report.Drive.csx[slot] + StringTable2.fan(2026729952);
+				line = line + StringTable2.fan(2026781779) + report.Drive.Aliases[slot] + StringTable2.fan(2026729952);
 			}
 			else
 			{
@@ -304,14 +304,14 @@ internal sealed partial class LabelExporter
 		line = string.Concat(line, report.Security.iqh, StringTable2.fan(2026732340));
 		line += StringTable2.fan(2026781801);
 		line = line + report.Security.iqi + StringTable2.fan(2026732340);
-		if (report.Drive.cse == ProductCode.Ps5021)
+		if (report.Drive.Health == ProductCode.Ps5021)
 		{
-			line = line + report.Drive.cwi.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwj.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwl.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwm.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwn.ToString() + StringTable2.fan(2026732340);
-			line = line + report.Drive.cwo.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.ResetCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.CycleCount.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.LaneB.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.LaneC.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.LaneD.ToString() + StringTable2.fan(2026732340);
+			line = line + report.Drive.LaneE.ToString() + StringTable2.fan(2026732340);
 		}
 		else
 		{
@@ -339,27 +339,27 @@ internal sealed partial class LabelExporter
 		int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026781764), StringTable2.fan(2026659877)), out archiveMode);
 		reportDir = string.Format(StringTable2.fan(2026781771), DateTime.Now.ToString(StringTable2.fan(2026782117)), SystemUtils.GetEthernetMacAddress());
 		logRootDir = string.Format(StringTable2.fan(2026782122), DateTime.Now.ToString(StringTable2.fan(2026782117)), SystemUtils.GetEthernetMacAddress());
-		logDirName = string.Format(StringTable2.fan(2026782122), DateTime.Now.ToString(StringTable2.fan(2026782117)), report.Identity.ry);
+		logDirName = string.Format(StringTable2.fan(2026782122), DateTime.Now.ToString(StringTable2.fan(2026782117)), report.Identity.Field022);
 		logTargetDir = Path.Combine(logRootDir, logDirName);
 		bool encrypt = archiveMode == 1 || archiveMode == 2;
 		if (encrypt)
 		{
-			if (report.Identity.so == StringTable2.fan(2026731534))
+			if (report.Identity.Field038 == StringTable2.fan(2026731534))
 			{
-				reportFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782084), report.Identity.ry, DateTime.Now.ToString(StringTable2.fan(2026689125))));
+				reportFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782084), report.Identity.Field022, DateTime.Now.ToString(StringTable2.fan(2026689125))));
 				copiedFile = Path.Combine(reportDir, Path.GetFileNameWithoutExtension(reportFile) + StringTable2.fan(2026733090));
 				summaryFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782200), DateTime.Now.ToString(StringTable2.fan(2026782117)), SystemUtils.GetEthernetMacAddress()));
 			}
 			else
 			{
-				reportFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782166), report.Identity.ry, DateTime.Now.ToString(StringTable2.fan(2026689125))));
+				reportFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782166), report.Identity.Field022, DateTime.Now.ToString(StringTable2.fan(2026689125))));
 				copiedFile = Path.Combine(reportDir, Path.GetFileNameWithoutExtension(reportFile) + StringTable2.fan(2026733090));
 				summaryFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782200), DateTime.Now.ToString(StringTable2.fan(2026782117)), SystemUtils.GetEthernetMacAddress()));
 			}
 		}
 		else
 		{
-			reportFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782154), report.Identity.so, report.Identity.ry, DateTime.Now.ToString(StringTable2.fan(2026689125))));
+			reportFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026782154), report.Identity.Field038, report.Identity.Field022, DateTime.Now.ToString(StringTable2.fan(2026689125))));
 			copiedFile = Path.Combine(reportDir, Path.GetFileNameWithoutExtension(reportFile) + StringTable2.fan(2026733090));
 			summaryFile = Path.Combine(reportDir, string.Format(StringTable2.fan(2026781997), DateTime.Now.ToString(StringTable2.fan(2026782117)), SystemUtils.GetEthernetMacAddress()));
 		}
@@ -370,10 +370,10 @@ internal sealed partial class LabelExporter
 			{
 				Directory.CreateDirectory(reportDir);
 			}
-			bool sourceExists = File.Exists(report.Drive.cry);
+			bool sourceExists = File.Exists(report.Drive.SerialNumber);
 			if (sourceExists)
 			{
-				File.Copy(report.Drive.cry, copiedFile);
+				File.Copy(report.Drive.SerialNumber, copiedFile);
 			}
 			DirectoryInfo directoryInfo = new DirectoryInfo(Path.GetDirectoryName(sourceFile));
 			bool exists = directoryInfo.Exists;
@@ -561,10 +561,10 @@ internal sealed partial class LabelExporter
 
 	private static bool ArchiveFallbackFiles(byte channel, string sourceFile, FullDeviceReport report, Logger logger)
 	{
-		string outputDir = report.Drive.csd;
+		string outputDir = report.Drive.Location;
 		string file = sourceFile;
-		string reportFile = Path.Combine(outputDir, string.Format(StringTable2.fan(2026781350), report.Identity.ry));
-		string copiedFile = Path.Combine(outputDir, string.Format(StringTable2.fan(2026781340), report.Identity.ry));
+		string reportFile = Path.Combine(outputDir, string.Format(StringTable2.fan(2026781350), report.Identity.Field022));
+		string copiedFile = Path.Combine(outputDir, string.Format(StringTable2.fan(2026781340), report.Identity.Field022));
 		string historyFile = Path.Combine(StringTable2.fan(2026708863), string.Format(StringTable2.fan(2026781322)));
 		try
 		{
@@ -573,10 +573,10 @@ internal sealed partial class LabelExporter
 			{
 				Directory.CreateDirectory(outputDir);
 			}
-			bool sourceExists = File.Exists(report.Drive.cry);
+			bool sourceExists = File.Exists(report.Drive.SerialNumber);
 			if (sourceExists)
 			{
-				File.Copy(report.Drive.cry, copiedFile);
+				File.Copy(report.Drive.SerialNumber, copiedFile);
 			}
 			DirectoryInfo directoryInfo = new DirectoryInfo(Path.GetDirectoryName(file));
 			bool exists = directoryInfo.Exists;

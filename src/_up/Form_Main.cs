@@ -616,7 +616,7 @@ internal sealed partial class LabelExporter
                     SystemUtils.WriteIniValue(StringTable2.Get(2026788232), StringTable2.Get(2026788324), lookup.Details.Section, report.Drive.ReportFilePath);
                     lookup.ParseFileMappings(slot, mask, report.Drive.ReportFilePath, logger);
 
-                    if (report.Drive.Controller == ProductCode.Ps5008 && (report.Identity.StatusCode == StringTable2.Get(2026791673) || report.Identity.StatusCode == StringTable2.Get(2026729832) || report.Identity.StatusCode == StringTable2.Get(2026728960)))
+                    if (report.Drive.Health == ProductCode.Ps5008 && (report.Identity.StatusCode == StringTable2.Get(2026791673) || report.Identity.StatusCode == StringTable2.Get(2026729832) || report.Identity.StatusCode == StringTable2.Get(2026728960)))
                     {
                         report.Identity.Remark += StringTable2.Get(2026788309);
                     }
@@ -639,7 +639,7 @@ internal sealed partial class LabelExporter
                         report.Identity.Remark += bitText;
                     }
 
-                    if (report.Drive.Controller == ProductCode.Ps5012 || report.Drive.Controller == ProductCode.Ps5016)
+                    if (report.Drive.Health == ProductCode.Ps5012 || report.Drive.Health == ProductCode.Ps5016)
                     {
                         List<string> codes = new List<string>();
                         List<int> bits = new List<int>();
@@ -724,7 +724,7 @@ internal sealed partial class LabelExporter
             try
             {
                 string[] mappingLines = new string[13];
-                if (report.Drive.Controller == ProductCode.Ps5008)
+                if (report.Drive.Health == ProductCode.Ps5008)
                 {
                     mappingLines[0] = StringTable2.Get(2026787494);
                     mappingLines[1] = StringTable2.Get(2026787487);
@@ -797,7 +797,7 @@ internal sealed partial class LabelExporter
 
                 try
                 {
-                    report.Drive.Controller = (ProductCode)Convert.ToInt32(report.Identity.ControllerName.Substring(2, 4));
+                    report.Drive.Health = (ProductCode)Convert.ToInt32(report.Identity.ControllerName.Substring(2, 4));
                 }
                 catch (Exception)
                 {

@@ -775,6 +775,16 @@ public struct DeviceIdentity
 
     public string VendorText;
 
+    public string BatchName;
+
+    public bool HasSmartData;
+
+    public string ProductCode;
+
+    public SmartHealthData SmartData;
+
+    public string Timestamp;
+
 } //MyStruct end
 
 [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 1)]

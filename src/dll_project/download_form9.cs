@@ -195,12 +195,12 @@ internal sealed partial class LabelExporter {
         int bitIndex, width, height;
         width = 0;
         height = 0;
-        string widthText = lookup.Details.imn.Replace(StringTable2.fan(2026725246), string.Empty);
-        if (!int.TryParse(widthText, out width) || !int.TryParse(lookup.Details.imd, out height)) {
+        string widthText = lookup.Details.Text19.Replace(StringTable2.fan(2026725246), string.Empty);
+        if (!int.TryParse(widthText, out width) || !int.TryParse(lookup.Details.Text09, out height)) {
             return false;
         }
         channelsPerGroup = 0;
-        if (!int.TryParse(lookup.Details.imd, out channelsPerGroup)) {
+        if (!int.TryParse(lookup.Details.Text09, out channelsPerGroup)) {
             return false;
         }
         configuredMask = 0ul;
@@ -208,7 +208,7 @@ internal sealed partial class LabelExporter {
         for (group = 0; group < total / channelsPerGroup; group++) {
             for (channel = 0; channel < channelsPerGroup; channel++) {
                 string key = StringTable2.fan(2026778816) + (channel + 1).ToString();
-                string value = SystemUtils.ReadIniValue(lookup.Details.ima, key, report.Drive.csc);
+                string value = SystemUtils.ReadIniValue(lookup.Details.Text06, key, report.Drive.DevicePath);
                 parts = value.Split(new char[] {
             ','
         });
@@ -277,62 +277,62 @@ internal sealed partial class LabelExporter {
             tolerance = 0u;
         }
         logger.aol(deviceIndex, string.Empty);
-        logger.aol(deviceIndex, StringTable2.fan(2026778625) + report.Metrics.ehq);
-        logger.aol(deviceIndex, StringTable2.fan(2026778708) + report.Metrics.ehr);
-        logger.aol(deviceIndex, StringTable2.fan(2026779068) + report.Metrics.ehs);
-        logger.aol(deviceIndex, StringTable2.fan(2026779015) + report.Metrics.eht);
-        logger.aol(deviceIndex, StringTable2.fan(2026779093) + report.Metrics.ehu);
-        logger.aol(deviceIndex, StringTable2.fan(2026778937) + report.Metrics.ehw);
-        logger.aol(deviceIndex, StringTable2.fan(2026778888) + report.Metrics.ehx);
-        logger.aol(deviceIndex, StringTable2.fan(2026778970) + report.Metrics.ehy.ToString(StringTable2.fan(2026788435)));
-        logger.aol(deviceIndex, StringTable2.fan(2026778256) + report.Metrics.ehz.ToString(StringTable2.fan(2026788435)));
+        logger.aol(deviceIndex, StringTable2.fan(2026778625) + report.Metrics.Id);
+        logger.aol(deviceIndex, StringTable2.fan(2026778708) + report.Metrics.Name);
+        logger.aol(deviceIndex, StringTable2.fan(2026779068) + report.Metrics.Unit);
+        logger.aol(deviceIndex, StringTable2.fan(2026779015) + report.Metrics.Label);
+        logger.aol(deviceIndex, StringTable2.fan(2026779093) + report.Metrics.Min);
+        logger.aol(deviceIndex, StringTable2.fan(2026778937) + report.Metrics.Sum);
+        logger.aol(deviceIndex, StringTable2.fan(2026778888) + report.Metrics.SampleCount);
+        logger.aol(deviceIndex, StringTable2.fan(2026778970) + report.Metrics.Mean.ToString(StringTable2.fan(2026788435)));
+        logger.aol(deviceIndex, StringTable2.fan(2026778256) + report.Metrics.Deviation.ToString(StringTable2.fan(2026788435)));
         logger.aol(deviceIndex, string.Empty);
-        logger.aol(deviceIndex, StringTable2.fan(2026778350) + report.Baseline.ehq);
-        logger.aol(deviceIndex, StringTable2.fan(2026778162) + report.Baseline.ehr);
-        logger.aol(deviceIndex, StringTable2.fan(2026778139) + report.Baseline.ehs);
-        logger.aol(deviceIndex, StringTable2.fan(2026778223) + report.Baseline.eht);
-        logger.aol(deviceIndex, StringTable2.fan(2026778558) + report.Baseline.ehu);
-        logger.aol(deviceIndex, string.Format(StringTable2.fan(2026778499), report.Baseline.ehw, report.Baseline.ehv));
-        logger.aol(deviceIndex, StringTable2.fan(2026778561) + report.Baseline.ehx);
-        logger.aol(deviceIndex, StringTable2.fan(2026778387) + report.Baseline.ehy.ToString(StringTable2.fan(2026788435)));
-        logger.aol(deviceIndex, StringTable2.fan(2026778474) + report.Baseline.ehz.ToString(StringTable2.fan(2026788435)));
+        logger.aol(deviceIndex, StringTable2.fan(2026778350) + report.Baseline.Id);
+        logger.aol(deviceIndex, StringTable2.fan(2026778162) + report.Baseline.Name);
+        logger.aol(deviceIndex, StringTable2.fan(2026778139) + report.Baseline.Unit);
+        logger.aol(deviceIndex, StringTable2.fan(2026778223) + report.Baseline.Label);
+        logger.aol(deviceIndex, StringTable2.fan(2026778558) + report.Baseline.Min);
+        logger.aol(deviceIndex, string.Format(StringTable2.fan(2026778499), report.Baseline.Sum, report.Baseline.Max));
+        logger.aol(deviceIndex, StringTable2.fan(2026778561) + report.Baseline.SampleCount);
+        logger.aol(deviceIndex, StringTable2.fan(2026778387) + report.Baseline.Mean.ToString(StringTable2.fan(2026788435)));
+        logger.aol(deviceIndex, StringTable2.fan(2026778474) + report.Baseline.Deviation.ToString(StringTable2.fan(2026788435)));
         logger.aol(deviceIndex, string.Empty);
-        if (report.Baseline.ehq != report.Metrics.ehq) {
+        if (report.Baseline.Id != report.Metrics.Id) {
             logger.aol(deviceIndex, StringTable2.fan(2026777761));
             mismatch = true;
         }
-        if (report.Baseline.ehr != report.Metrics.ehr) {
+        if (report.Baseline.Name != report.Metrics.Name) {
             logger.aol(deviceIndex, StringTable2.fan(2026777736));
             mismatch = true;
         }
-        if (report.Baseline.ehs != report.Metrics.ehs) {
+        if (report.Baseline.Unit != report.Metrics.Unit) {
             logger.aol(deviceIndex, StringTable2.fan(2026777812));
             mismatch = true;
         }
-        if (report.Baseline.eht != report.Metrics.eht) {
+        if (report.Baseline.Label != report.Metrics.Label) {
             logger.aol(deviceIndex, StringTable2.fan(2026777651));
             mismatch = true;
         }
-        if (mode == 0 && report.Baseline.ehu != report.Metrics.ehu) {
+        if (mode == 0 && report.Baseline.Min != report.Metrics.Min) {
             logger.aol(deviceIndex, StringTable2.fan(2026777605));
             mismatch = true;
         }
-        if (report.Baseline.ehw != report.Metrics.ehw) {
-            if (report.Metrics.ehw > report.Baseline.ehw) {
-                difference = (uint)(report.Metrics.ehw - report.Baseline.ehw);
+        if (report.Baseline.Sum != report.Metrics.Sum) {
+            if (report.Metrics.Sum > report.Baseline.Sum) {
+                difference = (uint)(report.Metrics.Sum - report.Baseline.Sum);
             } else {
-                difference = (uint)(report.Baseline.ehw - report.Metrics.ehw);
+                difference = (uint)(report.Baseline.Sum - report.Metrics.Sum);
             }
             if (difference > tolerance) {
                 message = string.Format(StringTable2.fan(2026777709), difference, tolerance);
                 logger.aol(deviceIndex, message);
                 mismatch = true;
-            } else if (report.Metrics.ehw > 0ul && report.Baseline.ehw == 0ul && report.Baseline.ehv == 0ul) {
+            } else if (report.Metrics.Sum > 0ul && report.Baseline.Sum == 0ul && report.Baseline.Max == 0ul) {
                 logger.aol(deviceIndex, StringTable2.fan(2026777985));
                 mismatch = true;
             }
         }
-        if (report.Baseline.ehx != report.Metrics.ehx) {
+        if (report.Baseline.SampleCount != report.Metrics.SampleCount) {
             logger.aol(deviceIndex, StringTable2.fan(2026778068));
             mismatch = true;
         }
@@ -347,7 +347,7 @@ internal sealed partial class LabelExporter {
         ulong secondValue = 0ul;
         bool flagSet = false;
         byte[] buffer = new byte[512];
-        if (report.Drive.cse == ProductCode.Ps5015 || report.Drive.cse == ProductCode.Ps5019) {
+        if (report.Drive.Health == ProductCode.Ps5015 || report.Drive.Health == ProductCode.Ps5019) {
             logger.aol(deviceIndex, StringTable2.fan(2026735734));
             if (DeviceIo.glr(deviceIndex, handle, 4, 8970432ul, buffer, 512u) != 0) {
                 logger.aol(deviceIndex, StringTable2.fan(2026759408));
@@ -410,7 +410,7 @@ internal sealed partial class LabelExporter {
         Array.Clear(buffer, 0, buffer.Length);
         testIndex = 9;
         buffer[0] = 1;
-        result = DeviceIo.glq(deviceIndex, (byte)report.Drive.cvm, 3, testIndex, buffer);
+        result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 3, testIndex, buffer);
         if (result == 0) {
             logger.aol(deviceIndex, StringTable2.fan(2026766939) + names[(int)testIndex] + StringTable2.fan(2026766926));
             if (result == 33) {
@@ -420,7 +420,7 @@ internal sealed partial class LabelExporter {
             } else {
                 logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex]);
                 Array.Clear(buffer, 0, buffer.Length);
-                if ((result = DeviceIo.glq(deviceIndex, (byte)report.Drive.cvm, 1, testIndex, buffer)) != 0) {
+                if ((result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 1, testIndex, buffer)) != 0) {
                     allOk = false;
                     logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767274));
                 } else if (buffer[0] == 0) {
@@ -439,7 +439,7 @@ internal sealed partial class LabelExporter {
         Array.Clear(buffer, 0, buffer.Length);
         testIndex = 2;
         buffer[0] = 1;
-        result = DeviceIo.glq(deviceIndex, (byte)report.Drive.cvm, 3, testIndex, buffer);
+        result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 3, testIndex, buffer);
         if (result == 0) {
             logger.aol(deviceIndex, StringTable2.fan(2026766939) + names[(int)testIndex] + StringTable2.fan(2026766926));
             if (result == 33) {
@@ -449,7 +449,7 @@ internal sealed partial class LabelExporter {
             } else {
                 logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex]);
                 Array.Clear(buffer, 0, buffer.Length);
-                if ((result = DeviceIo.glq(deviceIndex, (byte)report.Drive.cvm, 1, testIndex, buffer)) != 0) {
+                if ((result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 1, testIndex, buffer)) != 0) {
                     allOk = false;
                     logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767274));
                 } else if (buffer[0] == 0) {
@@ -468,30 +468,30 @@ internal sealed partial class LabelExporter {
         if (allOk) {
             if (!firstActive && !secondActive) {
                 logger.aol(deviceIndex, StringTable2.fan(2026767336));
-                report.Identity.so = StringTable2.fan(2026772149);
-                report.Identity.sp = StringTable2.fan(2026767336);
-                report.Identity.su = StringTable2.fan(2026699687);
+                report.Identity.Field038 = StringTable2.fan(2026772149);
+                report.Identity.Field039 = StringTable2.fan(2026767336);
+                report.Identity.Field044 = StringTable2.fan(2026699687);
             } else {
                 if (firstActive && !secondActive) {
                     logger.aol(deviceIndex, StringTable2.fan(2026767300));
-                    report.Identity.so = StringTable2.fan(2026772149);
-                    report.Identity.sp = StringTable2.fan(2026767300);
-                    report.Identity.su = StringTable2.fan(2026699687);
+                    report.Identity.Field038 = StringTable2.fan(2026772149);
+                    report.Identity.Field039 = StringTable2.fan(2026767300);
+                    report.Identity.Field044 = StringTable2.fan(2026699687);
                     return;
                 }
                 if (firstActive && secondActive) {
                     logger.aol(deviceIndex, StringTable2.fan(2026767152));
-                    report.Identity.so = StringTable2.fan(2026772149);
-                    report.Identity.sp = StringTable2.fan(2026767152);
-                    report.Identity.su = StringTable2.fan(2026699687);
+                    report.Identity.Field038 = StringTable2.fan(2026772149);
+                    report.Identity.Field039 = StringTable2.fan(2026767152);
+                    report.Identity.Field044 = StringTable2.fan(2026699687);
                     return;
                 }
             }
         } else {
             logger.aol(deviceIndex, StringTable2.fan(2026767151));
-            report.Identity.so = StringTable2.fan(2026772149);
-            report.Identity.sp = StringTable2.fan(2026772153);
-            report.Identity.su = StringTable2.fan(2026693394);
+            report.Identity.Field038 = StringTable2.fan(2026772149);
+            report.Identity.Field039 = StringTable2.fan(2026772153);
+            report.Identity.Field044 = StringTable2.fan(2026693394);
         }
     }
 
@@ -587,11 +587,11 @@ internal sealed partial class LabelExporter {
         detail = string.Empty;
         int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026781764), StringTable2.fan(2026659877)), out checkMode);
         zs(deviceIndex, handle, mode, results, logger, serial);
-        if (PrinterStates[(int)deviceIndex].Identity.ri.Contains(StringTable2.fan(2026688050)) || PrinterStates[(int)deviceIndex].Identity.ri.Contains(StringTable2.fan(2026662791))) {
+        if (PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026688050)) || PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026662791))) {
             if (!zr(deviceIndex, handle, PrinterStates[(int)deviceIndex], ref settings, logger, checkMode)) {
                 logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
             } else if (checkMode == 1 || checkMode == 2) {
-                if (PrinterStates[(int)deviceIndex].Identity.so == StringTable2.fan(2026731534)) {
+                if (PrinterStates[(int)deviceIndex].Identity.Field038 == StringTable2.fan(2026731534)) {
                     logger.aol(StringTable2.fan(2026830019));
                     if (!zr(deviceIndex, handle, PrinterStates[(int)deviceIndex], checkMode, ref detail, logger)) {
                         logger.aol(StringTable2.fan(2026829872));
@@ -603,27 +603,27 @@ internal sealed partial class LabelExporter {
                     logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
                 }
             } else {
-                statusColor = Color.FromName(PrinterStates[(int)deviceIndex].Identity.su);
-                logger.aol((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.so, Color.Black, statusColor);
+                statusColor = Color.FromName(PrinterStates[(int)deviceIndex].Identity.Field044);
+                logger.aol((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038, Color.Black, statusColor);
             }
         } else if (checkMode == 1 || checkMode == 2) {
-            if (PrinterStates[(int)deviceIndex].Identity.so == StringTable2.fan(2026731534)) {
+            if (PrinterStates[(int)deviceIndex].Identity.Field038 == StringTable2.fan(2026731534)) {
                 logger.aol((int)deviceIndex, StringTable2.fan(2026731534), Color.Black, Color.Green);
             } else {
                 logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
             }
         } else {
-            fallbackColor = Color.FromName(PrinterStates[(int)deviceIndex].Identity.su);
-            logger.aol((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.so, Color.Black, fallbackColor);
+            fallbackColor = Color.FromName(PrinterStates[(int)deviceIndex].Identity.Field044);
+            logger.aol((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038, Color.Black, fallbackColor);
         }
         if (checkMode == 1 || checkMode == 2) {
-            if (PrinterStates[(int)deviceIndex].Identity.so == StringTable2.fan(2026731534)) {
+            if (PrinterStates[(int)deviceIndex].Identity.Field038 == StringTable2.fan(2026731534)) {
                 logger.aol(deviceIndex, StringTable2.fan(2026731534));
             } else {
                 logger.aol(deviceIndex, StringTable2.fan(2026723252));
             }
         } else {
-            logger.aol(deviceIndex, PrinterStates[(int)deviceIndex].Identity.so);
+            logger.aol(deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038);
         }
         System.Threading.Thread.Sleep(1000);
         DeviceIo.glu(deviceIndex, 6, 0u);

@@ -22,85 +22,85 @@ internal sealed partial class LabelExporter
     private static void FillLabelFields(ref FullDeviceReport pd, SmartLogPage2 conf_data)
     {
         // 印字データをintoStringに格納
-        pd.Identity.vb = conf_data.Controller.fnp.ToString();
-        pd.Identity.vc = conf_data.Controller.fnq.ToString();
-        pd.Identity.vd = conf_data.Controller.fnr.ToString();
-        pd.Identity.ve = conf_data.Controller.fns.ToString();
-        pd.Identity.vf = conf_data.SpanB.ToString();
-        if(conf_data.Controller.flp!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827332), conf_data.Controller.flp);
-        if(conf_data.Controller.flq!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827705), conf_data.Controller.flq);
-        if(conf_data.Controller.fls!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827678), conf_data.Controller.fls);
-        if(conf_data.Controller.flt!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827775), conf_data.Controller.flt);
-        if(conf_data.Controller.flu!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827716), conf_data.Controller.flu);
-        if(conf_data.Controller.flv!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827559), conf_data.Controller.flv);
-        if(conf_data.Controller.flw!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827523), conf_data.Controller.flw);
-        if(conf_data.Controller.flx!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827631), conf_data.Controller.flx);
-        if(conf_data.Controller.flz!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026827595), conf_data.Controller.flz); 
-        if(conf_data.Controller.fmb!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026826927), conf_data.Controller.fmb);
-        if(conf_data.Controller.fmc!=0) pd.Identity.vg+=String.Format(StringTable2.fan(2026826883), conf_data.Controller.fmc);
-        if(pd.Identity.vg==string.Empty) pd.Identity.vg="00000000";
+        pd.Identity.Field103 = conf_data.Controller.Word51.ToString();
+        pd.Identity.Field104 = conf_data.Controller.Word52.ToString();
+        pd.Identity.Field105 = conf_data.Controller.Word53.ToString();
+        pd.Identity.Field106 = conf_data.Controller.Word54.ToString();
+        pd.Identity.Field107 = conf_data.SpanB.ToString();
+        if(conf_data.Controller.Word01!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827332), conf_data.Controller.Word01);
+        if(conf_data.Controller.Word02!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827705), conf_data.Controller.Word02);
+        if(conf_data.Controller.Word04!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827678), conf_data.Controller.Word04);
+        if(conf_data.Controller.Word05!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827775), conf_data.Controller.Word05);
+        if(conf_data.Controller.Word06!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827716), conf_data.Controller.Word06);
+        if(conf_data.Controller.Word07!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827559), conf_data.Controller.Word07);
+        if(conf_data.Controller.Word08!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827523), conf_data.Controller.Word08);
+        if(conf_data.Controller.Word09!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827631), conf_data.Controller.Word09);
+        if(conf_data.Controller.Word11!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026827595), conf_data.Controller.Word11); 
+        if(conf_data.Controller.Word13!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026826927), conf_data.Controller.Word13);
+        if(conf_data.Controller.Word14!=0) pd.Identity.Field108+=String.Format(StringTable2.fan(2026826883), conf_data.Controller.Word14);
+        if(pd.Identity.Field108==string.Empty) pd.Identity.Field108="00000000";
 
-        if(conf_data.Controller.fmd!=0) pd.Identity.vh+=String.Format(StringTable2.fan(2026826981), conf_data.Controller.fmd);
-        if(conf_data.Controller.fme!=0) pd.Identity.vh+=String.Format(StringTable2.fan(2026826968), conf_data.Controller.fme);
-        if(pd.Identity.vh==string.Empty) pd.Identity.vh="00000000";
+        if(conf_data.Controller.Word15!=0) pd.Identity.Field109+=String.Format(StringTable2.fan(2026826981), conf_data.Controller.Word15);
+        if(conf_data.Controller.Word16!=0) pd.Identity.Field109+=String.Format(StringTable2.fan(2026826968), conf_data.Controller.Word16);
+        if(pd.Identity.Field109==string.Empty) pd.Identity.Field109="00000000";
 
-        if(conf_data.Controller.fmf!=0) pd.Identity.vi+=String.Format(StringTable2.fan(2026826803), conf_data.Controller.fmf);
-        if(conf_data.Controller.fmg!=0) pd.Identity.vi+=String.Format(StringTable2.fan(2026826772), conf_data.Controller.fmg);
-        if(conf_data.Controller.fmh!=0) pd.Identity.vi+=String.Format(StringTable2.fan(2026826765), conf_data.Controller.fmh);
-        if(pd.Identity.vi==string.Empty) pd.Identity.vi="00000000";
+        if(conf_data.Controller.Word17!=0) pd.Identity.Field110+=String.Format(StringTable2.fan(2026826803), conf_data.Controller.Word17);
+        if(conf_data.Controller.Word18!=0) pd.Identity.Field110+=String.Format(StringTable2.fan(2026826772), conf_data.Controller.Word18);
+        if(conf_data.Controller.Word19!=0) pd.Identity.Field110+=String.Format(StringTable2.fan(2026826765), conf_data.Controller.Word19);
+        if(pd.Identity.Field110==string.Empty) pd.Identity.Field110="00000000";
 
-        if(conf_data.Controller.fmi!=0) pd.Identity.vj+=String.Format(StringTable2.fan(2026826854), conf_data.Controller.fmi);
-        if(conf_data.Controller.fmj!=0) pd.Identity.vj+=String.Format(StringTable2.fan(2026826823), conf_data.Controller.fmj);
-        if(conf_data.Controller.fmk!=0) pd.Identity.vj+=String.Format(StringTable2.fan(2026827175), conf_data.Controller.fmk);
-        if(pd.Identity.vj==string.Empty) pd.Identity.vj="00000000";
+        if(conf_data.Controller.Word20!=0) pd.Identity.Field111+=String.Format(StringTable2.fan(2026826854), conf_data.Controller.Word20);
+        if(conf_data.Controller.Word21!=0) pd.Identity.Field111+=String.Format(StringTable2.fan(2026826823), conf_data.Controller.Word21);
+        if(conf_data.Controller.Word22!=0) pd.Identity.Field111+=String.Format(StringTable2.fan(2026827175), conf_data.Controller.Word22);
+        if(pd.Identity.Field111==string.Empty) pd.Identity.Field111="00000000";
 
-        if(conf_data.Controller.fml!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827143), conf_data.Controller.fml);
-        if(conf_data.Controller.fmm!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827256), conf_data.Controller.fmm);
-        if(conf_data.Controller.fmn!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827223), conf_data.Controller.fmn);
-        if(conf_data.Controller.fmo!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827214), conf_data.Controller.fmo);
-        if(conf_data.Controller.fmq!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827045), conf_data.Controller.fmq);
-        if(conf_data.Controller.fmr!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827039), conf_data.Controller.fmr);
-        if(conf_data.Controller.fms!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827143), conf_data.Controller.fms);
-        if(conf_data.Controller.fmt!=0) pd.Identity.vk+=String.Format(StringTable2.fan(2026827121), conf_data.Controller.fmt);
-        if(pd.Identity.vk==string.Empty) pd.Identity.vk="00000000";
+        if(conf_data.Controller.Word23!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827143), conf_data.Controller.Word23);
+        if(conf_data.Controller.Word24!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827256), conf_data.Controller.Word24);
+        if(conf_data.Controller.Word25!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827223), conf_data.Controller.Word25);
+        if(conf_data.Controller.Word26!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827214), conf_data.Controller.Word26);
+        if(conf_data.Controller.Word28!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827045), conf_data.Controller.Word28);
+        if(conf_data.Controller.Word29!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827039), conf_data.Controller.Word29);
+        if(conf_data.Controller.Word30!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827143), conf_data.Controller.Word30);
+        if(conf_data.Controller.Word31!=0) pd.Identity.Field112+=String.Format(StringTable2.fan(2026827121), conf_data.Controller.Word31);
+        if(pd.Identity.Field112==string.Empty) pd.Identity.Field112="00000000";
 
-        if(conf_data.Controller.fmu!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026827115), conf_data.Controller.fmu);
-        if(conf_data.Controller.fmv!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026826416), conf_data.Controller.fmv);
-        if(conf_data.Controller.fmw!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026826397), conf_data.Controller.fmw);
-        if(conf_data.Controller.fmx!=0) pd.Identity.vl+=String.Format(StringTable2.fan(2026826482), conf_data.Controller.fmx);
-        if(pd.Identity.vl==string.Empty) pd.Identity.vl="00000000";
+        if(conf_data.Controller.Word32!=0) pd.Identity.Field113+=String.Format(StringTable2.fan(2026827115), conf_data.Controller.Word32);
+        if(conf_data.Controller.Word33!=0) pd.Identity.Field113+=String.Format(StringTable2.fan(2026826416), conf_data.Controller.Word33);
+        if(conf_data.Controller.Word34!=0) pd.Identity.Field113+=String.Format(StringTable2.fan(2026826397), conf_data.Controller.Word34);
+        if(conf_data.Controller.Word35!=0) pd.Identity.Field113+=String.Format(StringTable2.fan(2026826482), conf_data.Controller.Word35);
+        if(pd.Identity.Field113==string.Empty) pd.Identity.Field113="00000000";
 
-        if(conf_data.Controller.fmy!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826455), conf_data.Controller.fmy);
-        if(conf_data.Controller.fmz!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826441), conf_data.Controller.fmz);
-        if(conf_data.Controller.fna!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826275), conf_data.Controller.fna);
-        if(conf_data.Controller.fnb!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826244), conf_data.Controller.fnb);
-        if(conf_data.Controller.fnc!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826353), conf_data.Controller.fnc);
-        if(conf_data.Controller.fnd!=0) pd.Identity.vm+=String.Format(StringTable2.fan(2026826441), conf_data.Controller.fnd);
-        if(pd.Identity.vm==string.Empty) pd.Identity.vm="00000000";
+        if(conf_data.Controller.Word36!=0) pd.Identity.Field114+=String.Format(StringTable2.fan(2026826455), conf_data.Controller.Word36);
+        if(conf_data.Controller.Word37!=0) pd.Identity.Field114+=String.Format(StringTable2.fan(2026826441), conf_data.Controller.Word37);
+        if(conf_data.Controller.Word38!=0) pd.Identity.Field114+=String.Format(StringTable2.fan(2026826275), conf_data.Controller.Word38);
+        if(conf_data.Controller.Word39!=0) pd.Identity.Field114+=String.Format(StringTable2.fan(2026826244), conf_data.Controller.Word39);
+        if(conf_data.Controller.Word40!=0) pd.Identity.Field114+=String.Format(StringTable2.fan(2026826353), conf_data.Controller.Word40);
+        if(conf_data.Controller.Word41!=0) pd.Identity.Field114+=String.Format(StringTable2.fan(2026826441), conf_data.Controller.Word41);
+        if(pd.Identity.Field114==string.Empty) pd.Identity.Field114="00000000";
 
-        for(int i = 0 ; i < conf_data.Controller.fne.Length ; i++)
+        for(int i = 0 ; i < conf_data.Controller.Padding.Length ; i++)
         {
-            if(conf_data.Controller.fne[i]!=0) pd.Identity.vn+=String.Format(StringTable2.fan(2026826346), i, conf_data.Controller.fne[i]);
+            if(conf_data.Controller.Padding[i]!=0) pd.Identity.Field115+=String.Format(StringTable2.fan(2026826346), i, conf_data.Controller.Padding[i]);
         }
-        if(pd.Identity.vn==string.Empty) pd.Identity.vn="00000000";
+        if(pd.Identity.Field115==string.Empty) pd.Identity.Field115="00000000";
 
-        if(conf_data.Controller.fnf!=0) pd.Identity.vo+=String.Format(StringTable2.fan(2026826678), conf_data.Controller.fnf);
-        if(pd.Identity.vo==string.Empty) pd.Identity.vo="00000000";
+        if(conf_data.Controller.Word42!=0) pd.Identity.Field116+=String.Format(StringTable2.fan(2026826678), conf_data.Controller.Word42);
+        if(pd.Identity.Field116==string.Empty) pd.Identity.Field116="00000000";
 
-        if(conf_data.Controller.fng!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826669), conf_data.Controller.fng);
-        if(conf_data.Controller.fnh!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826648), conf_data.Controller.fnh);
-        if(conf_data.Controller.fni!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826743), conf_data.Controller.fni);
-        if(conf_data.Controller.fnj!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826735), conf_data.Controller.fnj);
-        if(conf_data.Controller.fnk!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826714), conf_data.Controller.fnk);
-        if(conf_data.Controller.fnl!=0) pd.Identity.vp+=String.Format(StringTable2.fan(2026826549), conf_data.Controller.fnl);
-        if(pd.Identity.vp==string.Empty) pd.Identity.vp="00000000";
+        if(conf_data.Controller.Word43!=0) pd.Identity.Field117+=String.Format(StringTable2.fan(2026826669), conf_data.Controller.Word43);
+        if(conf_data.Controller.Word44!=0) pd.Identity.Field117+=String.Format(StringTable2.fan(2026826648), conf_data.Controller.Word44);
+        if(conf_data.Controller.Word45!=0) pd.Identity.Field117+=String.Format(StringTable2.fan(2026826743), conf_data.Controller.Word45);
+        if(conf_data.Controller.Word46!=0) pd.Identity.Field117+=String.Format(StringTable2.fan(2026826735), conf_data.Controller.Word46);
+        if(conf_data.Controller.Word47!=0) pd.Identity.Field117+=String.Format(StringTable2.fan(2026826714), conf_data.Controller.Word47);
+        if(conf_data.Controller.Word48!=0) pd.Identity.Field117+=String.Format(StringTable2.fan(2026826549), conf_data.Controller.Word48);
+        if(pd.Identity.Field117==string.Empty) pd.Identity.Field117="00000000";
 
-        if(conf_data.Controller.fnm!=0) pd.Identity.vq+=String.Format(StringTable2.fan(2026826528), conf_data.Controller.fnm);
-        if(pd.Identity.vq==string.Empty) pd.Identity.vq="00000000";
+        if(conf_data.Controller.DoubleWord!=0) pd.Identity.Field118+=String.Format(StringTable2.fan(2026826528), conf_data.Controller.DoubleWord);
+        if(pd.Identity.Field118==string.Empty) pd.Identity.Field118="00000000";
 
-        if(conf_data.Controller.fnn!=0) pd.Identity.vr+=String.Format(StringTable2.fan(2026826509), conf_data.Controller.fnn);
-        if(conf_data.Controller.fno!=0) pd.Identity.vr+=String.Format(StringTable2.fan(2026826593), conf_data.Controller.fno);
-        if(pd.Identity.vr==string.Empty) pd.Identity.vr="00000000";
+        if(conf_data.Controller.Word49!=0) pd.Identity.Field119+=String.Format(StringTable2.fan(2026826509), conf_data.Controller.Word49);
+        if(conf_data.Controller.Word50!=0) pd.Identity.Field119+=String.Format(StringTable2.fan(2026826593), conf_data.Controller.Word50);
+        if(pd.Identity.Field119==string.Empty) pd.Identity.Field119="00000000";
     }
 
     /// <summary>
@@ -699,18 +699,18 @@ internal sealed partial class LabelExporter
                 bool Ret = false;
 
                 // 読取データから取得
-                if (!pd.Thermal.ilu)
+                if (!pd.Thermal.Enabled)
                 {
                     daacn.ResolveCode(0x00, string.Empty, Zumen_fnc, hU, out Ret);
                     if (Ret == false)
                     {
                         pd.Thermal = daacn.Details;
-                        pd.Thermal.ilu = true;
+                        pd.Thermal.Enabled = true;
                     }
                 }
 
-                if (int.TryParse(pd.Thermal.imn.Replace(StringTable2.fan(2026725246), string.Empty), out CasstteA_room) &&
-                    int.TryParse(pd.Thermal.imd.Replace(StringTable2.fan(2026788231), string.Empty), out CasstteA_mod))
+                if (int.TryParse(pd.Thermal.Text19.Replace(StringTable2.fan(2026725246), string.Empty), out CasstteA_room) &&
+                    int.TryParse(pd.Thermal.Text09.Replace(StringTable2.fan(2026788231), string.Empty), out CasstteA_mod))
                 {
                     sleep_code = CasstteA_room * CasstteA_mod;
                     lw.aol(Cassette_no, StringTable2.fan(2026825842) + sleep_code);
@@ -751,17 +751,17 @@ internal sealed partial class LabelExporter
                     bool Ret = false;
 
                     // 読取データから取得
-                    if (!pd.Thermal.ilu)
+                    if (!pd.Thermal.Enabled)
                     {
                         daacn.ResolveCode(0x00, string.Empty, Zumen_fnc, hU, out Ret);
                         if (Ret == false)
                         {
                             pd.Thermal = daacn.Details;
-                            pd.Thermal.ilu = true;
+                            pd.Thermal.Enabled = true;
                         }
                     }
 
-                    RAZK = SystemUtils.ReadIniValue(StringTable2.fan(2026826147), pd.Thermal.imo, GetPath_zumensetting());
+                    RAZK = SystemUtils.ReadIniValue(StringTable2.fan(2026826147), pd.Thermal.Text20, GetPath_zumensetting());
 
                     // 値が取得できていれば
                     if (RAZK != string.Empty)
@@ -792,22 +792,22 @@ internal sealed partial class LabelExporter
     {
 
         double Stusuru = 1.0;
-        double IsumuKan = pd.Drive.cvf;
-        double HDKensaSuu = pd.Drive.ctn;
+        double IsumuKan = pd.Drive.TotalErases;
+        double HDKensaSuu = pd.Drive.QuotaUsed;
 
         if (IsumuKan != 0)
         {
             Stusuru = 1.0 - (HDKensaSuu / IsumuKan);
             if (Stusuru >= 0.95)                   // 通常95以上で検出
             {
-                pd.Identity.su = StringTable2.fan(2026825693);
+                pd.Identity.Field044 = StringTable2.fan(2026825693);
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
                 return;
             }
 
             if (Stusuru < 0.95)                      // 通常95未満でアラーム
             {
-                pd.Identity.su = StringTable2.fan(2026693444);
+                pd.Identity.Field044 = StringTable2.fan(2026693444);
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825472), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
             }
         }
@@ -823,31 +823,31 @@ internal sealed partial class LabelExporter
     {
 
         double Stusuru = 1.0;
-        double IsumuKan = pd.Drive.cvf;
-        double HDKensaSuu = pd.Drive.ctn;
+        double IsumuKan = pd.Drive.TotalErases;
+        double HDKensaSuu = pd.Drive.QuotaUsed;
 
         if (IsumuKan != 0)
         {
             Stusuru = 1.0 - (HDKensaSuu / IsumuKan);
             if (Stusuru >= 0.95)                   // 通常95以上で検出
             {
-                pd.Identity.su = StringTable2.fan(2026825693);
+                pd.Identity.Field044 = StringTable2.fan(2026825693);
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
                 return;
             }
 
             if (Stusuru >= 0.80 && Stusuru < 0.95)   // 通常80以上95未満で検出
             {
-                pd.Identity.su = StringTable2.fan(2026693444);
+                pd.Identity.Field044 = StringTable2.fan(2026693444);
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825562), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
                 return;
             }
 
             if (Stusuru < 0.50)                      // 通常50未満で検出
             {
-                pd.Identity.so = StringTable2.fan(2026824860);
-                pd.Identity.su = StringTable2.fan(2026794085);
-                pd.Identity.sp += string.Format(StringTable2.fan(2026824832), HDKensaSuu, IsumuKan);
+                pd.Identity.Field038 = StringTable2.fan(2026824860);
+                pd.Identity.Field044 = StringTable2.fan(2026794085);
+                pd.Identity.Field039 += string.Format(StringTable2.fan(2026824832), HDKensaSuu, IsumuKan);
 
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026824755), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
             }
@@ -864,29 +864,29 @@ internal sealed partial class LabelExporter
     {
 
         double Stusuru = 1.0;
-        double IsumuKan = pd.Drive.cvf;
-        double HDKensaSuu = pd.Drive.ctn;
+        double IsumuKan = pd.Drive.TotalErases;
+        double HDKensaSuu = pd.Drive.QuotaUsed;
 
         if (IsumuKan != 0)
         {
             Stusuru = 1.0 - (HDKensaSuu / IsumuKan);
             if (Stusuru >= 0.80)                   // 通常80以上で検出
             {
-                pd.Identity.su = StringTable2.fan(2026794085);
+                pd.Identity.Field044 = StringTable2.fan(2026794085);
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026824715), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
                 return;
             }
 
             if (Stusuru >= 0.50 && Stusuru < 0.80)   // 通常50以上80未満で検出
             {
-                pd.Identity.su = StringTable2.fan(2026824782);
+                pd.Identity.Field044 = StringTable2.fan(2026824782);
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825139), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
                 return;
             }
 
             if (Stusuru < 0.50)                      // 通常50未満で検出
             {
-                pd.Identity.su = StringTable2.fan(2026693444);
+                pd.Identity.Field044 = StringTable2.fan(2026693444);
                 lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825205), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
             }
         }
@@ -957,25 +957,25 @@ internal sealed partial class LabelExporter
                     var column = line.Split(',');
 
                     // 種類に合う行を探す
-                    if (pd.Identity.rf != string.Empty)
+                    if (pd.Identity.Field003 != string.Empty)
                     {
-                        RetBool |= (pd.Identity.rf == column[0]);  // csv=型式
+                        RetBool |= (pd.Identity.Field003 == column[0]);  // csv=型式
                     }
-                    if (RetBool == false && pd.Identity.uw != string.Empty)
+                    if (RetBool == false && pd.Identity.Field098 != string.Empty)
                     {
-                        RetBool |= (pd.Identity.uw == column[0]);  // csv=型式
+                        RetBool |= (pd.Identity.Field098 == column[0]);  // csv=型式
                     }
-                    if (RetBool == false && pd.Drive.css != string.Empty)
+                    if (RetBool == false && pd.Drive.State != string.Empty)
                     {
-                        RetBool |= (pd.Drive.css == column[0]);  // csv=型式
+                        RetBool |= (pd.Drive.State == column[0]);  // csv=型式
                     }
-                    if (RetBool == false && pd.Drive.cst != string.Empty)
+                    if (RetBool == false && pd.Drive.Signature != string.Empty)
                     {
-                        RetBool |= (pd.Drive.cst == column[0]);  // csv=型式
+                        RetBool |= (pd.Drive.Signature == column[0]);  // csv=型式
                     }
-                    if (RetBool == false && pd.Drive.csu != string.Empty)
+                    if (RetBool == false && pd.Drive.Token != string.Empty)
                     {
-                        RetBool |= (pd.Drive.csu == column[0]);  // csv=型式
+                        RetBool |= (pd.Drive.Token == column[0]);  // csv=型式
                     }
 
                     // 条件に合致したら追加
@@ -1022,52 +1022,52 @@ internal sealed partial class LabelExporter
         try
         {
             // 型式の6桁を値と比較
-            if (pd.Identity.rf.Contains(StringTable2.fan(2026733138)) == true && pd.Identity.rf != string.Empty)
+            if (pd.Identity.Field003.Contains(StringTable2.fan(2026733138)) == true && pd.Identity.Field003 != string.Empty)
             {
                 string dp1;
                 ulong type_end;
 
-                dp1 = pd.Identity.rf.Substring(4, 6);
+                dp1 = pd.Identity.Field003.Substring(4, 6);
                 if ((UInt64.TryParse(dp1, out type_end) == true) && (type_end < mass))
                     RetBool = true;
             }
 
-            if (pd.Identity.uw.Contains(StringTable2.fan(2026733138)) && pd.Identity.uw != string.Empty)
+            if (pd.Identity.Field098.Contains(StringTable2.fan(2026733138)) && pd.Identity.Field098 != string.Empty)
             {
                 string dp1;
                 ulong type_end;
 
-                dp1 = pd.Identity.uw.Substring(4, 6);
+                dp1 = pd.Identity.Field098.Substring(4, 6);
                 if ((UInt64.TryParse(dp1, out type_end) == true) && (type_end < mass))
                     RetBool = true;
             }
 
-            if (pd.Drive.css.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.css != string.Empty)
+            if (pd.Drive.State.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.State != string.Empty)
             {
                 string dp1;
                 ulong tyoesuu_end;
 
-                dp1 = pd.Drive.css.Substring(4, 6);
+                dp1 = pd.Drive.State.Substring(4, 6);
                 if ((UInt64.TryParse(dp1, out tyoesuu_end) == true) && (tyoesuu_end < mass))
                     RetBool = true;
             }
 
-            if (pd.Drive.cst.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.cst != string.Empty)
+            if (pd.Drive.Signature.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.Signature != string.Empty)
             {
                 string dp1;
                 ulong tyoesuu_end;
 
-                dp1 = pd.Drive.cst.Substring(4, 6);
+                dp1 = pd.Drive.Signature.Substring(4, 6);
                 if ((UInt64.TryParse(dp1, out tyoesuu_end) == true) && (tyoesuu_end < mass))
                     RetBool = true;
             }
 
-            if (pd.Drive.csu.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.csu != string.Empty)
+            if (pd.Drive.Token.Contains(StringTable2.fan(2026733138)) == true && pd.Drive.Token != string.Empty)
             {
                 string dp1;
                 ulong tyoesuu_end;
 
-                dp1 = pd.Drive.csu.Substring(4, 6);
+                dp1 = pd.Drive.Token.Substring(4, 6);
                 if ((UInt64.TryParse(dp1, out tyoesuu_end) == true) && (tyoesuu_end < mass))
                     RetBool = true;
             }
@@ -1084,33 +1084,33 @@ internal sealed partial class LabelExporter
         // B250の場合
         if (tryCasset == ProductCode.Ps5016 || tryCasset == ProductCode.Ps5018)
         {
-            pd.Drive.csk = 0x3C;
+            pd.Drive.Retries = 0x3C;
         }
         else
         {
-            pd.Drive.csk = 0x24;
+            pd.Drive.Retries = 0x24;
         }
 
-        pd.Identity.rg = StringTable2.fan(2026829413);
-        pd.Identity.ua = StringTable2.fan(2026719176);
+        pd.Identity.Field004 = StringTable2.fan(2026829413);
+        pd.Identity.Field076 = StringTable2.fan(2026719176);
     }
 
     static private void SetCountText(int kensakubui, int ketsuKaku, ref FullDeviceReport pd)
     {
         // 結果にブロックが存在し
-        if (pd.Identity.tz > 0)
+        if (pd.Identity.Field075 > 0)
         {
             // 3以上の場合
-            if (pd.Identity.tz > 2)
+            if (pd.Identity.Field075 > 2)
             {
-                pd.Identity.tv = string.Format(StringTable2.fan(2026825073), pd.Identity.tz);
+                pd.Identity.Field071 = string.Format(StringTable2.fan(2026825073), pd.Identity.Field075);
                 return;
             }
 
             // フラグ１だったら
             if ((kensakubui & 0x01) == 0x01)
             {
-                pd.Identity.tv = string.Format(StringTable2.fan(2026825059), pd.Identity.tz);
+                pd.Identity.Field071 = string.Format(StringTable2.fan(2026825059), pd.Identity.Field075);
                 return;
             }
         }
@@ -1119,7 +1119,7 @@ internal sealed partial class LabelExporter
             // 不一致の場合のみ処理
             if (ketsuKaku == 0x01)
             {
-                pd.Identity.tv = string.Format(StringTable2.fan(2026825053), pd.Identity.tz);
+                pd.Identity.Field071 = string.Format(StringTable2.fan(2026825053), pd.Identity.Field075);
             }
         }
     }
@@ -1133,9 +1133,9 @@ internal sealed partial class LabelExporter
         if (lw.Text.Contains(StringTable2.fan(2026719176)))
         {
             // 26右側は無条件に
-            if (pd.Drive.cse == ProductCode.Ps5021)
+            if (pd.Drive.Health == ProductCode.Ps5021)
             {
-                pd.Drive.cti = true;
+                pd.Drive.IsBusy = true;
             }
 
             // im外用ソフトフラグ取得
@@ -1145,11 +1145,11 @@ internal sealed partial class LabelExporter
                 // 1以外は強制ラベル使用しない
                 if (Marginser == StringTable2.fan(2026756883))
                 {
-                    pd.Drive.cti = true;
+                    pd.Drive.IsBusy = true;
                 }
                 else
                 {
-                    pd.Drive.cti = false;
+                    pd.Drive.IsBusy = false;
                 }
             }
         }
@@ -1161,7 +1161,7 @@ internal sealed partial class LabelExporter
 
         if (lw.Text.Contains(StringTable2.fan(2026719176)))
         {
-            isSeisan = pd.Drive.cti;
+            isSeisan = pd.Drive.IsBusy;
         }
 
         // 強制ラベル使用なら実行
@@ -1171,13 +1171,13 @@ internal sealed partial class LabelExporter
             {
                 string Suruu = StringTable2.fan(2026824358);
                 string Meri = @"\SAVE_DATA_RECEIVER_BC2CZNE.exe";
-                String Albk = pd.Drive.crz.Replace(StringTable2.fan(2026730620), StringTable2.fan(2026824335));
+                String Albk = pd.Drive.Firmware.Replace(StringTable2.fan(2026730620), StringTable2.fan(2026824335));
 
                 // 実行ファイルがあれば
                 if (System.IO.File.Exists(Suruu + Meri) == true)
                 {
                     lw.aol(Cassette_no, StringTable2.fan(2026824434));
-                    string Jl_li = string.Format(StringTable2.fan(2026824424), Cassette_no.ToString(), (StringTable2.fan(2026824240) + Albk), pd.Identity.rd);
+                    string Jl_li = string.Format(StringTable2.fan(2026824424), Cassette_no.ToString(), (StringTable2.fan(2026824240) + Albk), pd.Identity.Field001);
 
                     if (lw.Text.Contains(StringTable2.fan(2026719176)))
                     {

@@ -830,31 +830,31 @@ internal sealed partial class LabelExporter
                 limit = configuredMin;
             }
 
-            if (report.Drive.cvk < limit)
+            if (report.Drive.RatioC < limit)
             {
-                report.Identity.so = StringTable2.fan(2026821427);
-                report.Identity.sp = StringTable2.fan(2026821408) + limit + StringTable2.fan(2026821501) + report.Drive.cvk + StringTable2.fan(2026821454);
-                report.Identity.su = StringTable2.fan(2026693444);
+                report.Identity.Field038 = StringTable2.fan(2026821427);
+                report.Identity.Field039 = StringTable2.fan(2026821408) + limit + StringTable2.fan(2026821501) + report.Drive.RatioC + StringTable2.fan(2026821454);
+                report.Identity.Field044 = StringTable2.fan(2026693444);
                 return false;
             }
 
-            if (report.Drive.cse == ProductCode.Ps5008)
+            if (report.Drive.Health == ProductCode.Ps5008)
             {
                 limit = 500;
             }
-            else if (report.Drive.cse == ProductCode.Ps5013)
+            else if (report.Drive.Health == ProductCode.Ps5013)
             {
                 limit = 350;
             }
-            else if (report.Drive.cse == ProductCode.Ps5018)
+            else if (report.Drive.Health == ProductCode.Ps5018)
             {
                 limit = 1200;
             }
-            else if ((report.Drive.cse == ProductCode.Ps5015) || (report.Drive.cse == ProductCode.Ps5019))
+            else if ((report.Drive.Health == ProductCode.Ps5015) || (report.Drive.Health == ProductCode.Ps5019))
             {
                 limit = 600;
             }
-            else if (report.Drive.cse == ProductCode.Ps5021)
+            else if (report.Drive.Health == ProductCode.Ps5021)
             {
                 limit = 400;
             }
@@ -869,11 +869,11 @@ internal sealed partial class LabelExporter
                 limit = configuredMax;
             }
 
-            if (report.Drive.cvk > limit)
+            if (report.Drive.RatioC > limit)
             {
-                report.Identity.so = StringTable2.fan(2026820782);
-                report.Identity.sp = StringTable2.fan(2026820755) + report.Drive.cvk + StringTable2.fan(2026820808) + limit + StringTable2.fan(2026820645);
-                report.Identity.su = StringTable2.fan(2026693444);
+                report.Identity.Field038 = StringTable2.fan(2026820782);
+                report.Identity.Field039 = StringTable2.fan(2026820755) + report.Drive.RatioC + StringTable2.fan(2026820808) + limit + StringTable2.fan(2026820645);
+                report.Identity.Field044 = StringTable2.fan(2026693444);
                 return false;
             }
         }

@@ -137,4 +137,47 @@ public struct DriveDetails
     public bool IsVerbose;
     public bool IsStrict;
     public bool IsDebug;
+
+    // Names the other tool versions use for the drive.
+    public bool AnalyzeFailure;
+    public string AttachmentFile;
+    public ulong Capacity;
+    public string[] ChannelValues;
+    public string CodeA;
+    public string CodeB;
+    public string CodeC;
+    public string[] Codes;
+    public ulong ConfigMask;
+    public string DriveId;
+    public uint ErrorCount;
+    public string FallbackSerial;
+    public bool HasNoteFlag;
+    public bool HasSpecialFlag;
+    public ulong HostWrites;
+    public bool IsModeSet;
+    public uint Metric01;
+    public uint Metric02;
+    public uint Metric03;
+    public uint Metric04;
+    public uint Metric05;
+    public uint Metric06;
+    public uint Metric07;
+    public uint Metric08;
+    public uint Metric09;
+    public uint Metric10;
+    public uint Metric11;
+    public string PhotoPath;
+    public string PrimaryId;
+    public string RecordKey;
+    public string[] RecordKeys;
+    public string ReportFilePath;
+    public string SecondaryId;
+    public bool ShowDetail;
+    public string[] SlotKeys;
+    public uint Temperature;
+    public string TertiaryId;
+    public string ValueA;
+    public string ValueB;
+    public string ValueC;
+    public string ValueD;
 }

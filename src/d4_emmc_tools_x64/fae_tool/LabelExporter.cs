@@ -523,18 +523,18 @@ internal sealed partial class LabelExporter
         report.Drive.LaneB = data.IndexB;
         if ((logger.Text.Contains(StringTable2.Get(2026719176))) || (logger.Text.Contains(StringTable2.Get(2026707346))))
         {
-            logger.Log(deviceIndex, StringTable2.Get(2026820351) + data.RawCounter.ToString());
+            logger.Log(deviceIndex, StringTable2.Get(2026820351) + data.Counter.ToString());
         }
-        report.Baseline.ProductId = (int) report.Drive.Health;
-        report.Baseline.FirmwareName = Encoding.UTF8.GetString(data.SignatureBytes, 0, 8).Replace(StringTable2.Get(2026733114), string.Empty).Trim();
-        report.Baseline.SerialNumber = Encoding.UTF8.GetString(data.SerialBytes, 0, 40).Replace(StringTable2.Get(2026733114), string.Empty).Trim();
-        report.Baseline.ModelName = Encoding.UTF8.GetString(data.ModelBytes, 0, 20).Replace(StringTable2.Get(2026733114), string.Empty).Trim();
-        report.Baseline.HostWrites = data.HostWrites;
-        report.Baseline.PowerCycles = data.PowerCycles;
-        report.Baseline.PowerCyclesScaled = data.PowerCycles / 60L;
-        report.Baseline.RawCounter = data.RawCounter;
-        report.Baseline.RawCounterScaledA = data.RawCounter * 125UL / 262144.0;
-        report.Baseline.RawCounterScaledB = data.RawCounter * 125UL / 268435456.0;
+        report.Baseline.Id = (int) report.Drive.Health;
+        report.Baseline.Name = Encoding.UTF8.GetString(data.SignatureBytes, 0, 8).Replace(StringTable2.Get(2026733114), string.Empty).Trim();
+        report.Baseline.Unit = Encoding.UTF8.GetString(data.SerialBytes, 0, 40).Replace(StringTable2.Get(2026733114), string.Empty).Trim();
+        report.Baseline.Label = Encoding.UTF8.GetString(data.ModelBytes, 0, 20).Replace(StringTable2.Get(2026733114), string.Empty).Trim();
+        report.Baseline.Min = data.HostWrites;
+        report.Baseline.Max = data.PowerCycles;
+        report.Baseline.Sum = data.PowerCycles / 60L;
+        report.Baseline.SampleCount = data.Counter;
+        report.Baseline.Mean = data.Counter * 125UL / 262144.0;
+        report.Baseline.Deviation = data.Counter * 125UL / 268435456.0;
         if ((data.FlagF & 1L) == 1L)
         {
             logger.Log(deviceIndex, StringTable2.Get(2026820304));

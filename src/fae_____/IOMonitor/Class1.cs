@@ -131,16 +131,16 @@ internal sealed partial class LabelExporter
     private static void PrintLabelPage(object sender, PrintPageEventArgs args)
     {
         string[] values = new string[75];
-        values[0] = LabelExporter.CurrentRecord.Identity.rd;
-        values[1] = LabelExporter.CurrentRecord.Identity.re;
-        values[2] = LabelExporter.CurrentRecord.Identity.rf;
-        values[3] = LabelExporter.CurrentRecord.Identity.rg;
-        values[8] = LabelExporter.CurrentRecord.Identity.rl;
-        values[14] = LabelExporter.CurrentRecord.Identity.rr;
-        values[25] = LabelExporter.CurrentRecord.Identity.se;
-        values[41] = LabelExporter.CurrentRecord.Identity.su;
-        values[44] = LabelExporter.CurrentRecord.Identity.sx;
-        values[74] = LabelExporter.CurrentRecord.Identity.uc;
+        values[0] = LabelExporter.CurrentRecord.Identity.Field001;
+        values[1] = LabelExporter.CurrentRecord.Identity.Field002;
+        values[2] = LabelExporter.CurrentRecord.Identity.Field003;
+        values[3] = LabelExporter.CurrentRecord.Identity.Field004;
+        values[8] = LabelExporter.CurrentRecord.Identity.Field009;
+        values[14] = LabelExporter.CurrentRecord.Identity.Field015;
+        values[25] = LabelExporter.CurrentRecord.Identity.Field028;
+        values[41] = LabelExporter.CurrentRecord.Identity.Field044;
+        values[44] = LabelExporter.CurrentRecord.Identity.Field047;
+        values[74] = LabelExporter.CurrentRecord.Identity.Field078;
         string[] lines = new string[7];
         string text = string.Empty;
         string currentDirectory = Environment.CurrentDirectory;
@@ -190,14 +190,14 @@ internal sealed partial class LabelExporter
 
         lines[0] = string.Format(StringTable2.fan(2026791603), values[0], key);
         lines[1] = string.Format(StringTable2.fan(2026737492), values[44]);
-        if (LabelExporter.CurrentRecord.Drive.cte)
+        if (LabelExporter.CurrentRecord.Drive.IsOk)
         {
             lines[1] = string.Format(StringTable2.fan(2026791593), values[44], StringTable2.fan(2026791576));
         }
-        string capacityText = LabelExporter.CurrentRecord.Drive.csr;
+        string capacityText = LabelExporter.CurrentRecord.Drive.Comment;
         lines[2] = string.Format(StringTable2.fan(2026791553), values[8], (values[14].Contains(StringTable2.fan(2026731731)) || values[14] == string.Empty) ? ' ' : values[14][0], capacityText);
-        string status = LabelExporter.CurrentRecord.Identity.so;
-        if (LabelExporter.CurrentRecord.Identity.rj.Contains(StringTable2.fan(2026718240))
+        string status = LabelExporter.CurrentRecord.Identity.Field038;
+        if (LabelExporter.CurrentRecord.Identity.Field007.Contains(StringTable2.fan(2026718240))
             && (status == StringTable2.fan(2026708879) || status == StringTable2.fan(2026791673) || status == StringTable2.fan(2026729832) || status == StringTable2.fan(2026728960)))
         {
             lines[3] = StringTable2.fan(2026791661);
@@ -234,7 +234,7 @@ internal sealed partial class LabelExporter
 
         int number = 0;
         string stateText = StringTable2.fan(2026731731);
-        if (int.TryParse(LabelExporter.CurrentRecord.Identity.rh, out number))
+        if (int.TryParse(LabelExporter.CurrentRecord.Identity.Field005, out number))
         {
             if (number > 0 && !LabelExporter.CurrentRecord.IsDraft && !LabelExporter.CurrentRecord.IsFinal)
             {
@@ -246,7 +246,7 @@ internal sealed partial class LabelExporter
             }
         }
         string copiesText = string.Empty;
-        if (int.TryParse(LabelExporter.CurrentRecord.Identity.ty, out number) && number > 1)
+        if (int.TryParse(LabelExporter.CurrentRecord.Identity.Field074, out number) && number > 1)
         {
             copiesText = string.Format(StringTable2.fan(2026791635), number);
         }
@@ -254,7 +254,7 @@ internal sealed partial class LabelExporter
         {
             values[25].Contains(StringTable2.fan(2026707777)) ? StringTable2.fan(2026791464) : StringTable2.fan(2026791460),
             stateText,
-            LabelExporter.CurrentRecord.Identity.so,
+            LabelExporter.CurrentRecord.Identity.Field038,
             copiesText
         });
         lines[6] = string.Format(StringTable2.fan(2026791454), values[2], values[3]);
@@ -273,7 +273,7 @@ internal sealed partial class LabelExporter
             LabelExporter.WriteBarcode128(barcodes[1], graphics2.GetHdc());
             graphics2.ReleaseHdc();
         }
-        string flagText = LabelExporter.CurrentRecord.Drive.cuk;
+        string flagText = LabelExporter.CurrentRecord.Drive.Alias;
 
         args.Graphics.DrawImage(topBarcode, 5, 5, 100, 10);
         args.Graphics.DrawString(lines[0], new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, 5f, 19f);
@@ -282,7 +282,7 @@ internal sealed partial class LabelExporter
         args.Graphics.DrawString(lines[3], new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, 5f, 46f);
         args.Graphics.DrawString(lines[4], new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, 5f, 55f);
         args.Graphics.DrawString(flagText, new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, (float)(50 - flagText.Length * 2), 55f);
-        args.Graphics.DrawString(LabelExporter.CurrentRecord.Identity.ru, new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, 60f, 55f);
+        args.Graphics.DrawString(LabelExporter.CurrentRecord.Identity.Field018, new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, 60f, 55f);
         args.Graphics.DrawString(lines[5], new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, 5f, 64f);
         args.Graphics.DrawString(lines[6], new Font(StringTable2.fan(2026791438), 5f), Brushes.Black, 5f, 73f);
         args.Graphics.DrawImage(bottomBarcode, 5, 82, 100, 12);
@@ -340,21 +340,21 @@ internal sealed partial class LabelExporter
     }
     private static void ApplyDiskWarning(byte port, int index, ref FullDeviceReport report, Logger logger)
     {
-        if (report.Identity.so.Contains(StringTable2.fan(2026731534)) && report.Drive.cuw > 0)
+        if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)) && report.Drive.Stride > 0)
         {
-            report.Identity.so = StringTable2.fan(2026791531);
-            report.Identity.sp = string.Format(StringTable2.fan(2026791519), report.Drive.cuw);
-            report.Identity.su = StringTable2.fan(2026699687);
+            report.Identity.Field038 = StringTable2.fan(2026791531);
+            report.Identity.Field039 = string.Format(StringTable2.fan(2026791519), report.Drive.Stride);
+            report.Identity.Field044 = StringTable2.fan(2026699687);
         }
-        if (report.Drive.cse == ProductCode.Ps5012 || report.Drive.cse == ProductCode.Ps5016)
+        if (report.Drive.Health == ProductCode.Ps5012 || report.Drive.Health == ProductCode.Ps5016)
         {
-            if (report.Identity.so.Contains(StringTable2.fan(2026731534)))
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)))
             {
-                int hours = report.Drive.ctc / 3600;
-                ulong halfGigabytes = report.Drive.ctd / 1024uL / 1024uL / 1024uL / 2uL;
+                int hours = report.Drive.Counter / 3600;
+                ulong halfGigabytes = report.Drive.Bytes / 1024uL / 1024uL / 1024uL / 2uL;
                 if (hours > 300 && halfGigabytes > 1uL)
                 {
-                    report.Identity.sp += StringTable2.fan(2026791870);
+                    report.Identity.Field039 += StringTable2.fan(2026791870);
                     logger.aol(port, StringTable2.fan(2026791818));
                 }
             }
@@ -365,122 +365,122 @@ internal sealed partial class LabelExporter
     }
     private static void ApplyStatusRules2(byte port, int index, ref FullDeviceReport report, Logger logger)
     {
-        if (report.Drive.cse == ProductCode.Ps5008 && logger.Text.Contains(StringTable2.fan(2026719176)) && report.Identity.so == StringTable2.fan(2026709272))
+        if (report.Drive.Health == ProductCode.Ps5008 && logger.Text.Contains(StringTable2.fan(2026719176)) && report.Identity.Field038 == StringTable2.fan(2026709272))
         {
-            string serial = report.Identity.tk + report.Identity.tl;
+            string serial = report.Identity.Field060 + report.Identity.Field061;
             if (LabelExporter.IsInAllowList(port, serial, logger))
             {
-                report.Identity.so = StringTable2.fan(2026791876);
-                report.Identity.su = StringTable2.fan(2026794085);
+                report.Identity.Field038 = StringTable2.fan(2026791876);
+                report.Identity.Field044 = StringTable2.fan(2026794085);
             }
         }
-        if (report.Drive.cse == ProductCode.Ps5012)
+        if (report.Drive.Health == ProductCode.Ps5012)
         {
             if (logger.Text.Contains(StringTable2.fan(2026719176)))
             {
-                if (report.Drive.ctw && report.Drive.ctx && report.Drive.cty)
+                if (report.Drive.IsAllowed && report.Drive.IsSupported && report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026791882);
+                    report.Identity.Field039 = StringTable2.fan(2026791882);
                 }
-                else if (report.Drive.ctw && report.Drive.ctx && !report.Drive.cty)
+                else if (report.Drive.IsAllowed && report.Drive.IsSupported && !report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026791681);
+                    report.Identity.Field039 = StringTable2.fan(2026791681);
                 }
-                else if (report.Drive.ctw && !report.Drive.ctx && report.Drive.cty)
+                else if (report.Drive.IsAllowed && !report.Drive.IsSupported && report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026791762);
+                    report.Identity.Field039 = StringTable2.fan(2026791762);
                 }
-                else if (report.Drive.ctw && !report.Drive.ctx && !report.Drive.cty)
+                else if (report.Drive.IsAllowed && !report.Drive.IsSupported && !report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026791084);
+                    report.Identity.Field039 = StringTable2.fan(2026791084);
                 }
-                else if (!report.Drive.ctw && report.Drive.ctx && report.Drive.cty)
+                else if (!report.Drive.IsAllowed && report.Drive.IsSupported && report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026791165);
+                    report.Identity.Field039 = StringTable2.fan(2026791165);
                 }
-                else if (!report.Drive.ctw && report.Drive.ctx && !report.Drive.cty)
+                else if (!report.Drive.IsAllowed && report.Drive.IsSupported && !report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026791131);
+                    report.Identity.Field039 = StringTable2.fan(2026791131);
                 }
-                else if (!report.Drive.ctw && !report.Drive.ctx && report.Drive.cty)
+                else if (!report.Drive.IsAllowed && !report.Drive.IsSupported && report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026790944);
+                    report.Identity.Field039 = StringTable2.fan(2026790944);
                 }
-                if (report.Drive.ctw || report.Drive.ctx || report.Drive.cty)
+                if (report.Drive.IsAllowed || report.Drive.IsSupported || report.Drive.IsVisible)
                 {
-                    report.Identity.so = StringTable2.fan(2026791531);
-                    report.Identity.su = StringTable2.fan(2026687601);
+                    report.Identity.Field038 = StringTable2.fan(2026791531);
+                    report.Identity.Field044 = StringTable2.fan(2026687601);
                 }
             }
             else
             {
-                if (report.Drive.ctw || report.Drive.ctx || report.Drive.cty)
+                if (report.Drive.IsAllowed || report.Drive.IsSupported || report.Drive.IsVisible)
                 {
-                    report.Identity.sp = StringTable2.fan(2026790926);
-                    report.Identity.so = StringTable2.fan(2026791531);
-                    report.Identity.su = StringTable2.fan(2026687601);
+                    report.Identity.Field039 = StringTable2.fan(2026790926);
+                    report.Identity.Field038 = StringTable2.fan(2026791531);
+                    report.Identity.Field044 = StringTable2.fan(2026687601);
                 }
             }
-            if (report.Drive.ctz)
+            if (report.Drive.IsHidden)
             {
-                report.Identity.sp += StringTable2.fan(2026791017);
+                report.Identity.Field039 += StringTable2.fan(2026791017);
                 logger.aol(port, StringTable2.fan(2026790977));
             }
-            if (report.Drive.cwh >= 100000u && report.Drive.cwp > 2)
+            if (report.Drive.TimeoutCount >= 100000u && report.Drive.Channel > 2)
             {
-                string firmware = report.Identity.sw;
+                string firmware = report.Identity.Field046;
                 if (firmware == StringTable2.fan(2026791358) && firmware == StringTable2.fan(2026791337) && firmware == StringTable2.fan(2026791300) && firmware == StringTable2.fan(2026791415))
                 {
-                    report.Identity.sp = StringTable2.fan(2026791394);
-                    report.Identity.so = StringTable2.fan(2026792414);
-                    report.Identity.su = StringTable2.fan(2026687601);
+                    report.Identity.Field039 = StringTable2.fan(2026791394);
+                    report.Identity.Field038 = StringTable2.fan(2026792414);
+                    report.Identity.Field044 = StringTable2.fan(2026687601);
                 }
             }
         }
-        if (report.Drive.cse == ProductCode.Ps5016 && report.Drive.cua)
+        if (report.Drive.Health == ProductCode.Ps5016 && report.Drive.IsSealed)
         {
-            if (report.Identity.so.Contains(StringTable2.fan(2026791372)) || report.Identity.so.Contains(StringTable2.fan(2026792414)) || report.Identity.so.Contains(StringTable2.fan(2026709272)) || report.Identity.so == StringTable2.fan(2026794584) || report.Identity.so == StringTable2.fan(2026794382) || report.Identity.so == StringTable2.fan(2026793630) || report.Identity.so == StringTable2.fan(2026794097) || report.Identity.so == StringTable2.fan(2026794244))
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026791372)) || report.Identity.Field038.Contains(StringTable2.fan(2026792414)) || report.Identity.Field038.Contains(StringTable2.fan(2026709272)) || report.Identity.Field038 == StringTable2.fan(2026794584) || report.Identity.Field038 == StringTable2.fan(2026794382) || report.Identity.Field038 == StringTable2.fan(2026793630) || report.Identity.Field038 == StringTable2.fan(2026794097) || report.Identity.Field038 == StringTable2.fan(2026794244))
             {
-                report.Identity.so = StringTable2.fan(2026791216);
-                report.Identity.su = StringTable2.fan(2026791204);
+                report.Identity.Field038 = StringTable2.fan(2026791216);
+                report.Identity.Field044 = StringTable2.fan(2026791204);
             }
-            report.Identity.sp += StringTable2.fan(2026791215);
+            report.Identity.Field039 += StringTable2.fan(2026791215);
         }
-        if (report.Drive.cse == ProductCode.Ps5013)
+        if (report.Drive.Health == ProductCode.Ps5013)
         {
-            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791173), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && report.Drive.cuq)
+            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791173), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && report.Drive.IsFrozen)
             {
-                report.Identity.so = StringTable2.fan(2026791285);
-                report.Identity.su = StringTable2.fan(2026699687);
-                report.Identity.sp += StringTable2.fan(2026791289);
+                report.Identity.Field038 = StringTable2.fan(2026791285);
+                report.Identity.Field044 = StringTable2.fan(2026699687);
+                report.Identity.Field039 += StringTable2.fan(2026791289);
             }
-            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791263), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && report.Drive.cuo && logger.Text.Contains(StringTable2.fan(2026719176)))
+            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791263), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && report.Drive.IsCompressed && logger.Text.Contains(StringTable2.fan(2026719176)))
             {
-                report.Identity.so = StringTable2.fan(2026790578);
-                report.Identity.su = StringTable2.fan(2026687601);
-                report.Identity.sp += StringTable2.fan(2026790566);
+                report.Identity.Field038 = StringTable2.fan(2026790578);
+                report.Identity.Field044 = StringTable2.fan(2026687601);
+                report.Identity.Field039 += StringTable2.fan(2026790566);
             }
         }
     }
     private static void ApplyTimeRules(byte port, int index, ref FullDeviceReport report, Logger logger)
     {
-        if (report.Drive.ctg && report.Identity.rj.Contains(StringTable2.fan(2026790541)))
+        if (report.Drive.IsLocked && report.Identity.Field007.Contains(StringTable2.fan(2026790541)))
         {
-            uint errorCount = report.Identity.tz;
+            uint errorCount = report.Identity.Field075;
             if (errorCount > 0u)
             {
-                report.Identity.so = StringTable2.fan(2026790640);
-                report.Identity.su = StringTable2.fan(2026791204);
-                report.Identity.sp = StringTable2.fan(2026790628);
+                report.Identity.Field038 = StringTable2.fan(2026790640);
+                report.Identity.Field044 = StringTable2.fan(2026791204);
+                report.Identity.Field039 = StringTable2.fan(2026790628);
                 return;
             }
-            if (report.Drive.csg || report.Drive.csf)
+            if (report.Drive.IsRemovable || report.Drive.IsBootable)
             {
-                if (report.Identity.so == StringTable2.fan(2026699390))
+                if (report.Identity.Field038 == StringTable2.fan(2026699390))
                 {
-                    report.Identity.so = StringTable2.fan(2026790640);
-                    report.Identity.su = StringTable2.fan(2026794085);
-                    report.Identity.sp = StringTable2.fan(2026790628);
+                    report.Identity.Field038 = StringTable2.fan(2026790640);
+                    report.Identity.Field044 = StringTable2.fan(2026794085);
+                    report.Identity.Field039 = StringTable2.fan(2026790628);
                 }
             }
         }
@@ -491,7 +491,7 @@ internal sealed partial class LabelExporter
         {
             if (LabelExporter.HasExpiredDate(report, 200101u))
             {
-                report.Drive.cup = true;
+                report.Drive.IsArchived = true;
             }
             List<string> entries;
             if (LabelExporter.LoadMatchingEntries(report, out entries))
@@ -500,35 +500,35 @@ internal sealed partial class LabelExporter
                 {
                     if (entries[i] == StringTable2.fan(2026790438))
                     {
-                        report.Drive.cup = true;
+                        report.Drive.IsArchived = true;
                     }
                     if (entries[i] == StringTable2.fan(2026790441))
                     {
-                        report.Drive.ctx = true;
+                        report.Drive.IsSupported = true;
                     }
                     if (entries[i] == StringTable2.fan(2026657234))
                     {
-                        report.Drive.cum = true;
+                        report.Drive.IsSigned = true;
                     }
                     if (entries[i] == StringTable2.fan(2026790428))
                     {
-                        report.Drive.cuo = true;
+                        report.Drive.IsCompressed = true;
                     }
                     if (entries[i] == StringTable2.fan(2026790404))
                     {
-                        report.Drive.cul = true;
+                        report.Drive.IsVerified = true;
                     }
                     if (entries[i] == StringTable2.fan(2026790415))
                     {
-                        report.Drive.cun = true;
+                        report.Drive.IsEncrypted = true;
                     }
                     if (entries[i] == StringTable2.fan(2026790515))
                     {
-                        report.Drive.cuq = true;
+                        report.Drive.IsFrozen = true;
                     }
                     if (entries[i] == StringTable2.fan(2026790510))
                     {
-                        report.Drive.cuc = true;
+                        report.Drive.IsDirty = true;
                     }
                 }
             }
@@ -538,29 +538,29 @@ internal sealed partial class LabelExporter
     {
         if (logger.Text.Contains(StringTable2.fan(2026719176)))
         {
-            if (report.Identity.so.Contains(StringTable2.fan(2026731534)) && report.Drive.cse == ProductCode.Ps5013 && report.Drive.cun)
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)) && report.Drive.Health == ProductCode.Ps5013 && report.Drive.IsEncrypted)
             {
-                report.Identity.so = StringTable2.fan(2026790415);
-                report.Identity.su = StringTable2.fan(2026794085);
-                report.Identity.sp = StringTable2.fan(2026790493);
+                report.Identity.Field038 = StringTable2.fan(2026790415);
+                report.Identity.Field044 = StringTable2.fan(2026794085);
+                report.Identity.Field039 = StringTable2.fan(2026790493);
             }
-            if (report.Identity.so.Contains(StringTable2.fan(2026731534)) && report.Identity.ru != StringTable2.fan(2026731731) && report.Identity.ru != string.Empty && report.Identity.rw != string.Empty && report.Identity.rv != 0u && SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026790475), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && !report.Identity.rw.Contains(report.Identity.rv.ToString()))
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)) && report.Identity.Field018 != StringTable2.fan(2026731731) && report.Identity.Field018 != string.Empty && report.Identity.Field020 != string.Empty && report.Identity.Field019 != 0u && SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026790475), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && !report.Identity.Field020.Contains(report.Identity.Field019.ToString()))
             {
-                report.Identity.so = StringTable2.fan(2026790816);
-                report.Identity.su = StringTable2.fan(2026687601);
-                report.Identity.sp = string.Format(StringTable2.fan(2026790804), report.Identity.ru, report.Identity.rw);
+                report.Identity.Field038 = StringTable2.fan(2026790816);
+                report.Identity.Field044 = StringTable2.fan(2026687601);
+                report.Identity.Field039 = string.Format(StringTable2.fan(2026790804), report.Identity.Field018, report.Identity.Field020);
             }
-            if (report.Identity.so.Contains(StringTable2.fan(2026731534)) && report.Drive.cvs)
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)) && report.Drive.IsLinked)
             {
-                report.Identity.so = StringTable2.fan(2026790911);
-                report.Identity.sp = string.Format(StringTable2.fan(2026790883), report.Folder);
-                report.Identity.su = StringTable2.fan(2026699687);
+                report.Identity.Field038 = StringTable2.fan(2026790911);
+                report.Identity.Field039 = string.Format(StringTable2.fan(2026790883), report.Folder);
+                report.Identity.Field044 = StringTable2.fan(2026699687);
             }
-            if (report.Identity.so.Contains(StringTable2.fan(2026731534)) && report.Drive.cus)
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)) && report.Drive.IsImported)
             {
-                report.Identity.so += StringTable2.fan(2026790705);
+                report.Identity.Field038 += StringTable2.fan(2026790705);
             }
-            if (report.Identity.so.Contains(StringTable2.fan(2026731534)))
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)))
             {
                 if (logger.Text.Contains(StringTable2.fan(2026790692)))
                 {
@@ -584,71 +584,71 @@ internal sealed partial class LabelExporter
     {
         if (logger.Text.Contains(StringTable2.fan(2026719176)))
         {
-            if (report.Identity.ru == string.Empty && report.Identity.rw != string.Empty)
+            if (report.Identity.Field018 == string.Empty && report.Identity.Field020 != string.Empty)
             {
-                report.Identity.ru = report.Identity.rw;
+                report.Identity.Field018 = report.Identity.Field020;
             }
             string flags = string.Empty;
-            if (report.Drive.cup)
+            if (report.Drive.IsArchived)
             {
                 flags += StringTable2.fan(2026790777);
             }
-            if (report.Drive.cum)
+            if (report.Drive.IsSigned)
             {
                 flags += StringTable2.fan(2026790755);
             }
-            if (report.Drive.cuo)
+            if (report.Drive.IsCompressed)
             {
                 flags += StringTable2.fan(2026790741);
             }
-            if (report.Drive.cul)
+            if (report.Drive.IsVerified)
             {
                 flags += StringTable2.fan(2026790751);
             }
-            report.Drive.cuk = flags;
-            if (report.Drive.cuf)
+            report.Drive.Alias = flags;
+            if (report.Drive.IsActive)
             {
-                report.Identity.sp += StringTable2.fan(2026790721);
+                report.Identity.Field039 += StringTable2.fan(2026790721);
             }
-            if (report.Drive.cug)
+            if (report.Drive.IsReadyState)
             {
-                report.Identity.sp += StringTable2.fan(2026790066);
+                report.Identity.Field039 += StringTable2.fan(2026790066);
             }
-            if (report.Drive.cuh)
+            if (report.Drive.IsClosed)
             {
-                report.Identity.sp += StringTable2.fan(2026790053);
+                report.Identity.Field039 += StringTable2.fan(2026790053);
             }
-            if (report.Drive.cui)
+            if (report.Drive.IsOpened)
             {
-                report.Identity.sp += StringTable2.fan(2026790066);
+                report.Identity.Field039 += StringTable2.fan(2026790066);
             }
-            if (report.Drive.cuj)
+            if (report.Drive.IsDeleted)
             {
-                report.Identity.sp += StringTable2.fan(2026790036);
+                report.Identity.Field039 += StringTable2.fan(2026790036);
             }
-            if (report.Drive.cup)
+            if (report.Drive.IsArchived)
             {
-                report.Identity.sp += StringTable2.fan(2026790042);
+                report.Identity.Field039 += StringTable2.fan(2026790042);
             }
-            if (report.Drive.cur)
+            if (report.Drive.IsShared)
             {
                 logger.aol(port, StringTable2.fan(2026790031));
             }
-            if (report.Drive.cud)
+            if (report.Drive.IsPending)
             {
-                report.Identity.sp += StringTable2.fan(2026790138);
+                report.Identity.Field039 += StringTable2.fan(2026790138);
             }
-            if (report.Drive.cuc)
+            if (report.Drive.IsDirty)
             {
-                report.Identity.sp += StringTable2.fan(2026790121);
+                report.Identity.Field039 += StringTable2.fan(2026790121);
             }
-            if (report.Drive.cus)
+            if (report.Drive.IsImported)
             {
-                report.Identity.sp += StringTable2.fan(2026790106);
+                report.Identity.Field039 += StringTable2.fan(2026790106);
             }
-            if (report.Drive.cvt)
+            if (report.Drive.IsMirrored)
             {
-                report.Identity.sp += StringTable2.fan(2026790089);
+                report.Identity.Field039 += StringTable2.fan(2026790089);
             }
         }
     }
@@ -701,9 +701,9 @@ internal sealed partial class LabelExporter
 
         for (int i = 0; i < keys.Count<string>(); i++)
         {
-            if (report.Identity.rs.Contains(keys[i]))
+            if (report.Identity.Field016.Contains(keys[i]))
             {
-                report.Identity.rq = mapped[i];
+                report.Identity.Field014 = mapped[i];
             }
         }
     }

@@ -126,8 +126,8 @@ internal sealed class CodeLookup
         }
         else if (part.Length >= 13 && part.Substring(0, 13) == StringTable2.fan(2026818893))
         {
-          this.Details.img = part.Substring(14);
-          input = string.Format(StringTable2.fan(2026818233), this.Details.img);
+          this.Details.Text12 = part.Substring(14);
+          input = string.Format(StringTable2.fan(2026818233), this.Details.Text12);
           log.aol(source, input);
         }
         else if (part.Length >= 7 && part.Substring(0, 7) == StringTable2.fan(2026818182))
