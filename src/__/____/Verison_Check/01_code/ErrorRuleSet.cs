@@ -272,11 +272,11 @@ internal sealed class ErrorRuleSet
                 }
                 else if (col_idx == idx_CE_LOST)
                 {
-                    _Record.CELost = true;
+                    _Record.CELost = aryRow_Data[col_idx] != string.Empty;
                 }
                 else if (col_idx == idx_ASSERT_LATER_BAD_BLOCK)
                 {
-                    _Record.IsCheckAssertAndLaterBadBlock = true;
+                    _Record.IsCheckAssertAndLaterBadBlock = aryRow_Data[col_idx] != string.Empty;
                 }
                 else if (col_idx == idx_LATER_BAD_BLOCK)
                 {
