@@ -10,4 +10,16 @@ internal sealed partial class LabelExporter
             return false;
         return string.CompareOrdinal(fw, meetCnt, fixVer, meetCnt, fixVer.Length) < 0;
     }
+
+    // The settings INI (file name relative to the exe's folder, as SystemUtils.ReadIniValue takes it).
+    internal static string GetIniPath()
+    {
+        return StringTable2.fan(2026659877);
+    }
+
+    // The drawing settings INI read by LoadSettingFromFile.
+    private static string GetPath_zumensetting()
+    {
+        return "zumen_setting.ini";
+    }
 }

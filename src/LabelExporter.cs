@@ -510,11 +510,11 @@ internal sealed partial class LabelExporter
         try
         {
             int point = 0;
-            if (int.TryParse(SystemUtils.ReadIniValue(StringTable2.reverse_message(2026779284), StringTable2.reverse_message(2026779270), COM_TEST()), out point))
+            if (int.TryParse(SystemUtils.ReadIniValue(StringTable2.reverse_message(2026779284), StringTable2.reverse_message(2026779270), GetIniPath()), out point))
             {
                 if (point > 0)
                 {
-                    string path2 = SystemUtils.ReadIniValue(StringTable2.reverse_message(2026779284), StringTable2.reverse_message(2026779377), COM_TEST()) ;
+                    string path2 = SystemUtils.ReadIniValue(StringTable2.reverse_message(2026779284), StringTable2.reverse_message(2026779377), GetIniPath()) ;
                     string appended = Path . Combine ( path2 , Path . GetFileName( fza ) ) ;
                     if ( ! Directory . Exists ( path2 ) )
                     {

@@ -437,7 +437,7 @@ internal sealed partial class LabelExporter
 			logger.aom(channel, StringTable2.fan(2026787664) + ex4.Message);
 			return false;
 		}
-		string remoteRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026787186), zs());
+		string remoteRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026787186), GetIniPath());
 		string remoteDir = Path.Combine(remoteRoot, reportDir);
 		string remoteReportFile = Path.Combine(remoteDir, Path.GetFileName(reportFile));
 		string remoteCopiedFile = Path.Combine(remoteDir, Path.GetFileName(copiedFile));
@@ -479,7 +479,7 @@ internal sealed partial class LabelExporter
 			logger.aom(channel, StringTable2.fan(2026787182) + ex5.Message);
 			return false;
 		}
-		string remoteLogRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026782076), zs());
+		string remoteLogRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026782076), GetIniPath());
 		string remoteLogDir = Path.Combine(remoteLogRoot, logRootDir);
 		string remoteLogTarget = Path.Combine(remoteLogDir, logDirName);
 		string fullPath = Path.GetFullPath(logTargetDir);
@@ -614,7 +614,7 @@ internal sealed partial class LabelExporter
 			logger.aom(channel, StringTable2.fan(2026787664) + ex2.Message);
 			return false;
 		}
-		string remoteRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026787186), zs());
+		string remoteRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026787186), GetIniPath());
 		string remoteDir = Path.Combine(remoteRoot, outputDir);
 		string remoteReportFile = Path.Combine(remoteDir, Path.GetFileName(reportFile));
 		string remoteCopiedFile = Path.Combine(remoteDir, Path.GetFileName(copiedFile));

@@ -222,7 +222,7 @@ internal sealed partial class LabelExporter
         string limitText, modelText, writeLimitText;
         string[] models, writeLimits;
 
-        limitText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026789235), GetConfigPath());
+        limitText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026789235), GetIniPath());
         minRemaining = 10;
         remaining = 100;
 
@@ -258,7 +258,7 @@ internal sealed partial class LabelExporter
         if (unitSize == 0) unitSize = 1;
         report.Security.WearCycles = (ulong)(report.Drive.HostWrites / unitSize);
 
-        limitText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026788482), GetConfigPath());
+        limitText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026788482), GetIniPath());
         if (limitText != string.Empty && ulong.TryParse(limitText, out maxCycles) && report.Security.WearCycles >= maxCycles)
         {
             report.Identity.StatusCode = StringTable2.Get(2026788601);
@@ -267,8 +267,8 @@ internal sealed partial class LabelExporter
             logger.LogInfo(slot, StringTable2.Get(2026788589) + report.Security.WearCycles + StringTable2.Get(2026788545) + maxCycles + StringTable2.Get(2026729952));
         }
 
-        modelText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026788401), GetConfigPath());
-        writeLimitText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026788393), GetConfigPath());
+        modelText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026788401), GetIniPath());
+        writeLimitText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026788393), GetIniPath());
         if (modelText != string.Empty && writeLimitText != string.Empty)
         {
             models = modelText.Split(new char[] { ',' });
@@ -313,7 +313,7 @@ internal sealed partial class LabelExporter
                 break;
             }
 
-            entry = SystemUtils.ReadIniValue(StringTable2.Get(2026788427), string.Format(StringTable2.Get(2026788768), section), GetConfigPath());
+            entry = SystemUtils.ReadIniValue(StringTable2.Get(2026788427), string.Format(StringTable2.Get(2026788768), section), GetIniPath());
 
             if (entry == string.Empty)
             {
@@ -325,9 +325,9 @@ internal sealed partial class LabelExporter
             {
                 if (keys[key] != string.Empty && report.Identity.StatusCode.Contains(keys[key]))
                 {
-                    code = SystemUtils.ReadIniValue(StringTable2.Get(2026788427), string.Format(StringTable2.Get(2026788764), section), GetConfigPath());
+                    code = SystemUtils.ReadIniValue(StringTable2.Get(2026788427), string.Format(StringTable2.Get(2026788764), section), GetIniPath());
 
-                    if (int.TryParse(SystemUtils.ReadIniValue(StringTable2.Get(2026788427), string.Format(StringTable2.Get(2026788852), section), GetConfigPath()), out value))
+                    if (int.TryParse(SystemUtils.ReadIniValue(StringTable2.Get(2026788427), string.Format(StringTable2.Get(2026788852), section), GetIniPath()), out value))
                     {
                         category = ((FailCategory)value).ToString();
                         found = true;
@@ -339,7 +339,7 @@ internal sealed partial class LabelExporter
             }
         }
 
-        if (SystemUtils.ReadIniValue(StringTable2.Get(2026656541), StringTable2.Get(2026788659), GetConfigPath()) != StringTable2.Get(2026756883))
+        if (SystemUtils.ReadIniValue(StringTable2.Get(2026656541), StringTable2.Get(2026788659), GetIniPath()) != StringTable2.Get(2026756883))
         {
             if (report.Identity.TestLog.Contains(StringTable2.Get(2026788651)))
             {
@@ -356,7 +356,7 @@ internal sealed partial class LabelExporter
             }
         }
 
-        if (SystemUtils.ReadIniValue(StringTable2.Get(2026656541), StringTable2.Get(2026788707), GetConfigPath()) != StringTable2.Get(2026756883) && report.Identity.AssessmentNumber == StringTable2.Get(2026707777))
+        if (SystemUtils.ReadIniValue(StringTable2.Get(2026656541), StringTable2.Get(2026788707), GetIniPath()) != StringTable2.Get(2026756883) && report.Identity.AssessmentNumber == StringTable2.Get(2026707777))
         {
             code += StringTable2.Get(2026788677);
             category = StringTable2.Get(2026687601);
@@ -699,7 +699,7 @@ internal sealed partial class LabelExporter
 
             report.Identity.FlashType = lookup.Details.FlashType;
 
-            string[] lines = SystemUtils.ReadIniValue(StringTable2.Get(2026656541), StringTable2.Get(2026788193), GetConfigPath()).Split(',');
+            string[] lines = SystemUtils.ReadIniValue(StringTable2.Get(2026656541), StringTable2.Get(2026788193), GetIniPath()).Split(',');
             for (int line = 0; line < lines.Length; line++)
             {
                 if (report.Identity.LineName == lines[line])

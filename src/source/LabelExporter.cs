@@ -824,7 +824,7 @@ internal sealed partial class LabelExporter
         {
             limit = 50;
             int configuredMin;
-            bool hasMin = int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026821573), zs()), out configuredMin);
+            bool hasMin = int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026821573), GetIniPath()), out configuredMin);
             if (hasMin)
             {
                 limit = configuredMin;
@@ -863,7 +863,7 @@ internal sealed partial class LabelExporter
                 limit = 800;
             }
             int configuredMax;
-            bool hasMax = int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026820784), zs()), out configuredMax);
+            bool hasMax = int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026820784), GetIniPath()), out configuredMax);
             if (hasMax)
             {
                 limit = configuredMax;

@@ -448,13 +448,13 @@ internal sealed partial class LabelExporter
         }
         if (report.Drive.Health == ProductCode.Ps5013)
         {
-            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791173), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && report.Drive.IsFrozen)
+            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791173), LabelExporter.GetIniPath()) != StringTable2.fan(2026707777) && report.Drive.IsFrozen)
             {
                 report.Identity.Field038 = StringTable2.fan(2026791285);
                 report.Identity.Field044 = StringTable2.fan(2026699687);
                 report.Identity.Field039 += StringTable2.fan(2026791289);
             }
-            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791263), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && report.Drive.IsCompressed && logger.Text.Contains(StringTable2.fan(2026719176)))
+            if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026791263), LabelExporter.GetIniPath()) != StringTable2.fan(2026707777) && report.Drive.IsCompressed && logger.Text.Contains(StringTable2.fan(2026719176)))
             {
                 report.Identity.Field038 = StringTable2.fan(2026790578);
                 report.Identity.Field044 = StringTable2.fan(2026687601);
@@ -544,7 +544,7 @@ internal sealed partial class LabelExporter
                 report.Identity.Field044 = StringTable2.fan(2026794085);
                 report.Identity.Field039 = StringTable2.fan(2026790493);
             }
-            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)) && report.Identity.Field018 != StringTable2.fan(2026731731) && report.Identity.Field018 != string.Empty && report.Identity.Field020 != string.Empty && report.Identity.Field019 != 0u && SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026790475), LabelExporter.GetSettingsPath()) != StringTable2.fan(2026707777) && !report.Identity.Field020.Contains(report.Identity.Field019.ToString()))
+            if (report.Identity.Field038.Contains(StringTable2.fan(2026731534)) && report.Identity.Field018 != StringTable2.fan(2026731731) && report.Identity.Field018 != string.Empty && report.Identity.Field020 != string.Empty && report.Identity.Field019 != 0u && SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026790475), LabelExporter.GetIniPath()) != StringTable2.fan(2026707777) && !report.Identity.Field020.Contains(report.Identity.Field019.ToString()))
             {
                 report.Identity.Field038 = StringTable2.fan(2026790816);
                 report.Identity.Field044 = StringTable2.fan(2026687601);
