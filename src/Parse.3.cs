@@ -301,7 +301,7 @@ namespace fae_tool
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Save Identify Controller Fail, " + ex.ToString());
+                MessageBox.Show("Save List Bad Block Fail, " + ex.ToString());
             }
         }
         #endregion

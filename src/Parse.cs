@@ -24,7 +24,7 @@ namespace fae_tool
             test = new string(item.FR);
             Controller_info[4] = "71:64" + ", FR" + ", " + test;
             Controller_info[5] = "72" + ", RAB" + ", " + item.RAB;
-            Controller_info[6] = "75:73" + ", IEEE" + ", " + item.IEEE;
+            Controller_info[6] = "75:73" + ", IEEE" + ", " + Common.ByteArrayToString(item.IEEE);
             Controller_info[7] = "76" + ", CMIC" + ", " + item.CMIC;
             Controller_info[8] = "77" + ", MDTS" + ", " + item.MDTS;
             Controller_info[9] = "79:78" + ", CNTLID" + ", " + item.CNTLID;
@@ -220,7 +220,7 @@ namespace fae_tool
             for (int index = 0; index < vb_total_num; index++)
             {
                 Erase_Count_info[index] = index + ", "
-                    + ((erase_count_buffer[index * 0x4]) + (erase_count_buffer[1 + index * 0x4] << 8) + (erase_count_buffer[2 + index * 0x4] << 16) + (erase_count_buffer[3 + index * 0x4] << 24))
+                    + ((erase_count_buffer[index * 0x4]) + (erase_count_buffer[1 + index * 0x4] << 8) + (erase_count_buffer[2 + index * 0x4] << 16) + ((uint)erase_count_buffer[3 + index * 0x4] << 24))
                     + ", ";
             }
             

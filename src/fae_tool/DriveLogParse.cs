@@ -77,7 +77,7 @@ namespace fae_tool
                 bitFieldResult += "," + string.Format("{0}={1}", "btNRWValid", ((log1.BitFiled1_Byte >> 3) & 0x1).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "btNRWAdminBit", ((log1.BitFiled1_Byte >> 4) & 0x1).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "btLongestCmdAdminBit", ((log1.BitFiled1_Byte >> 5) & 0x1).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "ubReserved2", ((log1.BitFiled1_Byte >> 6) & 0x2).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "ubReserved2", ((log1.BitFiled1_Byte >> 6) & 0x3).ToString());
             }
 
             else if (type.Equals(typeof(HOST_NVME_NORMAL_SHUTDOWN_LOG)))
@@ -215,7 +215,7 @@ namespace fae_tool
                 bitFieldResult += "," + string.Format("{0}={1}", "ulFirstUnitVC.btTableUnit",((st_ulfirstUnitVC.BitFiled1_UInt32 >> 3) & 0x00000001).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "ulFirstUnitVC.btSys",      ((st_ulfirstUnitVC.BitFiled1_UInt32 >> 4) & 0x00000001).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "ulFirstUnitVC.ubNoUse",    ((st_ulfirstUnitVC.BitFiled1_UInt32 >> 5) & 0x00000001).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "ulFirstUnitVC.ulValidCount",((st_ulfirstUnitVC.BitFiled1_UInt32 >> 29) & 0x00ffffff).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "ulFirstUnitVC.ulValidCount",((st_ulfirstUnitVC.BitFiled1_UInt32 >> 6) & 0x00ffffff).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "ulFirstUnitVC.btD1",       ((st_ulfirstUnitVC.BitFiled1_UInt32 >> 30) & 0x00000001).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "ulFirstUnitVC.btFastPage", ((st_ulfirstUnitVC.BitFiled1_UInt32 >> 31) & 0x00000001).ToString());
                 
@@ -495,11 +495,11 @@ namespace fae_tool
                 bitFieldResult += "," + string.Format("{0}={1}", "btFUA", ((log.BitFiled1_Byte >> 0) & 0x00000001).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "btErr", ((log.BitFiled1_Byte >> 1) & 0x00000001).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "Empty", ((log.BitFiled1_Byte >> 2) & 0x0000003f).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "uwAllocateSize", ((log.BitFiled1_Byte >> 0) & 0x000000ff).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "uwState", ((log.BitFiled1_Byte >> 8) & 0x00000003).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "btJob", ((log.BitFiled1_Byte >> 10) & 0x00000001).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "uwLBID", ((log.BitFiled1_Byte >> 11) & 0x0000000f).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "Empty", ((log.BitFiled1_Byte >> 15) & 0x00000001).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "uwAllocateSize", ((log_NRWBuf.BitFiled1_UInt16 >> 0) & 0x000000ff).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "uwState", ((log_NRWBuf.BitFiled1_UInt16 >> 8) & 0x00000003).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "btJob", ((log_NRWBuf.BitFiled1_UInt16 >> 10) & 0x00000001).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "uwLBID", ((log_NRWBuf.BitFiled1_UInt16 >> 11) & 0x0000000f).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "Empty", ((log_NRWBuf.BitFiled1_UInt16 >> 15) & 0x00000001).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "uwLBOffset", (log_NRWBuf.uwLBOffset).ToString());
             }
 

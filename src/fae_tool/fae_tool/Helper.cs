@@ -444,7 +444,7 @@ sealed class SystemUtils
         mysec = secs % 60;
         secs = secs / 60;
 
-        str = " s " + mysec.ToString("D2");
+        str = " m " + mysec.ToString("D2");
         result = str + result;
 
         mysec = secs % 24;

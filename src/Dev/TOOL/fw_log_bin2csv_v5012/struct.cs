@@ -457,6 +457,7 @@ namespace fae_tool
         DRIVE_LOG_EVENT_NUM = 400
     }
 
+    [StructLayout(LayoutKind.Sequential, Pack=1)]
     public struct Dump_Log_Header_5012
     {
         public ulong time_stamp;

@@ -123,7 +123,6 @@ namespace fae_tool {
             output_string[string_number] = "2, ipb_eui64_ns5, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.nvme1.ipb_eui64_ns5, 0, 8);                                  string_number += 1;
             output_string[string_number] = "2, ipb_eui64_ns6, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.nvme1.ipb_eui64_ns6, 0, 8);                                  string_number += 1;
             output_string[string_number] = "2, ipb_eui64_ns7, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.nvme1.ipb_eui64_ns7, 0, 8);                                  string_number += 1;
-            output_string[string_number] = "2, ipb_eui64_ns7, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.nvme1.ipb_eui64_ns7, 0, 8);                                  string_number += 1;
             output_string[string_number] = "2, ipb_nguid_ns0_h, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.nvme1.ipb_nguid_ns0_h, 0, 8);                              string_number += 1;
             output_string[string_number] = "2, ipb_nguid_ns0_l, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.nvme1.ipb_nguid_ns0_l, 0, 8);                              string_number += 1;
             output_string[string_number] = "2, ipb_nguid_ns1_h, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.nvme1.ipb_nguid_ns1_h, 0, 8);                              string_number += 1;
@@ -273,7 +272,7 @@ namespace fae_tool {
             output_string[string_number] = "6, ipb_dps_tlc_set_tblcnt, 0x" + infoblock_5012.nand.ipb_dps_tlc_set_tblcnt.ToString("X");                                            string_number += 1;
             output_string[string_number] = "6, ipb_dps_tlc_plus_tblcnt, 0x" + infoblock_5012.nand.ipb_dps_tlc_plus_tblcnt.ToString("X");                                          string_number += 1;
             output_string[string_number] = "6, ipb_dps_tlc_mimus_tblcnt, 0x" + infoblock_5012.nand.ipb_dps_tlc_mimus_tblcnt.ToString("X");                                        string_number += 1;
-            output_string[string_number] = "6, ipb_flh_seting0, " + Common.ByteArrayToString(infoblock_5012.nand.ipb_dps_tbl_base);                                               string_number += 1;
+            output_string[string_number] = "6, ipb_dps_tbl_base, " + Common.ByteArrayToString(infoblock_5012.nand.ipb_dps_tbl_base);                                               string_number += 1;
             output_string[string_number] = "6, ipl_slc_dps_threshold, 0x" + infoblock_5012.nand.ipl_slc_dps_threshold.ToString("X");                                              string_number += 1;
             output_string[string_number] = "6, ipl_tlc_dps_threshold, 0x" + infoblock_5012.nand.ipl_tlc_dps_threshold.ToString("X");                                              string_number += 1;
             output_string[string_number] = "6, ipb_dll_sdll_offset_ch0, 0x" + infoblock_5012.nand.ipb_dll_sdll_offset_ch0.ToString("X");                                          string_number += 1;
@@ -289,7 +288,7 @@ namespace fae_tool {
             output_string[string_number] = "7, ipb_geofence_group, 0x" + infoblock_5012.fw_advance.ipb_geofence_group.ToString("X");                                              string_number += 1;
             output_string[string_number] = "7, ipb_bgms_test, 0x" + infoblock_5012.fw_advance.ipb_bgms_test.ToString("X");                                                        string_number += 1;
             output_string[string_number] = "7, wo, " + System.Text.Encoding.UTF8.GetString(infoblock_5012.fw_advance.wo, 0, 16);                                                  string_number += 1;
-            output_string[string_number] = "7, ipb_check_sum, 0x" + infoblock_5012.fw_advance.ipb_geofence_group.ToString("X");                                                  string_number += 1;
+            output_string[string_number] = "7, ipb_check_sum, 0x" + infoblock_5012.fw_advance.ipb_check_sum.ToString("X");                                                       string_number += 1;
 
 
             try
@@ -299,7 +298,7 @@ namespace fae_tool {
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Save System Info Fail, " + ex.ToString());
+                MessageBox.Show("Save Infoblock Fail, " + ex.ToString());
             }
             
         }

@@ -488,7 +488,7 @@ namespace fae_tool
                 {
                     Array.Copy(vb_buffer, vb_log_offset, drive_log_event_buffer, 0, 8);
                     vb_log_5008 = Common.Byte_To_Struct<VB_LOG_5008>(drive_log_event_buffer);
-                    vb_log_time = vb_log_5008.time + (vb_log_5008.time_vb & 0x0F);
+                    vb_log_time = vb_log_5008.time + (uint)(vb_log_5008.time_vb & 0x0F);
                 }
 
                 if ((drive_log_break == true) && (vb_log_break == true))
