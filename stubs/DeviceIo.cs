@@ -17,6 +17,8 @@
 //                       the buffer; without the file the command is taken as a write and answers OK
 // Power: on until SendPowerCommand(.., 0) or glu; WaitForReady answers only a powered device.
 // DesEnc (the licence decryption) always refuses: NoAnswer, the output zero.
+// Wiring: the fixture's wiring around a device (none unless a test sets it): called after each register and port write,
+// it may set pins that follow what was written (through gls and the port write, which do not call it again).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +36,21 @@ static class DeviceIo
     }
 
     private static readonly Dictionary<byte, Device> devices = new Dictionary<byte, Device>();
+
+    public static Action<byte> Wiring;
+    [ThreadStatic] private static bool wiring;
+
+    private static int Follow(byte dev)
+    {
+        Action<byte> follow = Wiring;
+        if (follow != null && !wiring)
+        {
+            wiring = true;
+            try { follow(dev); }
+            finally { wiring = false; }
+        }
+        return 0;
+    }
 
     private static string Folder(byte dev)
     {
@@ -107,7 +124,7 @@ static class DeviceIo
             return NoAnswer;
         lock (d)
             d.Port = (byte[])buf.Clone();
-        return 0;
+        return Follow(dev);
     }
 
     // CE table read
@@ -161,7 +178,7 @@ static class DeviceIo
         Array.Copy(buf, data, data.Length);
         lock (d)
             d.Registers[address] = data;
-        return 0;
+        return Follow(dev);
     }
 
     // power off
