@@ -61,7 +61,7 @@ internal sealed partial class LabelExporter
 		}
 
 
-		string ner_1 = SystemUtils . ReadIniValue ( StringTable2 . reverse_message ( 2026787075 ) , StringTable2 . reverse_message ( 2026787186 ) , COM_TEST ( ) ) ;
+		string ner_1 = SystemUtils . ReadIniValue ( StringTable2 . reverse_message ( 2026787075 ) , StringTable2 . reverse_message ( 2026787186 ) , GetIniPath ( ) ) ;
 
         string data_name = Path . GetFileName( fza );
         string newdataCSV = Path . Combine( ner_1 , data_name );
@@ -219,7 +219,7 @@ internal sealed partial class LabelExporter
             return false;
 
         }
-        string new_variable = SystemUtils . ReadIniValue ( StringTable2 . reverse_message ( 2026787075 ) , StringTable2 . reverse_message ( 2026787186 ) , COM_TEST ( ) );
+        string new_variable = SystemUtils . ReadIniValue ( StringTable2 . reverse_message ( 2026787075 ) , StringTable2 . reverse_message ( 2026787186 ) , GetIniPath ( ) );
 
         string data_name = Path . GetFileName( fza );
         string newdataCSV = Path . Combine( new_variable , data_name);

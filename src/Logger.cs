@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,6 +12,7 @@ public class Logger : Form
 	internal readonly RichTextBox LogBox = new RichTextBox();
 	internal readonly Label[] SlotCells = new Label[SlotCount];
 	internal readonly Label InfoLine = new Label();
+	private readonly Button startButton = new Button { Text = "Start", Dock = DockStyle.Top };
 
 	public Logger()
 	{
@@ -27,7 +30,26 @@ public class Logger : Form
 		InfoLine.Dock = DockStyle.Bottom;
 		Controls.Add(LogBox);
 		Controls.Add(slots);
+		Controls.Add(startButton);
+		startButton.Click += delegate { Start(); };
 		Controls.Add(InfoLine);
+	}
+
+	// The station run: each slot whose device answers is run by LabelExporter.ReportStatus on its own thread.
+	internal List<Thread> Start()
+	{
+		List<Thread> runs = new List<Thread>();
+		for (byte slot = 0; slot < SlotCount; slot++)
+		{
+			if (DeviceIo.WaitForReady(slot, 500, 0, 0) == 0)
+			{
+				byte device = slot;
+				Thread run = new Thread(() => LabelExporter.ReportStatus(device, 0, 0, new ResultSet(), this, string.Empty)) { IsBackground = true };
+				runs.Add(run);
+				run.Start();
+			}
+		}
+		return runs;
 	}
 
 	private void OnUi(Action action)

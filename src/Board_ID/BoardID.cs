@@ -381,6 +381,17 @@ public struct ControllerStatus
     public ushort Word52;
     public ushort Word53;
     public ushort Word54;
+
+    // The names the d4 tool version reads this block by (not marshalled): the page count in DoubleWord,
+    // the read total and the four port words in the 16 bytes of Padding, lanes D and E in Word49/Word50.
+    public uint Pages => DoubleWord;
+    public ulong Reads => BitConverter.ToUInt64(Padding, 0);
+    public ushort PortA => BitConverter.ToUInt16(Padding, 8);
+    public ushort PortB => BitConverter.ToUInt16(Padding, 10);
+    public ushort PortC => BitConverter.ToUInt16(Padding, 12);
+    public ushort PortD => BitConverter.ToUInt16(Padding, 14);
+    public ushort LaneD => Word49;
+    public ushort LaneE => Word50;
 }
 
 [StructLayout(LayoutKind.Sequential, Pack = 1)]

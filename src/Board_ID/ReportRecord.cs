@@ -145,7 +145,6 @@ public struct ReportRecord
     public uint CapacityValue;
     public string CategoryText;
     public string Checksum;
-    public string ColorName;
     public string Comment;
     public string ComponentDetail;
     public string ComponentNames;
@@ -189,7 +188,6 @@ public struct ReportRecord
     public string MeasureE;
     public string MeasureF;
     public string MeasureG;
-    public string Message;
     public string ModelName;
     public string ModeText;
     public string ModuleCode;
@@ -200,14 +198,12 @@ public struct ReportRecord
     public string PartNumber;
     public string PowerCycles;
     public string PowerOnTime;
-    public string Remark;
     public string RemarkA;
     public string RemarkB;
     public string RemarkC;
     public string RemarkD;
     public string RemarkE;
     public string RemarkF;
-    public string Result;
     public string RetryA;
     public string RetryB;
     public uint RetryCount;
@@ -226,7 +222,6 @@ public struct ReportRecord
     public uint SpanA;
     public string StartTime;
     public string Station;
-    public string StatusCode;
     public string StatusMark;
     public string TestLog;
     public string TestResult;

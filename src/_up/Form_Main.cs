@@ -100,9 +100,9 @@ internal sealed partial class LabelExporter
                     {
                         if (string.Equals(errorEntry.AssertNumber, report.Identity.AssertNumber) && string.Equals(firmwarePrefix, errorEntry.AssertKnownFWVersion) && errorEntry.AssertFWFixVersion.Trim() == string.Empty)
                         {
-                            report.Identity.StatusCode = StringTable2.Get(2026792414);
-                            report.Identity.Result = StringTable2.Get(2026794085);
-                            report.Identity.Remark = StringTable2.Get(2026789714) + errorEntry.AssertNumber + StringTable2.Get(2026789045);
+                            report.Identity.Field038 = StringTable2.Get(2026792414);
+                            report.Identity.Field044 = StringTable2.Get(2026794085);
+                            report.Identity.Field039 = StringTable2.Get(2026789714) + errorEntry.AssertNumber + StringTable2.Get(2026789045);
                         }
 
                         if (string.Equals(errorEntry.AssertNumber, report.Identity.AssertNumber) && string.Equals(firmwarePrefix.Substring(0, firmwarePrefix.Length - 2), errorEntry.AssertKnownFWVersion.Substring(0, errorEntry.AssertKnownFWVersion.Length - 2)) && errorEntry.AssertFWFixVersion.Trim() != string.Empty)
@@ -128,9 +128,9 @@ internal sealed partial class LabelExporter
 
                             if (inRange)
                             {
-                                report.Identity.StatusCode = StringTable2.Get(2026792414);
-                                report.Identity.Result = StringTable2.Get(2026794085);
-                                report.Identity.Remark = StringTable2.Get(2026789037) + errorEntry.AssertFWFixVersion;
+                                report.Identity.Field038 = StringTable2.Get(2026792414);
+                                report.Identity.Field044 = StringTable2.Get(2026794085);
+                                report.Identity.Field039 = StringTable2.Get(2026789037) + errorEntry.AssertFWFixVersion;
                             }
                         }
                     }
@@ -156,27 +156,27 @@ internal sealed partial class LabelExporter
 
     private static void CheckIpAddresses(byte slot, int index, ref FullDeviceReport report, Logger logger)
     {
-        if (logger.Text.Contains(StringTable2.Get(2026719124)) && report.Identity.StatusCode == StringTable2.Get(2026731534))
+        if (logger.Text.Contains(StringTable2.Get(2026719124)) && report.Identity.Field038 == StringTable2.Get(2026731534))
         {
             if (report.Security.PrimaryIp != StringTable2.Get(2026731731) && report.Security.PrimaryIp != StringTable2.Get(2026789060) && report.Security.PrimaryIp != StringTable2.Get(2026707777))
             {
-                report.Identity.StatusCode = StringTable2.Get(2026789069);
-                report.Identity.Result = StringTable2.Get(2026788915);
-                report.Identity.Remark = StringTable2.Get(2026788903) + report.Security.PrimaryIp + StringTable2.Get(2026729952);
+                report.Identity.Field038 = StringTable2.Get(2026789069);
+                report.Identity.Field044 = StringTable2.Get(2026788915);
+                report.Identity.Field039 = StringTable2.Get(2026788903) + report.Security.PrimaryIp + StringTable2.Get(2026729952);
             }
 
             if (report.Security.SecondaryIp != StringTable2.Get(2026731731) && report.Security.SecondaryIp != StringTable2.Get(2026789060) && report.Security.SecondaryIp != StringTable2.Get(2026707777))
             {
-                report.Identity.StatusCode = StringTable2.Get(2026788865);
-                report.Identity.Result = StringTable2.Get(2026788915);
-                report.Identity.Remark = StringTable2.Get(2026788983) + report.Security.SecondaryIp + StringTable2.Get(2026729952);
+                report.Identity.Field038 = StringTable2.Get(2026788865);
+                report.Identity.Field044 = StringTable2.Get(2026788915);
+                report.Identity.Field039 = StringTable2.Get(2026788983) + report.Security.SecondaryIp + StringTable2.Get(2026729952);
             }
         }
     }
 
     private static void ApplyStatusRules(byte slot, int index, ref FullDeviceReport report, Logger logger)
     {
-        if (report.Identity.StatusCode == StringTable2.Get(2026709272))
+        if (report.Identity.Field038 == StringTable2.Get(2026709272))
         {
             ApplyFirmwareRules(ref report);
         }
@@ -202,17 +202,17 @@ internal sealed partial class LabelExporter
             report.Identity.ControllerName = StringTable2.Get(2026789345);
         }
 
-        if (report.Identity.StatusCode.Contains(StringTable2.Get(2026709162)))
+        if (report.Identity.Field038.Contains(StringTable2.Get(2026709162)))
         {
-            report.Identity.Remark += StringTable2.Get(2026789331);
+            report.Identity.Field039 += StringTable2.Get(2026789331);
         }
 
-        if (IsKnownStatus(report.Identity.StatusCode))
+        if (IsKnownStatus(report.Identity.Field038))
         {
             return;
         }
 
-        if (report.Identity.StatusCode != StringTable2.Get(2026731534) && report.Identity.StatusCode != StringTable2.Get(2026709272))
+        if (report.Identity.Field038 != StringTable2.Get(2026731534) && report.Identity.Field038 != StringTable2.Get(2026709272))
         {
             return;
         }
@@ -237,17 +237,17 @@ internal sealed partial class LabelExporter
 
             if (remaining < minRemaining)
             {
-                if (report.Identity.StatusCode == StringTable2.Get(2026709272))
+                if (report.Identity.Field038 == StringTable2.Get(2026709272))
                 {
-                    report.Identity.Result = StringTable2.Get(2026687601);
-                    report.Identity.Remark += StringTable2.Get(2026789226) + remaining + StringTable2.Get(2026788533) + minRemaining + StringTable2.Get(2026788516);
+                    report.Identity.Field044 = StringTable2.Get(2026687601);
+                    report.Identity.Field039 += StringTable2.Get(2026789226) + remaining + StringTable2.Get(2026788533) + minRemaining + StringTable2.Get(2026788516);
                     logger.LogInfo(slot, StringTable2.Get(2026788526) + remaining + StringTable2.Get(2026788533) + minRemaining + StringTable2.Get(2026729952));
                     return;
                 }
 
-                report.Identity.StatusCode = StringTable2.Get(2026788510);
-                report.Identity.Result = StringTable2.Get(2026788915);
-                report.Identity.Remark = StringTable2.Get(2026788526) + remaining + StringTable2.Get(2026788533) + minRemaining + StringTable2.Get(2026729952);
+                report.Identity.Field038 = StringTable2.Get(2026788510);
+                report.Identity.Field044 = StringTable2.Get(2026788915);
+                report.Identity.Field039 = StringTable2.Get(2026788526) + remaining + StringTable2.Get(2026788533) + minRemaining + StringTable2.Get(2026729952);
                 logger.LogInfo(slot, StringTable2.Get(2026788526) + remaining + StringTable2.Get(2026788533) + minRemaining + StringTable2.Get(2026729952));
             }
         }
@@ -261,9 +261,9 @@ internal sealed partial class LabelExporter
         limitText = SystemUtils.ReadIniValue(StringTable2.Get(2026789124), StringTable2.Get(2026788482), GetIniPath());
         if (limitText != string.Empty && ulong.TryParse(limitText, out maxCycles) && report.Security.WearCycles >= maxCycles)
         {
-            report.Identity.StatusCode = StringTable2.Get(2026788601);
-            report.Identity.Result = StringTable2.Get(2026788915);
-            report.Identity.Remark = StringTable2.Get(2026788589) + report.Security.WearCycles + StringTable2.Get(2026788545) + maxCycles + StringTable2.Get(2026729952);
+            report.Identity.Field038 = StringTable2.Get(2026788601);
+            report.Identity.Field044 = StringTable2.Get(2026788915);
+            report.Identity.Field039 = StringTable2.Get(2026788589) + report.Security.WearCycles + StringTable2.Get(2026788545) + maxCycles + StringTable2.Get(2026729952);
             logger.LogInfo(slot, StringTable2.Get(2026788589) + report.Security.WearCycles + StringTable2.Get(2026788545) + maxCycles + StringTable2.Get(2026729952));
         }
 
@@ -282,9 +282,9 @@ internal sealed partial class LabelExporter
                 writeLimit = 9223372036854775807;
                 if (ulong.TryParse(writeLimits[k], out writeLimit) && report.Identity.ModelName == models[k] && report.Drive.HostWrites > writeLimit)
                 {
-                    report.Identity.StatusCode = StringTable2.Get(2026788353);
-                    report.Identity.Result = StringTable2.Get(2026788915);
-                    report.Identity.Remark = StringTable2.Get(2026788469) + models[k] + StringTable2.Get(2026788454) + report.Drive.HostWrites.ToString(StringTable2.Get(2026788435)) + StringTable2.Get(2026788420) + writeLimit.ToString() + StringTable2.Get(2026729952);
+                    report.Identity.Field038 = StringTable2.Get(2026788353);
+                    report.Identity.Field044 = StringTable2.Get(2026788915);
+                    report.Identity.Field039 = StringTable2.Get(2026788469) + models[k] + StringTable2.Get(2026788454) + report.Drive.HostWrites.ToString(StringTable2.Get(2026788435)) + StringTable2.Get(2026788420) + writeLimit.ToString() + StringTable2.Get(2026729952);
                     logger.LogInfo(slot, StringTable2.Get(2026788469) + models[k] + StringTable2.Get(2026788454) + report.Drive.HostWrites.ToString(StringTable2.Get(2026788435)) + StringTable2.Get(2026788420) + writeLimit.ToString() + StringTable2.Get(2026729952));
                 }
             }
@@ -303,8 +303,8 @@ internal sealed partial class LabelExporter
 
         found = false;
 
-        code = report.Identity.StatusCode;
-        category = report.Identity.Result;
+        code = report.Identity.Field038;
+        category = report.Identity.Field044;
 
         for (section = 1; section <= 256; section++)
         {
@@ -323,7 +323,7 @@ internal sealed partial class LabelExporter
             keys = entry.Split(new char[] { ',' });
             for (key = 0; key < keys.Length; key++)
             {
-                if (keys[key] != string.Empty && report.Identity.StatusCode.Contains(keys[key]))
+                if (keys[key] != string.Empty && report.Identity.Field038.Contains(keys[key]))
                 {
                     code = SystemUtils.ReadIniValue(StringTable2.Get(2026788427), string.Format(StringTable2.Get(2026788764), section), GetIniPath());
 
@@ -412,7 +412,7 @@ internal sealed partial class LabelExporter
 
                                 if (attempts > 0)
                                 {
-                                    report.Identity.Remark += string.Format(StringTable2.Get(2026787974), attempts);
+                                    report.Identity.Field039 += string.Format(StringTable2.Get(2026787974), attempts);
                                 }
 
                                 report.Identity.PartNumber = lookup.Details.PartNumber;
@@ -446,7 +446,7 @@ internal sealed partial class LabelExporter
 
                                 if (attempts > 0)
                                 {
-                                    report.Identity.Remark += string.Format(StringTable2.Get(2026787974), attempts);
+                                    report.Identity.Field039 += string.Format(StringTable2.Get(2026787974), attempts);
                                 }
 
                                 report.Identity.PartNumber = lookup.Details.PartNumber;
@@ -485,7 +485,7 @@ internal sealed partial class LabelExporter
 
                     if (attempts > 0)
                     {
-                        report.Identity.Remark += string.Format(StringTable2.Get(2026787974), attempts);
+                        report.Identity.Field039 += string.Format(StringTable2.Get(2026787974), attempts);
                     }
 
                     ApplyLookupDetails(ref report, lookup);
@@ -561,7 +561,7 @@ internal sealed partial class LabelExporter
 
                         if (attempts > 0)
                         {
-                            report.Identity.Remark += string.Format(StringTable2.Get(2026787974), attempts);
+                            report.Identity.Field039 += string.Format(StringTable2.Get(2026787974), attempts);
                         }
 
                         if (lookup.Details.ControllerName.Contains(StringTable2.Get(2026787964)) || !lookup.Details.ControllerName.Contains(StringTable2.Get(2026787942)))
@@ -594,7 +594,7 @@ internal sealed partial class LabelExporter
                 }
             }
 
-            if (report.Drive.AnalyzeFailure || report.Identity.Result.Contains(StringTable2.Get(2026788915)))
+            if (report.Drive.AnalyzeFailure || report.Identity.Field044.Contains(StringTable2.Get(2026788915)))
             {
                 try
                 {
@@ -616,13 +616,13 @@ internal sealed partial class LabelExporter
                     SystemUtils.WriteIniValue(StringTable2.Get(2026788232), StringTable2.Get(2026788324), lookup.Details.Section, report.Drive.ReportFilePath);
                     lookup.ParseFileMappings(slot, mask, report.Drive.ReportFilePath, logger);
 
-                    if (report.Drive.Health == ProductCode.Ps5008 && (report.Identity.StatusCode == StringTable2.Get(2026791673) || report.Identity.StatusCode == StringTable2.Get(2026729832) || report.Identity.StatusCode == StringTable2.Get(2026728960)))
+                    if (report.Drive.Health == ProductCode.Ps5008 && (report.Identity.Field038 == StringTable2.Get(2026791673) || report.Identity.Field038 == StringTable2.Get(2026729832) || report.Identity.Field038 == StringTable2.Get(2026728960)))
                     {
-                        report.Identity.Remark += StringTable2.Get(2026788309);
+                        report.Identity.Field039 += StringTable2.Get(2026788309);
                     }
                     else
                     {
-                        report.Identity.Remark += StringTable2.Get(2026732398) + lookup.Summary;
+                        report.Identity.Field039 += StringTable2.Get(2026732398) + lookup.Summary;
                     }
 
                     if (mask != 0)
@@ -636,7 +636,7 @@ internal sealed partial class LabelExporter
                             }
                         }
                         logger.LogInfo(slot, bitText);
-                        report.Identity.Remark += bitText;
+                        report.Identity.Field039 += bitText;
                     }
 
                     if (report.Drive.Health == ProductCode.Ps5012 || report.Drive.Health == ProductCode.Ps5016)
@@ -665,19 +665,19 @@ internal sealed partial class LabelExporter
 
                         if (codes.Count > 1)
                         {
-                            report.Identity.Remark += StringTable2.Get(2026788132);
+                            report.Identity.Field039 += StringTable2.Get(2026788132);
                         }
                         else if (bits.Count == 1)
                         {
-                            report.Identity.Remark += StringTable2.Get(2026788118);
+                            report.Identity.Field039 += StringTable2.Get(2026788118);
                         }
                         else if (offsets.Count > 1)
                         {
-                            report.Identity.Remark += StringTable2.Get(2026788118);
+                            report.Identity.Field039 += StringTable2.Get(2026788118);
                         }
                         else
                         {
-                            report.Identity.Remark += StringTable2.Get(2026788132);
+                            report.Identity.Field039 += StringTable2.Get(2026788132);
                         }
                     }
                 }
@@ -692,7 +692,7 @@ internal sealed partial class LabelExporter
                 report.Identity.ComponentNames = lookup.Names.Replace(StringTable2.Get(2026693762), string.Empty).Replace(',', '.');
                 report.Identity.ComponentDetail = lookup.Details.ComponentDetail;
             }
-            else if (report.Drive.ShowDetail || report.Identity.Result == StringTable2.Get(2026791204))
+            else if (report.Drive.ShowDetail || report.Identity.Field044 == StringTable2.Get(2026791204))
             {
                 report.Identity.ComponentDetail = lookup.Details.ShortDetail;
             }
@@ -718,7 +718,7 @@ internal sealed partial class LabelExporter
                 }
             }
         }
-        else if (logger.Text.Contains(StringTable2.Get(2026719124)) && mask != 0 && report.Identity.Result == StringTable2.Get(2026788915))
+        else if (logger.Text.Contains(StringTable2.Get(2026719124)) && mask != 0 && report.Identity.Field044 == StringTable2.Get(2026788915))
         {
             CodeLookup fileLookup = new CodeLookup();
             try
@@ -742,7 +742,7 @@ internal sealed partial class LabelExporter
                 SystemUtils.WriteIniValue(StringTable2.Get(2026788232), StringTable2.Get(2026788324), StringTable2.Get(2026787737), report.Drive.ReportFilePath);
                 fileLookup.ParseFileMappings(slot, mask, report.Drive.ReportFilePath, logger);
 
-                report.Identity.Remark += StringTable2.Get(2026732398) + fileLookup.Summary;
+                report.Identity.Field039 += StringTable2.Get(2026732398) + fileLookup.Summary;
 
                 int bitCount = 0;
                 for (int bit = 0; bit < 64; bit++)
@@ -752,7 +752,7 @@ internal sealed partial class LabelExporter
                         bitCount++;
                     }
                 }
-                report.Identity.Remark += StringTable2.Get(2026787824) + bitCount.ToString();
+                report.Identity.Field039 += StringTable2.Get(2026787824) + bitCount.ToString();
             }
             catch (Exception ex)
             {
@@ -762,7 +762,7 @@ internal sealed partial class LabelExporter
                 }
             }
         }
-        else if (logger.Text.Contains(StringTable2.Get(2026706620)) && mask != 0 && report.Identity.Result == StringTable2.Get(2026788915))
+        else if (logger.Text.Contains(StringTable2.Get(2026706620)) && mask != 0 && report.Identity.Field044 == StringTable2.Get(2026788915))
         {
             string bitText = StringTable2.Get(2026788302);
             for (int bit = 0; bit < 64; bit++)
@@ -773,7 +773,7 @@ internal sealed partial class LabelExporter
                 }
             }
             logger.LogInfo(slot, bitText);
-            report.Identity.Remark += bitText;
+            report.Identity.Field039 += bitText;
         }
     }
 

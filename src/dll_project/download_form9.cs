@@ -578,7 +578,7 @@ internal sealed partial class LabelExporter {
         return payload;
     }
 
-    private static void ReportStatus(byte deviceIndex, int handle, int mode, ResultSet results, Logger logger, string serial) {
+    internal static void ReportStatus(byte deviceIndex, int handle, int mode, ResultSet results, Logger logger, string serial) {
         int checkMode = -1;
         Color statusColor, fallbackColor;
         string detail;

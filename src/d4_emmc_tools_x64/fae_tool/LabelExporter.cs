@@ -126,9 +126,9 @@ internal sealed partial class LabelExporter
                 readyStatus = DeviceIo.WaitForReady(deviceIndex, 500, 0, 0);
                 if (readyStatus != 0)
                 {
-                    report.Identity.Result = StringTable2.Get(2026699390);
-                    report.Identity.Message = StringTable2.Get(2026829418);
-                    report.Identity.ColorName = StringTable2.Get(2026699687);
+                    report.Identity.Field038 = StringTable2.Get(2026699390);
+                    report.Identity.Field039 = StringTable2.Get(2026829418);
+                    report.Identity.Field044 = StringTable2.Get(2026699687);
                 }
                 else
                 {
@@ -138,24 +138,24 @@ internal sealed partial class LabelExporter
                     }
                     if (CompareAndReport(deviceIndex, portIndex, ref report, report.WidthA, logger) != 0)
                     {
-                        report.Identity.Result = StringTable2.Get(2026699343);
-                        report.Identity.Message = StringTable2.Get(2026820684);
-                        report.Identity.ColorName = StringTable2.Get(2026687601);
+                        report.Identity.Field038 = StringTable2.Get(2026699343);
+                        report.Identity.Field039 = StringTable2.Get(2026820684);
+                        report.Identity.Field044 = StringTable2.Get(2026687601);
                     }
                 }
             }
             else if ((report.WidthA == 3) && (CompareAndReport(deviceIndex, portIndex, ref report, report.WidthA, logger) != 0))
             {
-                report.Identity.Result = StringTable2.Get(2026699343);
-                report.Identity.Message = StringTable2.Get(2026820684);
-                report.Identity.ColorName = StringTable2.Get(2026687601);
+                report.Identity.Field038 = StringTable2.Get(2026699343);
+                report.Identity.Field039 = StringTable2.Get(2026820684);
+                report.Identity.Field044 = StringTable2.Get(2026687601);
             }
         }
-        if (((logger.Text.Contains(StringTable2.Get(2026719124))) && (DeviceIo.WaitForReady(deviceIndex, 500, 0, 0) != 0)) && (report.Identity.Result == StringTable2.Get(2026731534)))
+        if (((logger.Text.Contains(StringTable2.Get(2026719124))) && (DeviceIo.WaitForReady(deviceIndex, 500, 0, 0) != 0)) && (report.Identity.Field038 == StringTable2.Get(2026731534)))
         {
-            report.Identity.Result = StringTable2.Get(2026821035);
-            report.Identity.Message = StringTable2.Get(2026821023);
-            report.Identity.ColorName = StringTable2.Get(2026699687);
+            report.Identity.Field038 = StringTable2.Get(2026821035);
+            report.Identity.Field039 = StringTable2.Get(2026821023);
+            report.Identity.Field044 = StringTable2.Get(2026699687);
         }
         mask = 0UL;
         if (report.Drive.AllocatedBytes != 0UL)
@@ -183,26 +183,26 @@ internal sealed partial class LabelExporter
         {
             ApplyTimeRules(deviceIndex, portIndex, ref report, logger);
             ApplyFlagsFromLines(deviceIndex, portIndex, ref report, logger);
-            if ((report.Identity.Result.Contains(StringTable2.Get(2026729400))) && ((report.Identity.ErrorCodeValue != 0UL) && (report.Identity.ErrorCodeValue != 0xffffUL)))
+            if ((report.Identity.Field038.Contains(StringTable2.Get(2026729400))) && ((report.Identity.ErrorCodeValue != 0UL) && (report.Identity.ErrorCodeValue != 0xffffUL)))
             {
-                report.Identity.Message = report.Identity.Message + StringTable2.Get(2026821090) + report.Identity.ErrorCode + StringTable2.Get(2026729952);
+                report.Identity.Field039 = report.Identity.Field039 + StringTable2.Get(2026821090) + report.Identity.ErrorCode + StringTable2.Get(2026729952);
             }
         }
         ApplyStatusRules2(deviceIndex, portIndex, ref report, logger);
         ApplyDiskWarning(deviceIndex, portIndex, ref report, logger);
         if (report.Drive.IsCached && report.IsDraft)
         {
-            report.Identity.Result = StringTable2.Get(2026791673);
+            report.Identity.Field038 = StringTable2.Get(2026791673);
             parts = new string[] { StringTable2.Get(2026729110), report.Drive.QuotaUsed.ToString(), StringTable2.Get(2026729101), report.Drive.TotalErases.ToString(), StringTable2.Get(2026729952) };
-            report.Identity.Message = string.Concat(parts);
-            report.Identity.ColorName = StringTable2.Get(2026788915);
+            report.Identity.Field039 = string.Concat(parts);
+            report.Identity.Field044 = StringTable2.Get(2026788915);
         }
         if (report.Drive.IsTrimmed && report.IsFinal)
         {
-            report.Identity.Result = StringTable2.Get(2026821073);
+            report.Identity.Field038 = StringTable2.Get(2026821073);
             parts = new string[] { StringTable2.Get(2026771075), report.Drive.RatioA.ToString(), StringTable2.Get(2026771190), report.Drive.TotalChecks.ToString(), StringTable2.Get(2026729952) };
-            report.Identity.Message = string.Concat(parts);
-            report.Identity.ColorName = StringTable2.Get(2026788915);
+            report.Identity.Field039 = string.Concat(parts);
+            report.Identity.Field044 = StringTable2.Get(2026788915);
         }
         string statusColor = string.Empty;
         string statusText = string.Empty;
@@ -222,59 +222,59 @@ internal sealed partial class LabelExporter
         }
         else if (logger.Text.Contains(StringTable2.Get(2026706620)) || logger.Text.Contains(StringTable2.Get(2026773594)))
         {
-            if (!report.Identity.Result.Contains(StringTable2.Get(2026731534)))
+            if (!report.Identity.Field038.Contains(StringTable2.Get(2026731534)))
             {
-                report.Identity.Result = report.Identity.ColorName;
+                report.Identity.Field038 = report.Identity.Field044;
             }
         }
         if ((logger.Text.Contains(StringTable2.Get(2026719176))))
         {
-            logger.Log(deviceIndex, StringTable2.Get(2026821061) + report.Identity.Result);
-            logger.Log(deviceIndex, StringTable2.Get(2026820919) + report.Identity.Message);
+            logger.Log(deviceIndex, StringTable2.Get(2026821061) + report.Identity.Field038);
+            logger.Log(deviceIndex, StringTable2.Get(2026820919) + report.Identity.Field039);
         }
         else if ((logger.Text.Contains(StringTable2.Get(2026719124))))
         {
-            if (!report.Identity.Result.Contains(StringTable2.Get(2026731534)))
+            if (!report.Identity.Field038.Contains(StringTable2.Get(2026731534)))
             {
-                logger.Log(deviceIndex, report.Identity.Message);
+                logger.Log(deviceIndex, report.Identity.Field039);
             }
         }
-        else if (report.Identity.Result.Contains(StringTable2.Get(2026731534)))
+        else if (report.Identity.Field038.Contains(StringTable2.Get(2026731534)))
         {
-            logger.Log(deviceIndex, report.Identity.Result);
+            logger.Log(deviceIndex, report.Identity.Field038);
         }
         else
         {
-            logger.Log(deviceIndex, report.Identity.Message);
+            logger.Log(deviceIndex, report.Identity.Field039);
         }
         if ((logger.Text.Contains(StringTable2.Get(2026719176))))
         {
-            report.Drive.Comment = MapResultToComment(report.Identity.Result, logger);
-            if (report.Identity.Message.Contains(StringTable2.Get(2026788118)))
+            report.Drive.Comment = MapResultToComment(report.Identity.Field038, logger);
+            if (report.Identity.Field039.Contains(StringTable2.Get(2026788118)))
             {
                 report.Drive.Comment = StringTable2.Get(2026820908);
             }
-            else if (report.Identity.Message.Contains(StringTable2.Get(2026788132)))
+            else if (report.Identity.Field039.Contains(StringTable2.Get(2026788132)))
             {
                 report.Drive.Comment = StringTable2.Get(2026820886);
             }
         }
-        Color color = Color.FromName(report.Identity.ColorName);
+        Color color = Color.FromName(report.Identity.Field044);
         if ((logger.Text.Contains(StringTable2.Get(2026829413))))
         {
             logger.Log(deviceIndex, statusText, Color.Black, Color.FromName(statusColor));
         }
         else
         {
-            logger.Log(deviceIndex, report.Identity.Result, Color.Black, color);
+            logger.Log(deviceIndex, report.Identity.Field038, Color.Black, color);
         }
         if ((logger.Text.Contains(StringTable2.Get(2026719176))))
         {
             if (report.Drive.IsFailed)
             {
-                report.Identity.ColorName = report.Identity.ColorName + StringTable2.Get(2026820888);
+                report.Identity.Field044 = report.Identity.Field044 + StringTable2.Get(2026820888);
             }
-            report.Identity.ColorName = report.Identity.ColorName.ToUpper();
+            report.Identity.Field044 = report.Identity.Field044.ToUpper();
         }
         if (((logger.Text.Contains(StringTable2.Get(2026719176))) && !(logger.Text.Contains(StringTable2.Get(2026653994)))) && !(logger.Text.Contains(StringTable2.Get(2026712492))))
         {
