@@ -34,8 +34,8 @@ internal sealed partial class LabelExporter
 
     // Runs one slot for ReportStatus, so that PrinterStates[slot] holds its report: reads the drive's log page through
     // the device layer, decodes it (ParseStatusRecord, FillLabelFields), applies the settings' flags, evaluates the drive
-    // and writes its label record (ProcessPrintJob), then prints its label. A page that cannot be read gives the
-    // not-ready status.
+    // and writes its label record (ProcessPrintJob), hands it to the external receiver (LaunchExternalTool), then prints
+    // its label. A page that cannot be read gives the not-ready status.
     private static void zs(byte deviceIndex, int handle, int mode, ResultSet results, Logger logger, string serial)
     {
         FullDeviceReport report = NewReport();
@@ -67,6 +67,7 @@ internal sealed partial class LabelExporter
         FillLabelFields(ref report, data);
         CheckDeviceFlags(deviceIndex, ref report, logger);
         ProcessPrintJob(deviceIndex, handle, report, logger, mode != 0);
+        LaunchExternalTool(deviceIndex, handle, PrinterStates[deviceIndex], logger);
         lock (syncLock)
         {
             CurrentRecord = PrinterStates[deviceIndex];
