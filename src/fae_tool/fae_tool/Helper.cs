@@ -288,7 +288,7 @@ sealed class SystemUtils
             if (dgv.RowCount > 0)
             {
                 String str = String.Empty;
-                StreamWriter sw = new StreamWriter(filePath, isAddHeader);
+                StreamWriter sw = new StreamWriter(filePath, false);
                 DataGridViewRow dr = new DataGridViewRow();
                 for (int n = 0; n <= dgv.Columns.Count - 1; n++)
                 {
@@ -333,7 +333,7 @@ sealed class SystemUtils
             if (dgv.RowCount > 0)
             {
                 String str = String.Empty;
-                StreamWriter sw = new StreamWriter(filePath, isAddHeader);
+                StreamWriter sw = new StreamWriter(filePath, false);
 
                 if (strHeader != String.Empty)
                 {
