@@ -85,7 +85,7 @@ internal sealed class CodeLookup
         else if (part.Length >= 2 && part.Substring(0, 2) == StringTable2.fan(2026818582))
         {
           this.Details.Text04 = part.Substring(3);
-          input = string.Format(StringTable2.fan(2026818591), this.Details.Text05);
+          input = string.Format(StringTable2.fan(2026818591), this.Details.Text04);
           log.aol(source, input);
         }
         else if (part.Length >= 3 && part.Substring(0, 3) == StringTable2.fan(2026818684))
