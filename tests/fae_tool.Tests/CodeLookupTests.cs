@@ -120,4 +120,51 @@ public class CodeLookupTests
 			Assert.Contains("[3] " + StringTable2.fan(2026817807), logger.LogBox.Text);
 		}
 	}
+
+	[Fact]
+	public void ParseFileMappingsReadsThePinBitMap()
+	{
+		string ini = Path.Combine(NewFolder(Path.GetTempPath()), "map.ini");
+		File.WriteAllText(ini, "[DEVICE]\nCHIP=T1\n[T1]\nCOUNT=2\nPINS=5,6\nNAMES=D0,D1\nBIT1=0,1\nBIT2=9\n");
+		using (Logger logger = new Logger())
+		{
+			CodeLookup lookup = new CodeLookup();
+			Assert.Equal("CE5/CE6", lookup.ParseFileMappings(0, 0x201UL, ini, logger));
+			Assert.Equal(new[] { "0 0 0 5 D0", "9 1 1 6 D1" }, lookup.Entries.ConvertAll(e => e.Bit + " " + e.ByteIndex + " " + e.BitOffset + " " + e.Code + " " + e.Value).ToArray());
+			Assert.Equal(new[] { "CE5/CE6", "D0,D1", "B0=CE5;B9=CE6;" }, new[] { lookup.Codes, lookup.Names, lookup.Summary });
+			Assert.Contains("[1] Byte 1 bit 1: CE6 D1", logger.LogBox.Text);
+		}
+	}
+
+	// the INI is found under the search root "." (the working folder) in a folder named like 2026816119
+	[Theory]
+	[InlineData("[DEVICE]\nCHIP=T2\n[T2]\nCOUNT=2\nPINS=5,6\nNAMES=D0,D1\nBIT1=0,1\nBIT2=2,3\n", "CE6;", " CE6;", " D1,")]
+	[InlineData("[DEVICE]\nCHIP=CHIP01\n", "CE6;CE9;", " CE6;CE9;", "")]
+	public void DecodeFlagsMapsBitsToPinsFromTheFoundIniOrTheBuiltInTable(string ini, string codes, string summary, string names)
+	{
+		string dir = NewFolder(Path.Combine(Directory.GetCurrentDirectory(), StringTable2.fan(2026816119)));
+		File.WriteAllText(Path.Combine(dir, StringTable2.fan(2026816099) + ".ini"), ini);
+		try
+		{
+			using (Logger logger = new Logger())
+			{
+				CodeLookup lookup = new CodeLookup();
+				Assert.Equal(codes, lookup.DecodeFlags(0, 0x2004U, 0, false, logger));
+				Assert.Equal(new[] { summary, names }, new[] { lookup.Codes, lookup.Names });
+			}
+		}
+		finally
+		{
+			Directory.Delete(Path.Combine(Directory.GetCurrentDirectory(), StringTable2.fan(2026816119)), true);
+		}
+	}
+
+	[Fact]
+	public void ReadIniValueReadsARawPathWithItsDefault()
+	{
+		string ini = Path.Combine(NewFolder(Path.GetTempPath()), "raw.ini");
+		File.WriteAllText(ini, "[A]\nkey=value\n");
+		Assert.Equal("value", CodeLookup.ReadIniValue("a", "KEY", ini, "none"));
+		Assert.Equal("none", CodeLookup.ReadIniValue("A", "other", ini, "none"));
+	}
 }
