@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+
 // Types the report code names and nothing declared; written from their callers.
 
 // Form_Main ResolveErrorCode: ((FailCategory)value).ToString() is the category's colour name.
@@ -18,6 +20,7 @@ public sealed class ResultSet
 public struct SmartHealthData
 {
 	public byte PercentUsed;
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
 	public byte[] UnitSize;
 }
 
