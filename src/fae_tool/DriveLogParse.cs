@@ -444,12 +444,12 @@ namespace fae_tool
                 bitFieldResult += "," + string.Format("{0}={1}", "SyncPlaneIdx", ((log.BitFiled2_UInt32 >> 3) & 0x0003ffff).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "SyncSectorsInPlane", ((log.BitFiled2_UInt32 >> 21) & 0x0000001f).ToString());
                 bitFieldResult += "," + string.Format("{0}={1}", "SyncCaller", ((log.BitFiled2_UInt32 >> 26) & 0x0000003f).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "CmdRangeNum", ((log.BitFiled2_UInt32 >> 0) & 0x000001ff).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "TrimQueueSize", ((log.BitFiled2_UInt32 >> 9) & 0x000001ff).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "TrimMode", ((log.BitFiled2_UInt32 >> 18) & 0xf).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "btIsForceTrimConditional", ((log.BitFiled2_UInt32 >> 22) & 0x1).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "btIsSendHostFlowDone", ((log.BitFiled2_UInt32 >> 23) & 0x1).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "Empty", ((log.BitFiled2_UInt32 >> 24) & 0x00000ff).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "CmdRangeNum", ((log.BitFiled3_UInt32 >> 0) & 0x000001ff).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "TrimQueueSize", ((log.BitFiled3_UInt32 >> 9) & 0x000001ff).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "TrimMode", ((log.BitFiled3_UInt32 >> 18) & 0xf).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "btIsForceTrimConditional", ((log.BitFiled3_UInt32 >> 22) & 0x1).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "btIsSendHostFlowDone", ((log.BitFiled3_UInt32 >> 23) & 0x1).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "Empty", ((log.BitFiled3_UInt32 >> 24) & 0x00000ff).ToString());
             }
 
             else if (type.Equals(typeof(READ_DISTURB_LOG)))
@@ -535,7 +535,7 @@ namespace fae_tool
             {
                 HOST_FW_CREATE_SQ_LOG log = (HOST_FW_CREATE_SQ_LOG)obj;
                 bitFieldResult += "," + string.Format("{0}={1}", "ubQprio", ((log.BitFiled1_Byte >> 0) & 0x00000003).ToString());
-                bitFieldResult += "," + string.Format("{0}={1}", "ubRsv", ((log.BitFiled1_Byte >> 1) & 0x0000003f).ToString());
+                bitFieldResult += "," + string.Format("{0}={1}", "ubRsv", ((log.BitFiled1_Byte >> 2) & 0x0000003f).ToString());
             }
 
             else if (type.Equals(typeof(HOST_FW_CREATE_CQ_LOG)))

@@ -18,14 +18,14 @@ public class ParserTests
 		finally { File.Delete(path); }
 	}
 
-	// J1, with S1: the IEEE bytes print as hex, not as the array's type name
+	// J1, with S1: the IEEE bytes print as hex, not as the array's type name; PSD0 has idle/active power set
 	[Fact]
 	public void IdentifyControllerListsFields()
 	{
 		byte[] b = new byte[4096];
 		Put(b, 0, 0x1987, 2); Put(b, 2, 0x1987, 2); Text(b, 4, "SN0123456789ABCDEFGH"); Text(b, 24, "TEST MODEL".PadRight(40));
 		Text(b, 64, "FW1.0   "); b[72] = 1; b[73] = 0x11; b[74] = 0x22; b[75] = 0x33; Put(b, 80, 0x10300, 4);
-		Put(b, 280, 512110190592, 8); Put(b, 2048, 900, 2); Put(b, 2052, 5, 4); Put(b, 4094, 7, 2);
+		Put(b, 280, 512110190592, 8); Put(b, 2048, 900, 2); Put(b, 2052, 5, 4); Put(b, 2064, 0x008209C400000190, 8); Put(b, 4094, 7, 2);
 		string[] lines = Run(p => Parse.Identify_Controller(p, b));
 		Assert.Equal("Bytes, Description, Value", lines[0]);
 		Assert.Contains("01:00, VID, 6535", lines);
@@ -229,16 +229,16 @@ public class ParserTests
 		}
 	}
 
-	// J12, the e8t form: 8-byte entries without DDR
+	// J12, the e8t form: 8-byte entries without DDR; a time past 2^32 ms
 	[Fact]
 	public void DriveLog5008ReadsE8tEntries()
 	{
 		byte[] d = new byte[32];
-		Put(d, 0, 100, 4); Put(d, 4, 0x110, 2); d[6] = 45; d[7] = 0x11; Put(d, 8, 0xCAFEF00D, 4);
+		Put(d, 0, 500000000, 4); Put(d, 4, 0x110, 2); d[6] = 45; d[7] = 0x11; Put(d, 8, 0xCAFEF00D, 4);
 		using (Logger form = new Logger())
 		{
 			string[] lines = Run(p => Parse.Drive_Log_5008(p, 32, d, 0, new byte[8], "e8t", new byte[4096], form));
-			Assert.StartsWith("0, 0 h 00 m 00 s 01 ms 000, 45, WRITE_CMD, 1, 1, 0xCAFEF00D", lines[1]);
+			Assert.StartsWith("0, 57 h 20 m 53 s 20 ms 000, 45, WRITE_CMD, 1, 1, 0xCAFEF00D", lines[1]);
 			Assert.Equal("", lines[2]);
 		}
 	}
@@ -294,9 +294,11 @@ public class ParserTests
 			DriveLogParse.DriveLogResult(Entry(5, 13, 1, 2)));
 	}
 
-	// the bit fields of S18, S19 and S22
+	// the bit fields of S18, S19 and S22; TRIM_SYNC's third word, CREATE_SQ's ubRsv above ubQprio
 	[Theory]
 	[InlineData(0x16, 10, 0xC0u, "ubReserved2=3")]
+	[InlineData(0xd5, 15, 0x00200A05u, "CmdRangeNum=5,TrimQueueSize=5,TrimMode=8")]
+	[InlineData(0x36, 13, 3u, "ubQprio=3,ubRsv=0")]
 	[InlineData(0x4f, 23, 100u << 6, "ulFirstUnitVC.ulValidCount=100,ulFirstUnitVC.btD1=0")]
 	[InlineData(0xf5, 28, 0xCE5Au, "uwAllocateSize=90,uwState=2,btJob=1,uwLBID=9,Empty=1")]
 	public void DriveLogResultDecodesBitFields(int evt, int at, uint value, string expect)

@@ -249,8 +249,8 @@ namespace fae_tool
         public byte RWT;				/* Relative Write Throughput */
         public byte RWL;				/* Relative Write Latency */
 
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
-        public String Reserved6;				/* Reserved */
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public Byte[] Reserved6;				/* Reserved */
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]

@@ -507,7 +507,7 @@ namespace fae_tool
                         }
 
                         idx = drive_log_count.ToString();
-                        time = Common.Time_String(drive_log_5008_noddr.time * 10);
+                        time = Common.Time_String(drive_log_5008_noddr.time * 10UL);
                         temperature = drive_log_5008_noddr.temperature.ToString();
                         if (drive_log_5008_event_id_table.ContainsKey((int)drive_log_5008_noddr.event_id))
                             event_name = (String)drive_log_5008_event_id_table[(int)drive_log_5008_noddr.event_id];
