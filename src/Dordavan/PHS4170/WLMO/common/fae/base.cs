@@ -66,7 +66,7 @@ namespace fae_tool
         public uint ulHostRdyTime;
         public uint ulHostEvtMaxS;
         public uint ulFTL;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 12)]
         public byte[] ulReserved1;
     };
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
