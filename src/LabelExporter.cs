@@ -520,7 +520,7 @@ internal sealed partial class LabelExporter
                     {
                         Directory . CreateDirectory ( path2 );
                     }
-                    File.Copy(fza , appended );
+                    File.Copy(fza , appended , true );
 
                 }
             }

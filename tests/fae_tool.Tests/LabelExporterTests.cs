@@ -116,6 +116,17 @@ public class LabelExporterTests : IDisposable
 			Assert.Equal("YELLOW", record[41]);
 			Assert.Contains("[4] " + T(2026821061) + T(2026791531), Log);
 			Assert.Equal(T(2026791531), logger.SlotCells[slot].Text);
+			// with the backup on, each record's file is copied over the last copy
+			string backup = Path.Combine(root, "backup");
+			Ini(T(2026779270), "1", T(2026779284));
+			Ini(T(2026779377), backup, T(2026779284));
+			for (int run = 0; run < 2; run++)
+			{
+				states.Remove(slot);
+				pending.Add(slot);
+				LabelExporter.ProcessPrintJob(slot, 0, report, logger, false);
+			}
+			Assert.Equal(3, File.ReadAllLines(Path.Combine(backup, "label.csv")).Length);
 		}
 		finally
 		{
