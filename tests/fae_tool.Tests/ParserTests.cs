@@ -201,7 +201,12 @@ public class ParserTests
 			Assert.Equal("Log ID, Time, Temperature(C), CPU, Payload Size, Payload Data, ", lines[0]);
 			Assert.Equal("COMRESET, 0 h 00 m 00 s 01 ms 000, 40, 0, 20, 0xAAAA0001, 0x00000000, 0x00000000, 0x00000000, 0xAAAA0005, ", lines[1]);
 			Assert.Equal("VB_RELEASE, 0 h 01 m 01 s 01 ms 010, 30, 1, 8, 0x11111111, 0x22222222, ", lines[2]);
-			Assert.Equal(4, lines.Length);
+			Assert.Equal(5, lines.Length);
+			// records without payload are 20 bytes long; an empty log has no record
+			byte[] shortRecords = new byte[96];
+			for (int e = 0; e < 4; e++) { shortRecords[e * 20 + 9] = 2; Put(shortRecords, e * 20 + 10, 1, 2); }
+			Assert.Equal(4, Run(p => Parse.Drive_Log_5012(p, shortRecords, 96, form)).Count(l => l == "COMRESET, 0 h 00 m 00 s 00 ms 000, -100, 0, 0, "));
+			Assert.Single(Run(p => Parse.Drive_Log_5012(p, new byte[0], 0, form)));
 		}
 	}
 

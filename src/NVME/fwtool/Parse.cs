@@ -174,9 +174,9 @@ namespace fae_tool
               {0xFFF4, "RAIDECC_DECODE_ERROR_LOG"}       
             };
 
-            string[] log_info = new string[drive_log_size / 32];
+            string[] log_info = new string[drive_log_size / 20];
 
-            while (i < drive_log_size - 31)
+            while (i + 31 < drive_log_size)
             {
                 Array.Copy(drive_log_buffer, i, header_buffer, 0, 12);
                 header = Common.Byte_To_Struct<Dump_Log_Header_5012>(header_buffer);
