@@ -129,7 +129,7 @@ namespace fae_tool
 
         public uint d2_d3_min_erase_count;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3952)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3938)]
         public byte[] reserved;
     }
 
@@ -147,7 +147,7 @@ namespace fae_tool
         public ulong total_d2_d3_erase_count;
         public uint d2_d3_average_erase_count;
         public uint ps4_enterZ_success;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4036)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4032)]
         public byte[] reserved;
     }
 
