@@ -425,7 +425,14 @@ internal sealed partial class LabelExporter
 			bool flag3 = File.Exists(summaryFile);
 			if (flag3)
 			{
-				File.AppendAllText(summaryFile, summaryLine);
+				if (encrypt)
+				{
+					File.WriteAllText(summaryFile, SystemUtils.EncryptAes(SystemUtils.DecryptAes(File.ReadAllText(summaryFile), StringTable2.fan(2026662040)) + BuildLabelText(report, false), StringTable2.fan(2026662040)));
+				}
+				else
+				{
+					File.AppendAllText(summaryFile, summaryLine);
+				}
 			}
 			else
 			{
@@ -465,7 +472,14 @@ internal sealed partial class LabelExporter
 				bool flag8 = File.Exists(remoteSummaryFile);
 				if (flag8)
 				{
-					File.AppendAllText(remoteSummaryFile, summaryLine);
+					if (encrypt)
+					{
+						File.WriteAllText(remoteSummaryFile, SystemUtils.EncryptAes(SystemUtils.DecryptAes(File.ReadAllText(remoteSummaryFile), StringTable2.fan(2026662040)) + BuildLabelText(report, false), StringTable2.fan(2026662040)));
+					}
+					else
+					{
+						File.AppendAllText(remoteSummaryFile, summaryLine);
+					}
 				}
 				else
 				{
