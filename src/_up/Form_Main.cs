@@ -115,11 +115,11 @@ internal sealed partial class LabelExporter
                             {
                                 if (current[position] != '.')
                                 {
-                                    if (current[position] >= known[position] && current[position] < fix[position])
+                                    if (string.CompareOrdinal(new string(current, firmwarePrefix.Length - 2, 2), new string(known, firmwarePrefix.Length - 2, 2)) >= 0 && string.CompareOrdinal(new string(current, firmwarePrefix.Length - 2, 2), new string(fix, firmwarePrefix.Length - 2, 2)) < 0)
                                     {
                                         inRange = true;
                                     }
-                                    else if (current[position] > known[position] || current[position] >= fix[position])
+                                    else
                                     {
                                         inRange = false;
                                     }
@@ -233,7 +233,7 @@ internal sealed partial class LabelExporter
 
         if (report.Product.HasSmartData)
         {
-            remaining = 100 - (ulong)report.Product.SmartData.PercentUsed;
+            remaining = (ulong)report.Product.SmartData.PercentUsed >= 100 ? 0 : 100 - (ulong)report.Product.SmartData.PercentUsed;
 
             if (remaining < minRemaining)
             {

@@ -253,6 +253,7 @@ public class LabelExporterTests : IDisposable
 	[InlineData("FWASSERT", 95, "", "FWASSERT", "Red")]
 	[InlineData("HOLD", 95, "", "HOLD", "Green")]
 	[InlineData("PASS", 0, "100", "WEAR_OUT", "Magenta")]
+	[InlineData("PASS", 120, "", "LIFE_LOW", "Magenta")]
 	public void StatusRulesApplyTheFieldLimits(string status, int used, string maxWear, string expected, string colour)
 	{
 		Title = "FIELD";
@@ -273,9 +274,10 @@ public class LabelExporterTests : IDisposable
 	[InlineData("EIFM31.0", "", "KNOWN ASSERT 12 (NO FIX)")]
 	[InlineData("EIFM31.4", "EIFM31.6", "KNOWN ASSERT FIXED IN FW EIFM31.6")]
 	[InlineData("EIFM31.7", "EIFM31.6", "")]
+	[InlineData("EIFM3119", "", "KNOWN ASSERT FIXED IN FW EIFM3125")]
 	public void FirmwareIssueListMarksKnownAsserts(string firmware, string fix, string remark)
 	{
-		File.WriteAllText(Path.Combine(root, T(2026789634)), "ASSERT_NUMBER,ASSERT_KNOWN_FW_VERSION,ASSERT_IDX_FW_FIX_VERSION\r\n12,EIFM31.0,\r\n12,EIFM31.2," + fix + "\r\n");
+		File.WriteAllText(Path.Combine(root, T(2026789634)), "ASSERT_NUMBER,ASSERT_KNOWN_FW_VERSION,ASSERT_IDX_FW_FIX_VERSION\r\n12,EIFM31.0,\r\n12,EIFM31.2," + fix + "\r\n12,EIFM3112,EIFM3125\r\n");
 		FullDeviceReport report = NewReport();
 		report.Identity.Field038 = T(2026709272);
 		report.Identity.FirmwareVersion = firmware;
