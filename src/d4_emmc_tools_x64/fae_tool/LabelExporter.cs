@@ -384,7 +384,7 @@ internal sealed partial class LabelExporter
         {
             flashType = StringTable2.Get(2026718622);
         }
-        ulong unitCount = (data.Setting != 1) ? ((ulong) data.PortA) : (((uint) data.PortA) / ((uint) data.Setting));
+        ulong unitCount = (data.Setting == 0) ? ((ulong) data.PortA) : (((uint) data.PortA) / ((uint) data.Setting));
         uint capacity = 0;
         ulong totalUnits = unitCount * data.PortB;
         for (int i = 0; i < 0x20; i++)
