@@ -1195,7 +1195,7 @@ internal sealed partial class LabelExporter
                     prc.StartInfo.UseShellExecute = true;
                     prc.StartInfo.WorkingDirectory = Suruu;         // EXEの格納位置
                     prc.StartInfo.Verb = StringTable2.fan(2026824315);
-                    prc.StartInfo.FileName = Meri;
+                    prc.StartInfo.FileName = Suruu + Meri;
 
                     prc.StartInfo.Arguments = Jl_li;    // Arguments
                     prc.Start();
