@@ -96,7 +96,7 @@ using System.Linq;
 
                 for (int i = 0; i < 64; i++)
                 {
-                    txt1 += string.Format(",DataMatrix%01d,DM(bin)%01d,Status%01d,kodIndeks%01d", i);
+                    txt1 += string.Format(",DataMatrix{0},DM(bin){0},Status{0},kodIndeks{0}", i);
                 }
 
                 txt1 = txt1 + "\n";
@@ -246,7 +246,7 @@ using System.Linq;
 
                 for (int i = 0; i < 64; i++)
                 {
-                    txt1 += string.Format(",DataMatrix%01d,DM(bin)%01d,Status%01d,kodIndeks%01d", i);
+                    txt1 += string.Format(",DataMatrix{0},DM(bin){0},Status{0},kodIndeks{0}", i);
                 }
 
                 if (form.Text.Contains(StringTable2.Get(2026719176)))
