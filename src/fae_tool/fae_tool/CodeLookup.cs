@@ -918,7 +918,9 @@ internal sealed class CodeLookup
     {
       try
       {
-        result += this.FindFile(directory, folderPart, filePart, progress);
+        result = this.FindFile(directory, folderPart, filePart, progress);
+        if (result != string.Empty)
+          return result;
         if (directory.Contains(folderPart))
         {
           foreach (string file in Directory.GetFiles(directory, StringTable2.fan(2026815734)))
