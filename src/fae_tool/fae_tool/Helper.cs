@@ -127,6 +127,8 @@ sealed class SystemUtils
             cmd.StartInfo.UseShellExecute = false;
             cmd.StartInfo.CreateNoWindow = true;
             cmd.Start();
+            cmd.BeginOutputReadLine();
+            cmd.BeginErrorReadLine();
             cmd.StandardInput.WriteLine(@"mode COM" + ComNum.ToString());
             cmd.StandardInput.WriteLine("FCS.exe target");
             cmd.StandardInput.WriteLine("FCS.exe extagg");
@@ -159,6 +161,8 @@ sealed class SystemUtils
             cmd.StartInfo.UseShellExecute = false;
             cmd.StartInfo.CreateNoWindow = true;
             cmd.Start();
+            cmd.BeginOutputReadLine();
+            cmd.BeginErrorReadLine();
             cmd.StandardInput.WriteLine(@"mode COM" + ComNum.ToString());
             cmd.StandardInput.WriteLine("FCS.exe target");
             cmd.StandardInput.WriteLine("exit");
@@ -186,6 +190,8 @@ sealed class SystemUtils
             cmd.StartInfo.UseShellExecute = false;
             cmd.StartInfo.CreateNoWindow = true;
             cmd.Start();
+            cmd.BeginOutputReadLine();
+            cmd.BeginErrorReadLine();
             cmd.StandardInput.WriteLine("FCS.exe dimming");
             cmd.StandardInput.WriteLine("exit");
             
@@ -212,6 +218,8 @@ sealed class SystemUtils
             cmd.StartInfo.UseShellExecute = false;
             cmd.StartInfo.CreateNoWindow = true;
             cmd.Start();
+            cmd.BeginOutputReadLine();
+            cmd.BeginErrorReadLine();
             cmd.StandardInput.WriteLine(@"mode COM" + ComNum.ToString());
             cmd.StandardInput.WriteLine("FCS.exe infraredgamma");
             cmd.StandardInput.WriteLine("exit");
@@ -239,6 +247,8 @@ sealed class SystemUtils
             cmd.StartInfo.UseShellExecute = false;
             cmd.StartInfo.CreateNoWindow = true;
             cmd.Start();
+            cmd.BeginOutputReadLine();
+            cmd.BeginErrorReadLine();
             cmd.StandardInput.WriteLine(@"mode COM" + ComNum.ToString());
             cmd.StandardInput.WriteLine("FCS.exe CRC16CCITT");
             cmd.StandardInput.WriteLine("exit");
