@@ -18,7 +18,7 @@ public class ParserTests
 		finally { File.Delete(path); }
 	}
 
-	// J1, with S1: the IEEE bytes print as hex, not as the array's type name; PSD0 has idle/active power set
+	// the IEEE bytes print as hex, not as the array's type name; PSD0 has idle/active power set
 	[Fact]
 	public void IdentifyControllerListsFields()
 	{
@@ -37,7 +37,6 @@ public class ParserTests
 		Assert.Equal("4095:4094 , Assert Num, 7", lines.Last(l => l != ""));
 	}
 
-	// J2
 	[Fact]
 	public void IdentifyNamespaceListsFieldsAndFormats()
 	{
@@ -54,7 +53,7 @@ public class ParserTests
 		Assert.Contains("135:132, LBAF1 LBADS, 12", lines);
 	}
 
-	// J3: the 5007 bad-block table into the sheet
+	// the 5007 bad-block table into the sheet
 	[Fact]
 	public void DbtInfo5007FillsSheet()
 	{
@@ -72,7 +71,7 @@ public class ParserTests
 		Assert.Equal(new object[] { "Total", "3", "1", "2" }, new[] { c[4, 1], c[4, 2], c[4, 3], c[4, 4] });
 	}
 
-	// J4, with S4: counts of 2^31 and more stay positive
+	// counts of 2^31 and more stay positive
 	[Fact]
 	public void EraseCount5012ListsEachVb()
 	{
@@ -91,7 +90,7 @@ public class ParserTests
 		return si;
 	}
 
-	// J5: the full map and the summary, with the four bad-block kinds
+	// the full map and the summary, with the four bad-block kinds
 	[Fact]
 	public void BadBlock5012MapsKindsPerPhyCe()
 	{
@@ -117,7 +116,7 @@ public class ParserTests
 		return si;
 	}
 
-	// J6, with S7: each efuse qword gives 16 hex digits
+	// each efuse qword gives 16 hex digits
 	[Fact]
 	public void SystemInfo5012ListsSectors()
 	{
@@ -131,7 +130,6 @@ public class ParserTests
 		Assert.Contains("7, old_firmware_version 63, " + new string('\0', 8), lines);
 	}
 
-	// J7
 	[Fact]
 	public void IdPage5012DecodesPadAndDdrSettings()
 	{
@@ -153,7 +151,6 @@ public class ParserTests
 		Assert.Contains(lines, l => l.StartsWith("0xC20,256,DDR Parameter,0xAB,0x00,"));
 	}
 
-	// J8
 	[Fact]
 	public void ListBadBlock5012ListsUsedFlashes()
 	{
@@ -164,7 +161,7 @@ public class ParserTests
 		Assert.Equal(new[] { "Flash,Early,Read,program,Erase", "0,3,1,0,2" }, lines.Where(l => l != ""));
 	}
 
-	// J9: SYSTEM_INFO_5013 marshalled from its 4096 bytes
+	// SYSTEM_INFO_5013 marshalled from its 4096 bytes
 	[Fact]
 	public void EraseCount5019ListsEachUnit()
 	{
@@ -177,7 +174,6 @@ public class ParserTests
 		Assert.Equal(new[] { "VB Number, Erase Count", "0,100", "1,5", "2,7" }, lines.Where(l => l != ""));
 	}
 
-	// J10
 	[Fact]
 	public void CodeDump5012ListsAsserts()
 	{
@@ -187,7 +183,7 @@ public class ParserTests
 		Assert.Equal(new[] { "Assert Count, 2", "Assert ID 0, CPU 1, Assert Number 112", "Assert ID 1, CPU 0, Assert Number 5" }, lines.Where(l => l != ""));
 	}
 
-	// J11: a plain and an extended record (S13: the header is 12 bytes; S20: minutes are labelled m)
+	// a plain and an extended record (the header is 12 bytes; minutes are labelled m)
 	[Fact]
 	public void DriveLog5012ListsPlainAndExtendedRecords()
 	{
@@ -220,7 +216,7 @@ public class ParserTests
 
 	static readonly byte[] VbLog5008 = { 200, 0, 0, 0, 0x31, 0x02, 1, 2 };
 
-	// J12: the drive log and the VB log merged by time, the TCG event decoded
+	// the drive log and the VB log merged by time, the TCG event decoded
 	[Fact]
 	public void DriveLog5008MergesVbLogByTime()
 	{
@@ -234,7 +230,7 @@ public class ParserTests
 		}
 	}
 
-	// J12, the e8t form: 8-byte entries without DDR; a time past 2^32 ms
+	// the e8t form: 8-byte entries without DDR; a time past 2^32 ms
 	[Fact]
 	public void DriveLog5008ReadsE8tEntries()
 	{
@@ -260,7 +256,7 @@ public class ParserTests
 		}
 	}
 
-	// J13: INFOBLOCK_5012 marshalled from its 4096 bytes (S8: ns7 once; S9, S10: the right labels and field)
+	// INFOBLOCK_5012 marshalled from its 4096 bytes (ns7 once; the right labels and field)
 	[Fact]
 	public void Infoblock5012ListsSectors()
 	{
@@ -286,7 +282,6 @@ public class ParserTests
 		return b;
 	}
 
-	// J14
 	[Fact]
 	public void DriveLogResultDecodesEntryAndPayload()
 	{
@@ -299,7 +294,7 @@ public class ParserTests
 			DriveLogParse.DriveLogResult(Entry(5, 13, 1, 2)));
 	}
 
-	// the bit fields of S18, S19 and S22; TRIM_SYNC's third word, CREATE_SQ's ubRsv above ubQprio
+	// the bit fields; TRIM_SYNC's third word, CREATE_SQ's ubRsv above ubQprio
 	[Theory]
 	[InlineData(0x16, 10, 0xC0u, "ubReserved2=3")]
 	[InlineData(0xd5, 15, 0x00200A05u, "CmdRangeNum=5,TrimQueueSize=5,TrimMode=8")]
