@@ -8,7 +8,7 @@ internal sealed partial class LabelExporter
 {
     // true while the drive's firmware is still older than the rule's fix version: the first meetCnt characters
     // (the firmware line) are the same, and the rest sorts before the fix version.
-    internal static bool zr(string fw, string fixVer, byte meetCnt)
+    internal static bool IsOlderThanFix(string fw, string fixVer, byte meetCnt)
     {
         if (string.CompareOrdinal(fw, 0, fixVer, 0, meetCnt) != 0)
             return false;
@@ -36,7 +36,7 @@ internal sealed partial class LabelExporter
     // the device layer, decodes it (ParseStatusRecord, FillLabelFields), applies the settings' flags, evaluates the drive
     // and writes its label record (ProcessPrintJob), hands it to the external receiver (LaunchExternalTool), then prints
     // its label. A page that cannot be read gives the not-ready status.
-    private static void zs(byte deviceIndex, int handle, int mode, ResultSet results, Logger logger, string serial)
+    private static void RunSlot(byte deviceIndex, int handle, int mode, ResultSet results, Logger logger, string serial)
     {
         FullDeviceReport report = NewReport();
         report.Identity.Field038 = StringTable2.fan(2026731534);
@@ -104,13 +104,13 @@ internal sealed partial class LabelExporter
     }
 
     // The chip check of ReportStatus for drives whose record names it (CheckChipStatus).
-    private static bool zr(byte deviceIndex, int handle, FullDeviceReport report, ref StringTable settings, Logger logger, int checkMode)
+    private static bool ChipCheckPasses(byte deviceIndex, int handle, FullDeviceReport report, ref StringTable settings, Logger logger, int checkMode)
     {
         return CheckChipStatus(deviceIndex, handle, report, logger) == 0;
     }
 
     // The compare check of ReportStatus (CompareAndReport in the check mode); detail gets the report's message.
-    private static bool zr(byte deviceIndex, int handle, FullDeviceReport report, int checkMode, ref string detail, Logger logger)
+    private static bool CompareCheckPasses(byte deviceIndex, int handle, FullDeviceReport report, int checkMode, ref string detail, Logger logger)
     {
         int result = CompareAndReport(deviceIndex, handle, ref report, checkMode, logger);
         detail = report.Identity.Field039;

@@ -11,7 +11,7 @@ public enum FailCategory
 	Red = 3
 }
 
-// download_form9 ReportStatus: passed on to zs() only.
+// download_form9 ReportStatus: passed on to RunSlot() only.
 public sealed class ResultSet
 {
 }

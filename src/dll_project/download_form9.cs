@@ -586,14 +586,14 @@ internal sealed partial class LabelExporter {
         ResetSettings(ref settings);
         detail = string.Empty;
         int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026781764), StringTable2.fan(2026659877)), out checkMode);
-        zs(deviceIndex, handle, mode, results, logger, serial);
+        RunSlot(deviceIndex, handle, mode, results, logger, serial);
         if (PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026688050)) || PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026662791))) {
-            if (!zr(deviceIndex, handle, PrinterStates[(int)deviceIndex], ref settings, logger, checkMode)) {
+            if (!ChipCheckPasses(deviceIndex, handle, PrinterStates[(int)deviceIndex], ref settings, logger, checkMode)) {
                 logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
             } else if (checkMode == 1 || checkMode == 2) {
                 if (PrinterStates[(int)deviceIndex].Identity.Field038 == StringTable2.fan(2026731534)) {
                     logger.aol(StringTable2.fan(2026830019));
-                    if (!zr(deviceIndex, handle, PrinterStates[(int)deviceIndex], checkMode, ref detail, logger)) {
+                    if (!CompareCheckPasses(deviceIndex, handle, PrinterStates[(int)deviceIndex], checkMode, ref detail, logger)) {
                         logger.aol(StringTable2.fan(2026829872));
                         logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
                     } else {

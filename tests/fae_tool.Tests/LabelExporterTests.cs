@@ -56,7 +56,7 @@ public class LabelExporterTests : IDisposable
 
 	private string Log => logger.LogBox.Text;
 
-	// A report as zs makes it (strings empty, arrays sized), passing and green.
+	// A report as RunSlot makes it (strings empty, arrays sized), passing and green.
 	private static FullDeviceReport NewReport(ProductCode product = ProductCode.Ps5012, string flags = "")
 	{
 		FullDeviceReport report = (FullDeviceReport)typeof(LabelExporter).GetMethod("NewReport", Private).Invoke(null, null);

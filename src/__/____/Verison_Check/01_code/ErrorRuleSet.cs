@@ -401,7 +401,7 @@ internal sealed class ErrorRuleSet
 
                 if (_RMA_Error_DB_Under_Check_Member.AssertFWFixVersion != string.Empty)
                 {
-                    if (LabelExporter.zr(_AssertFWVersion, _RMA_Error_DB_Under_Check_Member.AssertFWFixVersion, _RMA_Error_DB_Under_Check_Member.AssertFWFixVersionMeetCnt) == false)
+                    if (LabelExporter.IsOlderThanFix(_AssertFWVersion, _RMA_Error_DB_Under_Check_Member.AssertFWFixVersion, _RMA_Error_DB_Under_Check_Member.AssertFWFixVersionMeetCnt) == false)
                         continue;
                     else
                     {
