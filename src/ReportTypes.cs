@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 // Types the report code names and nothing declared; written from their callers.
 
-// Form_Main ResolveErrorCode: ((FailCategory)value).ToString() is the category's colour name.
+// LabelExporter.ResolveErrorCode: ((FailCategory)value).ToString() is the category's colour name.
 public enum FailCategory
 {
 	Green = 0,
@@ -11,12 +11,12 @@ public enum FailCategory
 	Red = 3
 }
 
-// download_form9 ReportStatus: passed on to RunSlot() only.
+// LabelExporter.ReportStatus: passed on to RunSlot() only.
 public sealed class ResultSet
 {
 }
 
-// DeviceIdentity.SmartData (Form_Main ApplyStatusRules): percentage used and the data unit size.
+// DeviceIdentity.SmartData (LabelExporter.ApplyStatusRules): percentage used and the data unit size.
 public struct SmartHealthData
 {
 	public byte PercentUsed;
