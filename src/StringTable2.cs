@@ -19,8 +19,6 @@ public static class StringTable2
 
 	public static string fan(int id) => Get(id);
 
-	public static string reverse_message(int id) => Get(id);
-
 	private static Dictionary<int, string> Load()
 	{
 		Dictionary<int, string> table = new Dictionary<int, string>();
