@@ -441,7 +441,7 @@ internal sealed partial class LabelExporter
 		}
 		catch (Exception ex4)
 		{
-			logger.aom(channel, StringTable2.fan(2026787664) + ex4.Message);
+			logger.LogError(channel, StringTable2.fan(2026787664) + ex4.Message);
 			return false;
 		}
 		string remoteRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026787186), GetIniPath());
@@ -489,8 +489,8 @@ internal sealed partial class LabelExporter
 		}
 		catch (Exception ex5)
 		{
-			logger.aom(channel, StringTable2.fan(2026781979) + remoteReportFile);
-			logger.aom(channel, StringTable2.fan(2026787182) + ex5.Message);
+			logger.LogError(channel, StringTable2.fan(2026781979) + remoteReportFile);
+			logger.LogError(channel, StringTable2.fan(2026787182) + ex5.Message);
 			return false;
 		}
 		string remoteLogRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026782076), GetIniPath());
@@ -521,8 +521,8 @@ internal sealed partial class LabelExporter
 		}
 		catch (Exception ex7)
 		{
-			logger.aom(channel, StringTable2.fan(2026782036) + fullPath);
-			logger.aom(channel, StringTable2.fan(2026782029) + ex7.Message);
+			logger.LogError(channel, StringTable2.fan(2026782036) + fullPath);
+			logger.LogError(channel, StringTable2.fan(2026782029) + ex7.Message);
 			return false;
 		}
 		return true;
@@ -625,7 +625,7 @@ internal sealed partial class LabelExporter
 		}
 		catch (Exception ex2)
 		{
-			logger.aom(channel, StringTable2.fan(2026787664) + ex2.Message);
+			logger.LogError(channel, StringTable2.fan(2026787664) + ex2.Message);
 			return false;
 		}
 		string remoteRoot = SystemUtils.ReadIniValue(StringTable2.fan(2026787075), StringTable2.fan(2026787186), GetIniPath());
@@ -654,8 +654,8 @@ internal sealed partial class LabelExporter
 		}
 		catch (Exception ex3)
 		{
-			logger.aom(channel, StringTable2.fan(2026781979) + remoteReportFile);
-			logger.aom(channel, StringTable2.fan(2026787182) + ex3.Message);
+			logger.LogError(channel, StringTable2.fan(2026781979) + remoteReportFile);
+			logger.LogError(channel, StringTable2.fan(2026787182) + ex3.Message);
 			return false;
 		}
 		return true;

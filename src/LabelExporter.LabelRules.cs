@@ -302,7 +302,7 @@ internal sealed partial class LabelExporter
         }
         catch (Exception ex)
         {
-            logger.aom(StringTable2.fan(2026791538) + ex.Message);
+            logger.LogError(StringTable2.fan(2026791538) + ex.Message);
             return -1;
         }
         if (rows.Count<string>() < 2)
@@ -355,7 +355,7 @@ internal sealed partial class LabelExporter
                 if (hours > 300 && halfGigabytes > 1uL)
                 {
                     report.Identity.Field039 += StringTable2.fan(2026791870);
-                    logger.aol(port, StringTable2.fan(2026791818));
+                    logger.Log(port, StringTable2.fan(2026791818));
                 }
             }
         }
@@ -424,7 +424,7 @@ internal sealed partial class LabelExporter
             if (report.Drive.IsHidden)
             {
                 report.Identity.Field039 += StringTable2.fan(2026791017);
-                logger.aol(port, StringTable2.fan(2026790977));
+                logger.Log(port, StringTable2.fan(2026790977));
             }
             if (report.Drive.TimeoutCount >= 100000u && report.Drive.Channel > 2)
             {
@@ -632,7 +632,7 @@ internal sealed partial class LabelExporter
             }
             if (report.Drive.IsShared)
             {
-                logger.aol(port, StringTable2.fan(2026790031));
+                logger.Log(port, StringTable2.fan(2026790031));
             }
             if (report.Drive.IsPending)
             {

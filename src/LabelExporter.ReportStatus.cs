@@ -70,9 +70,9 @@ internal sealed partial class LabelExporter {
         mask = 0ul;
         int i, bit, column, row, length;
         byte[] buffer = new byte[512];
-        logger.aol(deviceIndex, StringTable2.fan(2026723232));
+        logger.Log(deviceIndex, StringTable2.fan(2026723232));
         if (DeviceIo.glq(deviceIndex, handle, 0, 0u, 0, 0, buffer, 512u) != 0) {
-            logger.aol(deviceIndex, StringTable2.fan(2026778755));
+            logger.Log(deviceIndex, StringTable2.fan(2026778755));
             return false;
         }
         length = 0;
@@ -276,45 +276,45 @@ internal sealed partial class LabelExporter {
         if (!uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026778674), StringTable2.fan(2026778657), StringTable2.fan(2026730590)), out tolerance)) {
             tolerance = 0u;
         }
-        logger.aol(deviceIndex, string.Empty);
-        logger.aol(deviceIndex, StringTable2.fan(2026778625) + report.Metrics.Id);
-        logger.aol(deviceIndex, StringTable2.fan(2026778708) + report.Metrics.Name);
-        logger.aol(deviceIndex, StringTable2.fan(2026779068) + report.Metrics.Unit);
-        logger.aol(deviceIndex, StringTable2.fan(2026779015) + report.Metrics.Label);
-        logger.aol(deviceIndex, StringTable2.fan(2026779093) + report.Metrics.Min);
-        logger.aol(deviceIndex, StringTable2.fan(2026778937) + report.Metrics.Sum);
-        logger.aol(deviceIndex, StringTable2.fan(2026778888) + report.Metrics.SampleCount);
-        logger.aol(deviceIndex, StringTable2.fan(2026778970) + report.Metrics.Mean.ToString(StringTable2.fan(2026788435)));
-        logger.aol(deviceIndex, StringTable2.fan(2026778256) + report.Metrics.Deviation.ToString(StringTable2.fan(2026788435)));
-        logger.aol(deviceIndex, string.Empty);
-        logger.aol(deviceIndex, StringTable2.fan(2026778350) + report.Baseline.Id);
-        logger.aol(deviceIndex, StringTable2.fan(2026778162) + report.Baseline.Name);
-        logger.aol(deviceIndex, StringTable2.fan(2026778139) + report.Baseline.Unit);
-        logger.aol(deviceIndex, StringTable2.fan(2026778223) + report.Baseline.Label);
-        logger.aol(deviceIndex, StringTable2.fan(2026778558) + report.Baseline.Min);
-        logger.aol(deviceIndex, string.Format(StringTable2.fan(2026778499), report.Baseline.Sum, report.Baseline.Max));
-        logger.aol(deviceIndex, StringTable2.fan(2026778561) + report.Baseline.SampleCount);
-        logger.aol(deviceIndex, StringTable2.fan(2026778387) + report.Baseline.Mean.ToString(StringTable2.fan(2026788435)));
-        logger.aol(deviceIndex, StringTable2.fan(2026778474) + report.Baseline.Deviation.ToString(StringTable2.fan(2026788435)));
-        logger.aol(deviceIndex, string.Empty);
+        logger.Log(deviceIndex, string.Empty);
+        logger.Log(deviceIndex, StringTable2.fan(2026778625) + report.Metrics.Id);
+        logger.Log(deviceIndex, StringTable2.fan(2026778708) + report.Metrics.Name);
+        logger.Log(deviceIndex, StringTable2.fan(2026779068) + report.Metrics.Unit);
+        logger.Log(deviceIndex, StringTable2.fan(2026779015) + report.Metrics.Label);
+        logger.Log(deviceIndex, StringTable2.fan(2026779093) + report.Metrics.Min);
+        logger.Log(deviceIndex, StringTable2.fan(2026778937) + report.Metrics.Sum);
+        logger.Log(deviceIndex, StringTable2.fan(2026778888) + report.Metrics.SampleCount);
+        logger.Log(deviceIndex, StringTable2.fan(2026778970) + report.Metrics.Mean.ToString(StringTable2.fan(2026788435)));
+        logger.Log(deviceIndex, StringTable2.fan(2026778256) + report.Metrics.Deviation.ToString(StringTable2.fan(2026788435)));
+        logger.Log(deviceIndex, string.Empty);
+        logger.Log(deviceIndex, StringTable2.fan(2026778350) + report.Baseline.Id);
+        logger.Log(deviceIndex, StringTable2.fan(2026778162) + report.Baseline.Name);
+        logger.Log(deviceIndex, StringTable2.fan(2026778139) + report.Baseline.Unit);
+        logger.Log(deviceIndex, StringTable2.fan(2026778223) + report.Baseline.Label);
+        logger.Log(deviceIndex, StringTable2.fan(2026778558) + report.Baseline.Min);
+        logger.Log(deviceIndex, string.Format(StringTable2.fan(2026778499), report.Baseline.Sum, report.Baseline.Max));
+        logger.Log(deviceIndex, StringTable2.fan(2026778561) + report.Baseline.SampleCount);
+        logger.Log(deviceIndex, StringTable2.fan(2026778387) + report.Baseline.Mean.ToString(StringTable2.fan(2026788435)));
+        logger.Log(deviceIndex, StringTable2.fan(2026778474) + report.Baseline.Deviation.ToString(StringTable2.fan(2026788435)));
+        logger.Log(deviceIndex, string.Empty);
         if (report.Baseline.Id != report.Metrics.Id) {
-            logger.aol(deviceIndex, StringTable2.fan(2026777761));
+            logger.Log(deviceIndex, StringTable2.fan(2026777761));
             mismatch = true;
         }
         if (report.Baseline.Name != report.Metrics.Name) {
-            logger.aol(deviceIndex, StringTable2.fan(2026777736));
+            logger.Log(deviceIndex, StringTable2.fan(2026777736));
             mismatch = true;
         }
         if (report.Baseline.Unit != report.Metrics.Unit) {
-            logger.aol(deviceIndex, StringTable2.fan(2026777812));
+            logger.Log(deviceIndex, StringTable2.fan(2026777812));
             mismatch = true;
         }
         if (report.Baseline.Label != report.Metrics.Label) {
-            logger.aol(deviceIndex, StringTable2.fan(2026777651));
+            logger.Log(deviceIndex, StringTable2.fan(2026777651));
             mismatch = true;
         }
         if (mode == 0 && report.Baseline.Min != report.Metrics.Min) {
-            logger.aol(deviceIndex, StringTable2.fan(2026777605));
+            logger.Log(deviceIndex, StringTable2.fan(2026777605));
             mismatch = true;
         }
         if (report.Baseline.Sum != report.Metrics.Sum) {
@@ -325,15 +325,15 @@ internal sealed partial class LabelExporter {
             }
             if (difference > tolerance) {
                 message = string.Format(StringTable2.fan(2026777709), difference, tolerance);
-                logger.aol(deviceIndex, message);
+                logger.Log(deviceIndex, message);
                 mismatch = true;
             } else if (report.Metrics.Sum > 0ul && report.Baseline.Sum == 0ul && report.Baseline.Max == 0ul) {
-                logger.aol(deviceIndex, StringTable2.fan(2026777985));
+                logger.Log(deviceIndex, StringTable2.fan(2026777985));
                 mismatch = true;
             }
         }
         if (report.Baseline.SampleCount != report.Metrics.SampleCount) {
-            logger.aol(deviceIndex, StringTable2.fan(2026778068));
+            logger.Log(deviceIndex, StringTable2.fan(2026778068));
             mismatch = true;
         }
         if (mismatch) {
@@ -348,32 +348,32 @@ internal sealed partial class LabelExporter {
         bool flagSet = false;
         byte[] buffer = new byte[512];
         if (report.Drive.Health == ProductCode.Ps5015 || report.Drive.Health == ProductCode.Ps5019) {
-            logger.aol(deviceIndex, StringTable2.fan(2026735734));
+            logger.Log(deviceIndex, StringTable2.fan(2026735734));
             if (DeviceIo.glr(deviceIndex, handle, 4, 8970432ul, buffer, 512u) != 0) {
-                logger.aol(deviceIndex, StringTable2.fan(2026759408));
+                logger.Log(deviceIndex, StringTable2.fan(2026759408));
                 return -1;
             }
             if ((buffer[2] & 2) == 2) {
                 flagSet = true;
             }
             if (flagSet) {
-                logger.aol(deviceIndex, StringTable2.fan(2026769867));
+                logger.Log(deviceIndex, StringTable2.fan(2026769867));
                 Array.Clear(buffer, 0, 512);
                 if (DeviceIo.glr(deviceIndex, handle, 8, 408368ul, buffer, 512u) != 0) {
-                    logger.aol(deviceIndex, StringTable2.fan(2026759408));
+                    logger.Log(deviceIndex, StringTable2.fan(2026759408));
                     return -2;
                 }
                 firstValue = BitConverter.ToUInt64(buffer, 0);
-                logger.aol(deviceIndex, StringTable2.fan(2026769696) + firstValue.ToString(StringTable2.fan(2026729322)));
+                logger.Log(deviceIndex, StringTable2.fan(2026769696) + firstValue.ToString(StringTable2.fan(2026729322)));
                 Array.Clear(buffer, 0, 512);
                 if (DeviceIo.glr(deviceIndex, handle, 8, 570833712ul, buffer, 512u) != 0) {
-                    logger.aol(deviceIndex, StringTable2.fan(2026759408));
+                    logger.Log(deviceIndex, StringTable2.fan(2026759408));
                     return -3;
                 }
                 secondValue = BitConverter.ToUInt64(buffer, 0);
-                logger.aol(deviceIndex, StringTable2.fan(2026769693) + secondValue.ToString(StringTable2.fan(2026729322)));
+                logger.Log(deviceIndex, StringTable2.fan(2026769693) + secondValue.ToString(StringTable2.fan(2026729322)));
                 if (firstValue != secondValue) {
-                    logger.aol(deviceIndex, StringTable2.fan(2026769674));
+                    logger.Log(deviceIndex, StringTable2.fan(2026769674));
                     return -11;
                 }
             }
@@ -412,27 +412,27 @@ internal sealed partial class LabelExporter {
         buffer[0] = 1;
         result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 3, testIndex, buffer);
         if (result == 0) {
-            logger.aol(deviceIndex, StringTable2.fan(2026766939) + names[(int)testIndex] + StringTable2.fan(2026766926));
+            logger.Log(deviceIndex, StringTable2.fan(2026766939) + names[(int)testIndex] + StringTable2.fan(2026766926));
             if (result == 33) {
                 message = string.Format(StringTable2.fan(2026692979), StringTable2.fan(2026767280));
-                logger.aol(deviceIndex, message);
+                logger.Log(deviceIndex, message);
                 allOk = false;
             } else {
-                logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex]);
+                logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex]);
                 Array.Clear(buffer, 0, buffer.Length);
                 if ((result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 1, testIndex, buffer)) != 0) {
                     allOk = false;
-                    logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767274));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767274));
                 } else if (buffer[0] == 0) {
-                    logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767263));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767263));
                     firstActive = false;
                 } else {
-                    logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767246));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767246));
                     firstActive = true;
                 }
             }
         } else {
-            logger.aol(deviceIndex, StringTable2.fan(2026767358));
+            logger.Log(deviceIndex, StringTable2.fan(2026767358));
             allOk = false;
         }
         System.Threading.Thread.Sleep(100);
@@ -441,46 +441,46 @@ internal sealed partial class LabelExporter {
         buffer[0] = 1;
         result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 3, testIndex, buffer);
         if (result == 0) {
-            logger.aol(deviceIndex, StringTable2.fan(2026766939) + names[(int)testIndex] + StringTable2.fan(2026766926));
+            logger.Log(deviceIndex, StringTable2.fan(2026766939) + names[(int)testIndex] + StringTable2.fan(2026766926));
             if (result == 33) {
                 message = string.Format(StringTable2.fan(2026692979), StringTable2.fan(2026667671));
-                logger.aol(deviceIndex, message);
+                logger.Log(deviceIndex, message);
                 allOk = false;
             } else {
-                logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex]);
+                logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex]);
                 Array.Clear(buffer, 0, buffer.Length);
                 if ((result = DeviceIo.glq(deviceIndex, (byte)report.Drive.LevelB, 1, testIndex, buffer)) != 0) {
                     allOk = false;
-                    logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767274));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767274));
                 } else if (buffer[0] == 0) {
-                    logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767263));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767263));
                     secondActive = false;
                 } else {
-                    logger.aol(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767246));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767269) + names[(int)testIndex] + StringTable2.fan(2026767246));
                     secondActive = true;
                 }
             }
         } else {
-            logger.aol(deviceIndex, StringTable2.fan(2026767358));
+            logger.Log(deviceIndex, StringTable2.fan(2026767358));
             allOk = false;
         }
         System.Threading.Thread.Sleep(100);
         if (allOk) {
             if (!firstActive && !secondActive) {
-                logger.aol(deviceIndex, StringTable2.fan(2026767336));
+                logger.Log(deviceIndex, StringTable2.fan(2026767336));
                 report.Identity.Field038 = StringTable2.fan(2026772149);
                 report.Identity.Field039 = StringTable2.fan(2026767336);
                 report.Identity.Field044 = StringTable2.fan(2026699687);
             } else {
                 if (firstActive && !secondActive) {
-                    logger.aol(deviceIndex, StringTable2.fan(2026767300));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767300));
                     report.Identity.Field038 = StringTable2.fan(2026772149);
                     report.Identity.Field039 = StringTable2.fan(2026767300);
                     report.Identity.Field044 = StringTable2.fan(2026699687);
                     return;
                 }
                 if (firstActive && secondActive) {
-                    logger.aol(deviceIndex, StringTable2.fan(2026767152));
+                    logger.Log(deviceIndex, StringTable2.fan(2026767152));
                     report.Identity.Field038 = StringTable2.fan(2026772149);
                     report.Identity.Field039 = StringTable2.fan(2026767152);
                     report.Identity.Field044 = StringTable2.fan(2026699687);
@@ -488,7 +488,7 @@ internal sealed partial class LabelExporter {
                 }
             }
         } else {
-            logger.aol(deviceIndex, StringTable2.fan(2026767151));
+            logger.Log(deviceIndex, StringTable2.fan(2026767151));
             report.Identity.Field038 = StringTable2.fan(2026772149);
             report.Identity.Field039 = StringTable2.fan(2026772153);
             report.Identity.Field044 = StringTable2.fan(2026693394);
@@ -589,41 +589,41 @@ internal sealed partial class LabelExporter {
         RunSlot(deviceIndex, handle, mode, results, logger, serial);
         if (PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026688050)) || PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026662791))) {
             if (!ChipCheckPasses(deviceIndex, handle, PrinterStates[(int)deviceIndex], ref settings, logger, checkMode)) {
-                logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
+                logger.SetSlotStatus((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
             } else if (checkMode == 1 || checkMode == 2) {
                 if (PrinterStates[(int)deviceIndex].Identity.Field038 == StringTable2.fan(2026731534)) {
-                    logger.aol(StringTable2.fan(2026830019));
+                    logger.Log(StringTable2.fan(2026830019));
                     if (!CompareCheckPasses(deviceIndex, handle, PrinterStates[(int)deviceIndex], checkMode, ref detail, logger)) {
-                        logger.aol(StringTable2.fan(2026829872));
-                        logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
+                        logger.Log(StringTable2.fan(2026829872));
+                        logger.SetSlotStatus((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
                     } else {
-                        logger.aol((int)deviceIndex, StringTable2.fan(2026731534), Color.Black, Color.Green);
+                        logger.SetSlotStatus((int)deviceIndex, StringTable2.fan(2026731534), Color.Black, Color.Green);
                     }
                 } else {
-                    logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
+                    logger.SetSlotStatus((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
                 }
             } else {
                 statusColor = Color.FromName(PrinterStates[(int)deviceIndex].Identity.Field044);
-                logger.aol((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038, Color.Black, statusColor);
+                logger.SetSlotStatus((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038, Color.Black, statusColor);
             }
         } else if (checkMode == 1 || checkMode == 2) {
             if (PrinterStates[(int)deviceIndex].Identity.Field038 == StringTable2.fan(2026731534)) {
-                logger.aol((int)deviceIndex, StringTable2.fan(2026731534), Color.Black, Color.Green);
+                logger.SetSlotStatus((int)deviceIndex, StringTable2.fan(2026731534), Color.Black, Color.Green);
             } else {
-                logger.aol((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
+                logger.SetSlotStatus((int)deviceIndex, StringTable2.fan(2026723252), Color.Black, Color.Red);
             }
         } else {
             fallbackColor = Color.FromName(PrinterStates[(int)deviceIndex].Identity.Field044);
-            logger.aol((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038, Color.Black, fallbackColor);
+            logger.SetSlotStatus((int)deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038, Color.Black, fallbackColor);
         }
         if (checkMode == 1 || checkMode == 2) {
             if (PrinterStates[(int)deviceIndex].Identity.Field038 == StringTable2.fan(2026731534)) {
-                logger.aol(deviceIndex, StringTable2.fan(2026731534));
+                logger.Log(deviceIndex, StringTable2.fan(2026731534));
             } else {
-                logger.aol(deviceIndex, StringTable2.fan(2026723252));
+                logger.Log(deviceIndex, StringTable2.fan(2026723252));
             }
         } else {
-            logger.aol(deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038);
+            logger.Log(deviceIndex, PrinterStates[(int)deviceIndex].Identity.Field038);
         }
         System.Threading.Thread.Sleep(1000);
         DeviceIo.glu(deviceIndex, 6, 0u);

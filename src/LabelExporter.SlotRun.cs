@@ -54,7 +54,7 @@ internal sealed partial class LabelExporter
             report.Identity.Field038 = StringTable2.fan(2026699390);
             report.Identity.Field039 = StringTable2.fan(2026829418);
             report.Identity.Field044 = StringTable2.fan(2026699687);
-            logger.aom(deviceIndex, report.Identity.Field039);
+            logger.LogError(deviceIndex, report.Identity.Field039);
             lock (syncLock)
             {
                 PrintedRowNumbers.Remove(deviceIndex);

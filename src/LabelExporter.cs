@@ -55,7 +55,7 @@ internal sealed partial class LabelExporter
 		catch ( Exception er )
 		{
 
-            logger.ExportLst(slot,StringTable2.Get(2026787664) + er.Message);
+            logger.LogError(slot,StringTable2.Get(2026787664) + er.Message);
 		    return false;
 
 		}
@@ -90,8 +90,8 @@ internal sealed partial class LabelExporter
             }
 		catch ( Exception er )
 		{
-            logger.ExportLst(slot, StringTable2.Get(2026781979) + newdataCSV);
-            logger.ExportLst(slot,StringTable2.Get(2026787182) + er.Message );
+            logger.LogError(slot, StringTable2.Get(2026781979) + newdataCSV);
+            logger.LogError(slot,StringTable2.Get(2026787182) + er.Message );
 
             return false;
 
@@ -215,7 +215,7 @@ internal sealed partial class LabelExporter
         catch ( Exception er )
 		{
 
-            logger.ExportLst(slot,StringTable2.Get(2026787664) + er.Message);
+            logger.LogError(slot,StringTable2.Get(2026787664) + er.Message);
             return false;
 
         }
@@ -250,7 +250,7 @@ internal sealed partial class LabelExporter
         catch ( Exception er )
         {
 
-            logger.ExportLst(slot, StringTable2.Get(2026787182) + er.Message);
+            logger.LogError(slot, StringTable2.Get(2026787182) + er.Message);
 
             return false;
 
@@ -347,7 +347,7 @@ internal sealed partial class LabelExporter
         catch ( Exception er )
         {
 
-            logger.ExportLst(slot,StringTable2.Get(2026780007) + er.Message);
+            logger.LogError(slot,StringTable2.Get(2026780007) + er.Message);
 
             return false;
 
@@ -502,7 +502,7 @@ internal sealed partial class LabelExporter
         catch ( Exception er )
         {
 
-            logger.ExportLst(slot, StringTable2.Get(2026779316) + er.Message);
+            logger.LogError(slot, StringTable2.Get(2026779316) + er.Message);
 
             return false;
 
@@ -528,7 +528,7 @@ internal sealed partial class LabelExporter
         catch ( Exception er )
         {
 
-            logger.ExportLst(slot, StringTable2.Get(2026779369) + er.Message);
+            logger.LogError(slot, StringTable2.Get(2026779369) + er.Message);
 
             return false;
 

@@ -86,11 +86,11 @@ public class Logger : Form
 		return text;
 	}
 
-	public void aol(string text) => AppendLine(text, Color.Black);
+	public void Log(string text) => AppendLine(text, Color.Black);
 
-	public void aol(byte slot, string text) => AppendLine("[" + (slot + 1) + "] " + text, Color.Black);
+	public void Log(byte slot, string text) => AppendLine("[" + (slot + 1) + "] " + text, Color.Black);
 
-	public void aol(int slot, string text, Color fore, Color back)
+	public void SetSlotStatus(int slot, string text, Color fore, Color back)
 	{
 		OnUi(delegate
 		{
@@ -100,37 +100,27 @@ public class Logger : Form
 		});
 	}
 
-	public void aol(byte slot, int maxLength, string suffix, out string text) => text = Ask(slot, new InputDialog(suffix, maxLength, 0));
+	public void AskSerial(byte slot, int maxLength, string suffix, out string text) => text = Ask(slot, new InputDialog(suffix, maxLength, 0));
 
-	public void aol(byte slot, int maxLength, string suffix, string prompt, out string text)
+	public void AskValue(byte slot, int maxLength, string suffix, string prompt, out string text)
 	{
-		aol(slot, prompt);
+		Log(slot, prompt);
 		text = Ask(slot, new InputDialog(suffix, maxLength, 7));
 	}
 
-	public void aom(string text) => AppendLine(text, Color.Red);
+	public void LogError(string text) => AppendLine(text, Color.Red);
 
-	public void aom(byte slot, string text) => AppendLine("[" + (slot + 1) + "] " + text, Color.Red);
+	public void LogError(byte slot, string text) => AppendLine("[" + (slot + 1) + "] " + text, Color.Red);
 
-	public void aom(byte slot, int maxLength, string suffix, out string text) => text = Ask(slot, new InputDialog(suffix, maxLength, 3));
+	public void AskCode(byte slot, int maxLength, string suffix, out string text) => text = Ask(slot, new InputDialog(suffix, maxLength, 3));
 
-	public void Log(string text) => aol(text);
+	public void LogInfo(byte slot, string text) => Log(slot, text);
 
-	public void Log(byte slot, string text) => aol(slot, text);
-
-	public void Log(byte slot, string text, Color fore, Color back) => aol(slot, text, fore, back);
-
-	public void LogInfo(byte slot, string text) => aol(slot, text);
-
-	public void LogError(byte slot, string text) => aom(slot, text);
-
-	public void ExportLst(byte slot, string text) => aom(slot, text);
-
-	public void ReportError(byte slot, string text) => aom(slot, text);
+	public void ReportError(byte slot, string text) => LogError(slot, text);
 
 	public void Notify(string text)
 	{
-		aom(text);
+		LogError(text);
 		if (IsHandleCreated)
 		{
 			BeginInvoke((Action)delegate { MessageBox.Show(this, text, Text); });

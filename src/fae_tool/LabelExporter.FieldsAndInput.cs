@@ -120,7 +120,7 @@ internal sealed partial class LabelExporter
         if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026826561), GetIniPath()) == StringTable2.fan(2026756883))
         {
             // そのまま回す
-            lw.aol(comm_flg, cassette_no, string.Empty, out get_data);
+            lw.AskSerial(comm_flg, cassette_no, string.Empty, out get_data);
         }
         else
         {
@@ -128,7 +128,7 @@ internal sealed partial class LabelExporter
             while (true)
             {
                 // 通信エラーの可能性を想定し通信としてループ処理
-                lw.aol(comm_flg, cassette_no, string.Empty, out get_data);
+                lw.AskSerial(comm_flg, cassette_no, string.Empty, out get_data);
 
                 if (IsValidSerialFormat(get_data) == true)
                 {
@@ -136,7 +136,7 @@ internal sealed partial class LabelExporter
                 }
 
                 // ココでエラー発生
-                lw.aom(StringTable2.fan(2026825912));
+                lw.LogError(StringTable2.fan(2026825912));
             }
         }
 
@@ -160,11 +160,11 @@ internal sealed partial class LabelExporter
 
         if (SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026826561), GetIniPath()) == StringTable2.fan(2026756883))
         {
-            lw.aom(comm_flg, cassette_no, string.Empty, out reply_data);
+            lw.AskCode(comm_flg, cassette_no, string.Empty, out reply_data);
             return (reply_data);
         }
 
-        lw.aom(comm_flg, cassette_no, string.Empty, out reply_data);
+        lw.AskCode(comm_flg, cassette_no, string.Empty, out reply_data);
 
         return reply_data;
     }
@@ -196,7 +196,7 @@ internal sealed partial class LabelExporter
 
 
 
-        lw.aol(comm_flg, cassette_no, string.Empty, StringTable2.fan(2026825930), out reply_data);
+        lw.AskValue(comm_flg, cassette_no, string.Empty, StringTable2.fan(2026825930), out reply_data);
 
         return reply_data;
     }
@@ -231,7 +231,7 @@ internal sealed partial class LabelExporter
 
         do
         {
-            lw.aol(comm_flg, cassette_no, string.Empty, StringTable2.fan(2026825787), out reply_data);
+            lw.AskValue(comm_flg, cassette_no, string.Empty, StringTable2.fan(2026825787), out reply_data);
 
             // 読み込みが成功しているか判定する(int型で成功したら数値になるのでそれ以上なければNG)
             if(int.TryParse(reply_data, out i) == true)
@@ -687,7 +687,7 @@ internal sealed partial class LabelExporter
 
         try
         {
-            lw.aol(Cassette_no, StringTable2.fan(2026825747));
+            lw.Log(Cassette_no, StringTable2.fan(2026825747));
 
             {
                 CodeLookup daacn;
@@ -713,13 +713,13 @@ internal sealed partial class LabelExporter
                     int.TryParse(pd.Thermal.Text09.Replace(StringTable2.fan(2026788231), string.Empty), out CasstteA_mod))
                 {
                     sleep_code = CasstteA_room * CasstteA_mod;
-                    lw.aol(Cassette_no, StringTable2.fan(2026825842) + sleep_code);
+                    lw.Log(Cassette_no, StringTable2.fan(2026825842) + sleep_code);
                 }
             }
         }
         catch (Exception)
         {
-            lw.aol(Cassette_no, StringTable2.fan(2026825827));
+            lw.Log(Cassette_no, StringTable2.fan(2026825827));
         }
 
         return sleep_code;
@@ -742,7 +742,7 @@ internal sealed partial class LabelExporter
         {
             if (System.IO.File.Exists(GetPath_zumensetting()) == true)
             {
-                lw.aol(Cassette_no, StringTable2.fan(2026825807));
+                lw.Log(Cassette_no, StringTable2.fan(2026825807));
 
                 {
                     CodeLookup daacn;
@@ -767,7 +767,7 @@ internal sealed partial class LabelExporter
                     if (RAZK != string.Empty)
                     {
                         sleep_code = RAZK;
-                        lw.aol(Cassette_no, StringTable2.fan(2026826129) + sleep_code);
+                        lw.Log(Cassette_no, StringTable2.fan(2026826129) + sleep_code);
                         return (sleep_code);
                     }
                 }
@@ -775,7 +775,7 @@ internal sealed partial class LabelExporter
         }
         catch (Exception)
         {
-            lw.aol(Cassette_no, StringTable2.fan(2026826112));
+            lw.Log(Cassette_no, StringTable2.fan(2026826112));
         }
 
         return string.Empty;
@@ -801,14 +801,14 @@ internal sealed partial class LabelExporter
             if (Stusuru >= 0.95)                   // 通常95以上で検出
             {
                 pd.Identity.Field044 = StringTable2.fan(2026825693);
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
                 return;
             }
 
             if (Stusuru < 0.95)                      // 通常95未満でアラーム
             {
                 pd.Identity.Field044 = StringTable2.fan(2026693444);
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825472), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026825472), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
             }
         }
     }
@@ -832,14 +832,14 @@ internal sealed partial class LabelExporter
             if (Stusuru >= 0.95)                   // 通常95以上で検出
             {
                 pd.Identity.Field044 = StringTable2.fan(2026825693);
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026825678), HDKensaSuu, IsumuKan, IsumuKan * 0.05));
                 return;
             }
 
             if (Stusuru >= 0.80 && Stusuru < 0.95)   // 通常80以上95未満で検出
             {
                 pd.Identity.Field044 = StringTable2.fan(2026693444);
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825562), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026825562), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
                 return;
             }
 
@@ -849,7 +849,7 @@ internal sealed partial class LabelExporter
                 pd.Identity.Field044 = StringTable2.fan(2026794085);
                 pd.Identity.Field039 += string.Format(StringTable2.fan(2026824832), HDKensaSuu, IsumuKan);
 
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026824755), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026824755), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
             }
         }
     }
@@ -873,21 +873,21 @@ internal sealed partial class LabelExporter
             if (Stusuru >= 0.80)                   // 通常80以上で検出
             {
                 pd.Identity.Field044 = StringTable2.fan(2026794085);
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026824715), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026824715), HDKensaSuu, IsumuKan, IsumuKan * 0.20));
                 return;
             }
 
             if (Stusuru >= 0.50 && Stusuru < 0.80)   // 通常50以上80未満で検出
             {
                 pd.Identity.Field044 = StringTable2.fan(2026824782);
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825139), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026825139), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
                 return;
             }
 
             if (Stusuru < 0.50)                      // 通常50未満で検出
             {
                 pd.Identity.Field044 = StringTable2.fan(2026693444);
-                lw.aol(Cassette_no, string.Format(StringTable2.fan(2026825205), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
+                lw.Log(Cassette_no, string.Format(StringTable2.fan(2026825205), HDKensaSuu, IsumuKan, IsumuKan * 0.50));
             }
         }
     }
@@ -905,7 +905,7 @@ internal sealed partial class LabelExporter
 
         if (System.IO.File.Exists(iNN) == false)
         {
-            lw.aol(Cassette_no, StringTable2.fan(2026824993) + iNN);
+            lw.Log(Cassette_no, StringTable2.fan(2026824993) + iNN);
             return false;
         }
 
@@ -1176,17 +1176,17 @@ internal sealed partial class LabelExporter
                 // 実行ファイルがあれば
                 if (System.IO.File.Exists(Suruu + Meri) == true)
                 {
-                    lw.aol(Cassette_no, StringTable2.fan(2026824434));
+                    lw.Log(Cassette_no, StringTable2.fan(2026824434));
                     string Jl_li = string.Format(StringTable2.fan(2026824424), Cassette_no.ToString(), (StringTable2.fan(2026824240) + Albk), pd.Identity.Field001);
 
                     if (lw.Text.Contains(StringTable2.fan(2026719176)))
                     {
-                        lw.aol(Cassette_no, StringTable2.fan(2026824250) + Jl_li);
+                        lw.Log(Cassette_no, StringTable2.fan(2026824250) + Jl_li);
                     }
 
                     if (System.IO.File.Exists(Albk) == false)
                     {
-                        lw.aol(Cassette_no, StringTable2.fan(2026824217) + Albk);
+                        lw.Log(Cassette_no, StringTable2.fan(2026824217) + Albk);
                     }
 
                     prc = new Process();
@@ -1202,16 +1202,16 @@ internal sealed partial class LabelExporter
 
                     prc.WaitForExit();
 
-                    lw.aol(Cassette_no, StringTable2.fan(2026824303) + prc.ExitCode.ToString());
+                    lw.Log(Cassette_no, StringTable2.fan(2026824303) + prc.ExitCode.ToString());
                 }
                 else
                 {
-                    lw.aol(Cassette_no, StringTable2.fan(2026824263));
+                    lw.Log(Cassette_no, StringTable2.fan(2026824263));
                 }
             }
             catch (Exception ex)
             {
-                lw.aol(Cassette_no, ex.Message.ToString());
+                lw.Log(Cassette_no, ex.Message.ToString());
             }
         }
     }

@@ -22,11 +22,11 @@ internal sealed partial class LabelExporter
             return true;
         }
 
-        logger.aol(drive, StringTable2.fan(2026735721));
+        logger.Log(drive, StringTable2.fan(2026735721));
 
         if (DeviceIo.glt(drive, buffer) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026735711));
+            logger.Log(drive, StringTable2.fan(2026735711));
             return false;
         }
 
@@ -39,17 +39,17 @@ internal sealed partial class LabelExporter
         System.Array.Clear(portBuffer, 0, 512);
         if (DeviceIo.glq(drive, 72, 0, portBuffer, 1) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026822206));
+            logger.Log(drive, StringTable2.fan(2026822206));
             return false;
         }
-        logger.aol(drive, StringTable2.fan(2026821972));
+        logger.Log(drive, StringTable2.fan(2026821972));
 
         if (product == ProductCode.Ps5012 || product == ProductCode.Ps5016)
         {
-            logger.aol(drive, StringTable2.fan(2026735734));
+            logger.Log(drive, StringTable2.fan(2026735734));
             if (DeviceIo.glr(drive, target, 4, 8388864, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026759408));
+                logger.Log(drive, StringTable2.fan(2026759408));
                 return false;
             }
 
@@ -58,10 +58,10 @@ internal sealed partial class LabelExporter
 
             buffer[2] = (byte)((buffer[2] & 0xFA) | 0x1);
 
-            logger.aol(drive, StringTable2.fan(2026736033));
+            logger.Log(drive, StringTable2.fan(2026736033));
             if (DeviceIo.gls(drive, target, 4, 8388864, buffer) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
 
@@ -69,41 +69,41 @@ internal sealed partial class LabelExporter
         }
         else if (product == ProductCode.Ps5013)
         {
-            logger.aol(drive, StringTable2.fan(2026735734));
+            logger.Log(drive, StringTable2.fan(2026735734));
             if (DeviceIo.glr(drive, target, 4, 8388864, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026759408));
+                logger.Log(drive, StringTable2.fan(2026759408));
                 return false;
             }
             System.Array.Copy(buffer, savedPrimary, 512);
 
             buffer[2] = (byte)(buffer[2] | 0x1);
 
-            logger.aol(drive, StringTable2.fan(2026736033));
+            logger.Log(drive, StringTable2.fan(2026736033));
             if (DeviceIo.gls(drive, target, 4, 8388864, buffer) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
 
-            logger.aol(drive, StringTable2.fan(2026735734));
+            logger.Log(drive, StringTable2.fan(2026735734));
             if (DeviceIo.glr(drive, target, 4, 8388864, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026759408));
+                logger.Log(drive, StringTable2.fan(2026759408));
                 return false;
             }
 
             buffer[2] = (byte)(buffer[2] & 0xFB);
 
-            logger.aol(drive, StringTable2.fan(2026736033));
+            logger.Log(drive, StringTable2.fan(2026736033));
             if (DeviceIo.gls(drive, target, 4, 8388864, buffer) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if (DeviceIo.glr(drive, target, 4, 13527060, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026759408));
+                logger.Log(drive, StringTable2.fan(2026759408));
                 return false;
             }
             buffer[1] = (byte)(buffer[1] | 0x20);
@@ -111,7 +111,7 @@ internal sealed partial class LabelExporter
 
             if (DeviceIo.gls(drive, target, 4, 13527060, buffer) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
 
@@ -119,10 +119,10 @@ internal sealed partial class LabelExporter
         }
         else if (product == ProductCode.Ps5019)
         {
-            logger.aol(drive, StringTable2.fan(2026735734));
+            logger.Log(drive, StringTable2.fan(2026735734));
             if (DeviceIo.glr(drive, target, 4, 4160774324, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026759408));
+                logger.Log(drive, StringTable2.fan(2026759408));
                 return false;
             }
             System.Array.Copy(buffer, savedPrimary, 512);
@@ -130,17 +130,17 @@ internal sealed partial class LabelExporter
 
             buffer[0] = (byte)(buffer[0] & 0xFE);
 
-            logger.aol(drive, StringTable2.fan(2026736033));
+            logger.Log(drive, StringTable2.fan(2026736033));
             if (DeviceIo.gls(drive, target, 4, 4160774324, buffer) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
 
-            logger.aol(drive, StringTable2.fan(2026735734));
+            logger.Log(drive, StringTable2.fan(2026735734));
             if (DeviceIo.glr(drive, target, 4, 4160774340, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026759408));
+                logger.Log(drive, StringTable2.fan(2026759408));
                 return false;
             }
             System.Array.Copy(buffer, savedSecondary, 512);
@@ -149,7 +149,7 @@ internal sealed partial class LabelExporter
             buffer[0] = (byte)(buffer[0] & 0xFD);
             if (DeviceIo.gls(drive, target, 4, 4160774340, buffer) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
 
@@ -161,7 +161,7 @@ internal sealed partial class LabelExporter
             portBuffer[0] |= 0x40;
             if (DeviceIo.glr(drive, 72, 1, portBuffer, 1) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026822910));
+                logger.Log(drive, StringTable2.fan(2026822910));
                 return false;
             }
             Thread.Sleep(1000);
@@ -171,7 +171,7 @@ internal sealed partial class LabelExporter
 
                 if (DeviceIo.glr(drive, target, 4, 8388864, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
 
@@ -183,7 +183,7 @@ internal sealed partial class LabelExporter
                 if (setAttempt != 0)
                 {
                     message = string.Format(StringTable2.fan(2026821956), buffer[3], buffer[2], buffer[1], buffer[0]);
-                    logger.aol(drive, message);
+                    logger.Log(drive, message);
                     return false;
                 }
             }
@@ -192,7 +192,7 @@ internal sealed partial class LabelExporter
 
                 if (DeviceIo.glr(drive, target, 4, 8388864, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
 
@@ -204,7 +204,7 @@ internal sealed partial class LabelExporter
                 if (setAttempt != 0)
                 {
                     message = string.Format(StringTable2.fan(2026821956), buffer[3], buffer[2], buffer[1], buffer[0]);
-                    logger.aol(drive, message);
+                    logger.Log(drive, message);
                     return false;
                 }
             }
@@ -213,7 +213,7 @@ internal sealed partial class LabelExporter
 
                 if (DeviceIo.glr(drive, target, 4, 4160774592, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
 
@@ -225,7 +225,7 @@ internal sealed partial class LabelExporter
                 if (setAttempt != 0)
                 {
                     message = string.Format(StringTable2.fan(2026821956), buffer[3], buffer[2], buffer[1], buffer[0]);
-                    logger.aol(drive, message);
+                    logger.Log(drive, message);
                     return false;
                 }
             }
@@ -236,7 +236,7 @@ internal sealed partial class LabelExporter
             portBuffer[0] &= 0xBF;
             if (DeviceIo.glr(drive, 72, 1, portBuffer, 1) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026823163));
+                logger.Log(drive, StringTable2.fan(2026823163));
                 return false;
             }
             Thread.Sleep(1000);
@@ -246,7 +246,7 @@ internal sealed partial class LabelExporter
 
                 if (DeviceIo.glr(drive, target, 4, 8388864, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
 
@@ -258,7 +258,7 @@ internal sealed partial class LabelExporter
                 if (clearAttempt != 0)
                 {
                     message = string.Format(StringTable2.fan(2026821278), buffer[3], buffer[2], buffer[1], buffer[0]);
-                    logger.aol(drive, message);
+                    logger.Log(drive, message);
                     return false;
                 }
             }
@@ -267,7 +267,7 @@ internal sealed partial class LabelExporter
 
                 if (DeviceIo.glr(drive, target, 4, 8388864, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
 
@@ -279,7 +279,7 @@ internal sealed partial class LabelExporter
                 if (clearAttempt != 0)
                 {
                     message = string.Format(StringTable2.fan(2026821278), buffer[3], buffer[2], buffer[1], buffer[0]);
-                    logger.aol(drive, message);
+                    logger.Log(drive, message);
                     return false;
                 }
             }
@@ -288,7 +288,7 @@ internal sealed partial class LabelExporter
 
                 if (DeviceIo.glr(drive, target, 4, 4160774592, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
 
@@ -300,7 +300,7 @@ internal sealed partial class LabelExporter
                 if (clearAttempt != 0)
                 {
                     message = string.Format(StringTable2.fan(2026821278), buffer[3], buffer[2], buffer[1], buffer[0]);
-                    logger.aol(drive, message);
+                    logger.Log(drive, message);
                     return false;
                 }
             }
@@ -310,7 +310,7 @@ internal sealed partial class LabelExporter
         {
             if (DeviceIo.gls(drive, target, 4, 8388864, savedPrimary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
         }
@@ -318,12 +318,12 @@ internal sealed partial class LabelExporter
         {
             if (DeviceIo.gls(drive, target, 4, 13527060, savedSecondary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if (DeviceIo.gls(drive, target, 4, 8388864, savedPrimary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
         }
@@ -331,17 +331,17 @@ internal sealed partial class LabelExporter
         {
             if (DeviceIo.gls(drive, target, 4, 4160774340, savedSecondary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if (DeviceIo.gls(drive, target, 4, 4160774324, savedPrimary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
         }
-        logger.aol(drive, StringTable2.fan(2026822470));
-        logger.aol(drive, StringTable2.fan(2026821765));
+        logger.Log(drive, StringTable2.fan(2026822470));
+        logger.Log(drive, StringTable2.fan(2026821765));
 
         for (enableAttempt = 0; enableAttempt < 2; enableAttempt++)
         {
@@ -349,7 +349,7 @@ internal sealed partial class LabelExporter
             {
                 if (DeviceIo.glr(drive, target, 4, 8389120, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 System.Array.Copy(buffer, savedPrimary, 512);
@@ -359,12 +359,12 @@ internal sealed partial class LabelExporter
                 buffer[3] = (byte)(buffer[3] | 0x40);
                 if (DeviceIo.gls(drive, target, 4, 8389120, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
                 if (DeviceIo.glr(drive, target, 4, 8388880, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 System.Array.Copy(buffer, savedSecondary, 512);
@@ -372,18 +372,18 @@ internal sealed partial class LabelExporter
                 buffer[0] = (byte)(buffer[0] | 0x04);
                 if (DeviceIo.gls(drive, target, 4, 8388880, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
                 if (DeviceIo.glr(drive, target, 4, 8388880, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 buffer[0] = (byte)(buffer[0] | 0x01);
                 if (DeviceIo.gls(drive, target, 4, 8388880, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
             }
@@ -391,7 +391,7 @@ internal sealed partial class LabelExporter
             {
                 if (DeviceIo.glr(drive, target, 4, 8389124, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 System.Array.Copy(buffer, savedPrimary, 512);
@@ -399,12 +399,12 @@ internal sealed partial class LabelExporter
                 buffer[1] = (byte)(buffer[1] & 0xFC);
                 if (DeviceIo.gls(drive, target, 4, 8389124, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
                 if (DeviceIo.glr(drive, target, 4, 8388868, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 System.Array.Copy(buffer, savedSecondary, 512);
@@ -412,7 +412,7 @@ internal sealed partial class LabelExporter
                 buffer[2] = (byte)(buffer[2] & 0xFB);
                 if (DeviceIo.gls(drive, target, 4, 8388868, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
             }
@@ -420,7 +420,7 @@ internal sealed partial class LabelExporter
             {
                 if (DeviceIo.glr(drive, target, 4, 4160774328, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 System.Array.Copy(buffer, savedPrimary, 512);
@@ -429,12 +429,12 @@ internal sealed partial class LabelExporter
                 buffer[0] = (byte)(buffer[0] & 0xFE);
                 if (DeviceIo.gls(drive, target, 4, 4160774328, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
                 if (DeviceIo.glr(drive, target, 4, 4160774600, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 System.Array.Copy(buffer, savedSecondary, 512);
@@ -442,7 +442,7 @@ internal sealed partial class LabelExporter
                 buffer[1] = (byte)(buffer[1] & 0xFD);
                 if (DeviceIo.gls(drive, target, 4, 4160774600, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
             }
@@ -450,7 +450,7 @@ internal sealed partial class LabelExporter
             System.Array.Clear(portBuffer, 0, 512);
             if (DeviceIo.glq(drive, 72, 0, portBuffer, 1) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026822206));
+                logger.Log(drive, StringTable2.fan(2026822206));
                 return false;
             }
 
@@ -461,12 +461,12 @@ internal sealed partial class LabelExporter
             if (enableAttempt == 0)
             {
                 message = string.Format(StringTable2.fan(2026821708), portBuffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
             }
             else
             {
                 message = string.Format(StringTable2.fan(2026822032), portBuffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
         }
@@ -477,13 +477,13 @@ internal sealed partial class LabelExporter
             {
                 if (DeviceIo.glr(drive, target, 4, 8388880, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 buffer[0] &= 0xFE;
                 if (DeviceIo.gls(drive, target, 4, 8388880, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
             }
@@ -491,13 +491,13 @@ internal sealed partial class LabelExporter
             {
                 if (DeviceIo.glr(drive, target, 4, 8388868, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 buffer[2] = (byte)(buffer[2] | 0x04);
                 if (DeviceIo.gls(drive, target, 4, 8388868, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
             }
@@ -505,13 +505,13 @@ internal sealed partial class LabelExporter
             {
                 if (DeviceIo.glr(drive, target, 4, 4160774600, buffer, 512) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026759408));
+                    logger.Log(drive, StringTable2.fan(2026759408));
                     return false;
                 }
                 buffer[1] = (byte)(buffer[1] | 0x02);
                 if (DeviceIo.gls(drive, target, 4, 4160774600, buffer) != 0)
                 {
-                    logger.aol(drive, StringTable2.fan(2026736005));
+                    logger.Log(drive, StringTable2.fan(2026736005));
                     return false;
                 }
             }
@@ -520,7 +520,7 @@ internal sealed partial class LabelExporter
             if (DeviceIo.glq(drive, 72, 0, portBuffer, 1) != 0)
             {
                 message = string.Format(StringTable2.fan(2026821335), portBuffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
             if ((portBuffer[0] & 0x20) == 0)
@@ -531,12 +531,12 @@ internal sealed partial class LabelExporter
             if (disableAttempt == 0)
             {
                 message = string.Format(StringTable2.fan(2026821156), portBuffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
             }
             else
             {
                 message = string.Format(StringTable2.fan(2026821129), portBuffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
         }
@@ -546,12 +546,12 @@ internal sealed partial class LabelExporter
         {
             if (DeviceIo.gls(drive, target, 4, 8388880, savedSecondary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if (DeviceIo.gls(drive, target, 4, 8389120, savedPrimary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
         }
@@ -559,12 +559,12 @@ internal sealed partial class LabelExporter
         {
             if (DeviceIo.gls(drive, target, 4, 8388868, savedSecondary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if (DeviceIo.gls(drive, target, 4, 8389124, savedPrimary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
         }
@@ -572,12 +572,12 @@ internal sealed partial class LabelExporter
         {
             if (DeviceIo.gls(drive, target, 4, 4160774600, savedSecondary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if (DeviceIo.gls(drive, target, 4, 4160774328, savedPrimary) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
         }
@@ -605,11 +605,11 @@ internal sealed partial class LabelExporter
             return true;
         }
 
-        logger.aol(drive, StringTable2.fan(2026735721));
+        logger.Log(drive, StringTable2.fan(2026735721));
 
         if (DeviceIo.glt(drive, buffer) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026735711));
+            logger.Log(drive, StringTable2.fan(2026735711));
             return false;
         }
 
@@ -622,7 +622,7 @@ internal sealed partial class LabelExporter
 
         if (DeviceIo.glr(drive, target, 0x4, 8389120, buffer, 512) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026759408));
+            logger.Log(drive, StringTable2.fan(2026759408));
             return false;
         }
         System.Array.Copy(buffer, savedPrimary, 512);
@@ -631,12 +631,12 @@ internal sealed partial class LabelExporter
 
         if (DeviceIo.gls(drive, target, 0x4, 8389120, buffer) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026736005));
+            logger.Log(drive, StringTable2.fan(2026736005));
             return false;
         }
         if (DeviceIo.glr(drive, target, 0x1, 8388902, buffer, 512) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026759408));
+            logger.Log(drive, StringTable2.fan(2026759408));
             return false;
         }
         System.Array.Copy(buffer, savedSecondary, 512);
@@ -646,12 +646,12 @@ internal sealed partial class LabelExporter
 
         if (DeviceIo.gls(drive, target, 0x1, 8388902, buffer) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026736005));
+            logger.Log(drive, StringTable2.fan(2026736005));
             return false;
         }
         if (DeviceIo.glr(drive, target, 0x1, 8388903, buffer, 512) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026759408));
+            logger.Log(drive, StringTable2.fan(2026759408));
             return false;
         }
         System.Array.Copy(buffer, savedTertiary, 512);
@@ -660,7 +660,7 @@ internal sealed partial class LabelExporter
         buffer[0] = (byte)(buffer[0] & 0xFB);
         if (DeviceIo.gls(drive, target, 0x1, 8388903, buffer) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026736005));
+            logger.Log(drive, StringTable2.fan(2026736005));
             return false;
         }
 
@@ -671,7 +671,7 @@ internal sealed partial class LabelExporter
             if (DeviceFlashTool.ReadRegisterPair(drive, command) != 0)
             {
                 message = string.Format(StringTable2.fan(2026821206), command[1], command[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
             command[0] = 2;
@@ -680,13 +680,13 @@ internal sealed partial class LabelExporter
             if (DeviceFlashTool.ReadRegisterPairAlt(drive, command) != 0)
             {
                 message = string.Format(StringTable2.fan(2026821563), command[1], command[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
             Thread.Sleep(1000);
             if (DeviceIo.glr(drive, target, 0x1, 8388902, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if ((buffer[0] & 0x02) == 0x02)
@@ -696,7 +696,7 @@ internal sealed partial class LabelExporter
             if (setAttempt != 0)
             {
                 message = string.Format(StringTable2.fan(2026821517), buffer[3], buffer[2], buffer[1], buffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
         }
@@ -709,13 +709,13 @@ internal sealed partial class LabelExporter
             if (DeviceFlashTool.ReadRegisterPairAlt(drive, command) != 0)
             {
                 message = string.Format(StringTable2.fan(2026821563), command[1], command[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
             Thread.Sleep(1000);
             if (DeviceIo.glr(drive, target, 0x1, 8388902, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if ((buffer[0] & 0x02) == 0)
@@ -725,7 +725,7 @@ internal sealed partial class LabelExporter
             if (clearAttempt != 0)
             {
                 message = string.Format(StringTable2.fan(2026821517), buffer[3], buffer[2], buffer[1], buffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
         }
@@ -738,13 +738,13 @@ internal sealed partial class LabelExporter
             if (DeviceFlashTool.ReadRegisterPairAlt(drive, command) != 0)
             {
                 message = string.Format(StringTable2.fan(2026821563), command[1], command[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
             Thread.Sleep(1000);
             if (DeviceIo.glr(drive, target, 0x1, 8388903, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if ((buffer[0] & 0x02) == 0x02)
@@ -754,7 +754,7 @@ internal sealed partial class LabelExporter
             if (enableAttempt != 0)
             {
                 message = string.Format(StringTable2.fan(2026821517), buffer[3], buffer[2], buffer[1], buffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
         }
@@ -767,13 +767,13 @@ internal sealed partial class LabelExporter
             if (DeviceFlashTool.ReadRegisterPairAlt(drive, command) != 0)
             {
                 message = string.Format(StringTable2.fan(2026821563), command[1], command[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
             Thread.Sleep(1000);
             if (DeviceIo.glr(drive, target, 0x1, 8388903, buffer, 512) != 0)
             {
-                logger.aol(drive, StringTable2.fan(2026736005));
+                logger.Log(drive, StringTable2.fan(2026736005));
                 return false;
             }
             if ((buffer[0] & 0x02) == 0)
@@ -783,7 +783,7 @@ internal sealed partial class LabelExporter
             if (disableAttempt != 0)
             {
                 message = string.Format(StringTable2.fan(2026821517), buffer[3], buffer[2], buffer[1], buffer[0]);
-                logger.aol(drive, message);
+                logger.Log(drive, message);
                 return false;
             }
         }
@@ -794,23 +794,23 @@ internal sealed partial class LabelExporter
         if (DeviceFlashTool.ReadRegisterPair(drive, command) != 0)
         {
             message = string.Format(StringTable2.fan(2026821206), command[1], command[0]);
-            logger.aol(drive, message);
+            logger.Log(drive, message);
             return false;
         }
 
         if (DeviceIo.gls(drive, target, 0x1, 8388903, savedTertiary) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026736005));
+            logger.Log(drive, StringTable2.fan(2026736005));
             return false;
         }
         if (DeviceIo.gls(drive, target, 0x1, 8388902, savedSecondary) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026736005));
+            logger.Log(drive, StringTable2.fan(2026736005));
             return false;
         }
         if (DeviceIo.gls(drive, target, 0x4, 8389120, savedPrimary) != 0)
         {
-            logger.aol(drive, StringTable2.fan(2026736005));
+            logger.Log(drive, StringTable2.fan(2026736005));
             return false;
         }
         return true;

@@ -14,9 +14,9 @@ public class StartTests
 			Assert.Contains(StringTable2.fan(2026719176), logger.Text);
 			Assert.NotEqual(string.Empty, StringTable2.fan(2026719176));
 
-			logger.aol(1, "read log page");
-			logger.aom(1, "write failed");
-			logger.aol(1, "PASS", Color.Black, Color.Green);
+			logger.Log(1, "read log page");
+			logger.LogError(1, "write failed");
+			logger.SetSlotStatus(1, "PASS", Color.Black, Color.Green);
 			logger.Update_Info("parsing");
 
 			Assert.Contains("[2] read log page", logger.LogBox.Text);

@@ -262,11 +262,11 @@ internal sealed partial class LabelExporter
         Color color = Color.FromName(report.Identity.Field044);
         if ((logger.Text.Contains(StringTable2.Get(2026829413))))
         {
-            logger.Log(deviceIndex, statusText, Color.Black, Color.FromName(statusColor));
+            logger.SetSlotStatus(deviceIndex, statusText, Color.Black, Color.FromName(statusColor));
         }
         else
         {
-            logger.Log(deviceIndex, report.Identity.Field038, Color.Black, color);
+            logger.SetSlotStatus(deviceIndex, report.Identity.Field038, Color.Black, color);
         }
         if ((logger.Text.Contains(StringTable2.Get(2026719176))))
         {

@@ -56,7 +56,7 @@ internal sealed class CodeLookup
     }
     else
     {
-      log.aol(source, StringTable2.fan(2026818803) + serial);
+      log.Log(source, StringTable2.fan(2026818803) + serial);
       return string.Empty;
     }
     string input = Regex.Replace(response, StringTable2.fan(2026818772), string.Empty);
@@ -73,146 +73,146 @@ internal sealed class CodeLookup
           this.Details.Text02 = part.Substring(3);
           this.Details.Text05 = part.Substring(3);
           input = string.Format(StringTable2.fan(2026818763), this.Details.Text05);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 2 && (part.Substring(0, 2) == StringTable2.fan(2026693295) || part.Substring(0, 2) == StringTable2.fan(2026818605)))
         {
           this.Details.Text03 = part.Substring(3);
           this.Details.Text05 = part.Substring(3);
           input = string.Format(StringTable2.fan(2026818763), this.Details.Text05);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 2 && part.Substring(0, 2) == StringTable2.fan(2026818582))
         {
           this.Details.Text04 = part.Substring(3);
           input = string.Format(StringTable2.fan(2026818591), this.Details.Text04);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 3 && part.Substring(0, 3) == StringTable2.fan(2026818684))
         {
           this.Details.Text06 = part.Substring(4);
           input = string.Format(StringTable2.fan(2026818662), this.Details.Text06);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 12 && part.Substring(0, 12) == StringTable2.fan(2026818649))
         {
           this.Details.Text07 = part.Substring(13);
           input = string.Format(StringTable2.fan(2026818996), this.Details.Text07);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 18 && part.Substring(0, 18) == StringTable2.fan(2026818960))
         {
           this.Details.Text08 = part.Substring(19);
           input = string.Format(StringTable2.fan(2026818953), this.Details.Text08);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 12 && part.Substring(0, 12) == StringTable2.fan(2026819037))
         {
           this.Details.Text09 = part.Substring(13);
           input = string.Format(StringTable2.fan(2026819016), this.Details.Text09);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 6 && part.Substring(0, 6) == StringTable2.fan(2026818839))
         {
           this.Details.Text10 = part.Substring(7);
           input = string.Format(StringTable2.fan(2026818820), this.Details.Text10);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 6 && part.Substring(0, 6) == StringTable2.fan(2026818938))
         {
           this.Details.Text11 = part.Substring(7);
           input = string.Format(StringTable2.fan(2026818927), this.Details.Text11);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 13 && part.Substring(0, 13) == StringTable2.fan(2026818893))
         {
           this.Details.Text12 = part.Substring(14);
           input = string.Format(StringTable2.fan(2026818233), this.Details.Text12);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 7 && part.Substring(0, 7) == StringTable2.fan(2026818182))
         {
           this.Details.Text13 = part.Substring(8);
           input = string.Format(StringTable2.fan(2026818292), this.Details.Text13);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 6 && part.Substring(0, 6) == StringTable2.fan(2026818283))
         {
           this.Details.Text14 = part.Substring(7);
           input = string.Format(StringTable2.fan(2026818264), this.Details.Text14);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 6 && part.Substring(0, 6) == StringTable2.fan(2026818110))
         {
           this.Details.Text15 = part.Substring(7);
           input = string.Format(StringTable2.fan(2026818083), this.Details.Text15);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 11 && part.Substring(0, 11) == StringTable2.fan(2026818049))
         {
           this.Details.Text16 = part.Substring(12);
           input = string.Format(StringTable2.fan(2026818163), this.Details.Text16);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 13 && part.Substring(0, 13) == StringTable2.fan(2026818142))
         {
           this.Details.Text17 = part.Substring(14);
           input = string.Format(StringTable2.fan(2026818122), this.Details.Text17);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 6 && part.Substring(0, 6) == StringTable2.fan(2026818455))
         {
           this.Details.Text18 = part.Substring(7);
           input = string.Format(StringTable2.fan(2026818436), this.Details.Text18);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 8 && part.Substring(0, 8) == StringTable2.fan(2026818554))
         {
           this.Details.Text19 = part.Substring(9);
           input = string.Format(StringTable2.fan(2026818537), this.Details.Text19);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 3 && part.Substring(0, 3) == StringTable2.fan(2026820886))
         {
           this.Details.Text20 = part.Substring(4);
           input = string.Format(StringTable2.fan(2026818505), this.Details.Text20);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 6 && part.Substring(0, 6) == StringTable2.fan(2026818348))
         {
           this.Details.Text21 = part.Substring(6);
           input = string.Format(StringTable2.fan(2026818321), this.Details.Text21);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 15 && part.Substring(0, 15) == StringTable2.fan(2026818422))
         {
           this.Details.Text21 = part.Substring(15);
           input = string.Format(StringTable2.fan(2026818412), this.Details.Text21);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 7 && part.Substring(0, 7) == StringTable2.fan(2026818378))
         {
           this.Details.Text23 = part.Substring(7);
           input = string.Format(StringTable2.fan(2026817720), this.Details.Text23);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 6 && part.Substring(0, 6) == StringTable2.fan(2026817694))
         {
           this.Details.Text24 = part.Substring(6);
           input = string.Format(StringTable2.fan(2026817667), this.Details.Text24);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 13 && part.Substring(0, 13) == StringTable2.fan(2026817760))
         {
           this.Details.Text25 = part.Substring(13);
           input = string.Format(StringTable2.fan(2026817756), this.Details.Text25);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 14 && part.Substring(0, 14) == StringTable2.fan(2026817592))
         {
           this.Details.Text26 = part.Substring(14);
           input = string.Format(StringTable2.fan(2026817557), this.Details.Text26);
-          log.aol(source, input);
+          log.Log(source, input);
         }
       }
     }
@@ -246,7 +246,7 @@ internal sealed class CodeLookup
     }
     if (!(serial == StringTable2.fan(2026731731)) || !(key != string.Empty))
     {
-      log.aol(source, StringTable2.fan(2026817965) + serial);
+      log.Log(source, StringTable2.fan(2026817965) + serial);
       return string.Empty;
     }
     input = this.DownloadKeyInfo(source, key, log, out failed);
@@ -263,13 +263,13 @@ internal sealed class CodeLookup
         {
           this.Details.Text05 = part.Substring(3);
           input = string.Format(StringTable2.fan(2026817950), this.Details.Text05);
-          log.aol(source, input);
+          log.Log(source, input);
         }
         else if (part.Length >= 7 && part.Substring(0, 7) == StringTable2.fan(2026817932))
         {
           this.Details.Text28 = part.Substring(8);
           input = string.Format(StringTable2.fan(2026818034), this.Details.Text28);
-          log.aol(source, input);
+          log.Log(source, input);
         }
       }
     }
@@ -287,11 +287,11 @@ internal sealed class CodeLookup
     }
     catch (WebException ex)
     {
-      log.aol(ex.ToString());
+      log.Log(ex.ToString());
     }
     if (response == string.Empty)
     {
-      log.aol(source, StringTable2.fan(2026817807));
+      log.Log(source, StringTable2.fan(2026817807));
       failed = true;
       return string.Empty;
     }
@@ -306,11 +306,11 @@ internal sealed class CodeLookup
     {
       byte[] bytes = new WebClient().DownloadData(url);
       response = Encoding.UTF8.GetString(bytes);
-      log.aol(response);
+      log.Log(response);
     }
     catch (WebException ex)
     {
-      log.aol(ex.ToString());
+      log.Log(ex.ToString());
       failed = true;
     }
     return response;
@@ -327,11 +327,11 @@ internal sealed class CodeLookup
     }
     catch (WebException ex)
     {
-      log.aol(ex.ToString());
+      log.Log(ex.ToString());
     }
     if (response == string.Empty)
     {
-      log.aol(source, StringTable2.fan(2026817807));
+      log.Log(source, StringTable2.fan(2026817807));
       failed = true;
       return string.Empty;
     }
@@ -346,11 +346,11 @@ internal sealed class CodeLookup
     {
       byte[] bytes = new WebClient().DownloadData(url);
       response = Encoding.UTF8.GetString(bytes);
-      log.aol(response);
+      log.Log(response);
     }
     catch (WebException ex)
     {
-      log.aol(ex.ToString());
+      log.Log(ex.ToString());
       failed = true;
     }
     return response;
@@ -367,11 +367,11 @@ internal sealed class CodeLookup
     }
     catch (WebException ex)
     {
-      log.aol(ex.ToString());
+      log.Log(ex.ToString());
     }
     if (response == string.Empty)
     {
-      log.aol(source, StringTable2.fan(2026817807));
+      log.Log(source, StringTable2.fan(2026817807));
       failed = true;
       return string.Empty;
     }
@@ -386,11 +386,11 @@ internal sealed class CodeLookup
     {
       byte[] bytes = new WebClient().DownloadData(url);
       response = Encoding.UTF8.GetString(bytes);
-      log.aol(response);
+      log.Log(response);
     }
     catch (WebException ex)
     {
-      log.aol(ex.ToString());
+      log.Log(ex.ToString());
       failed = true;
     }
     return response;
@@ -407,12 +407,12 @@ internal sealed class CodeLookup
     }
     catch (WebException ex)
     {
-      log.aol(source, ex.ToString());
+      log.Log(source, ex.ToString());
       failed = true;
     }
     if (response == string.Empty)
     {
-      log.aol(source, StringTable2.fan(2026817807));
+      log.Log(source, StringTable2.fan(2026817807));
       return string.Empty;
     }
     int start = response.IndexOf(StringTable2.fan(2026817876));
@@ -426,11 +426,11 @@ internal sealed class CodeLookup
     {
       byte[] bytes = new WebClient().DownloadData(url);
       response = Encoding.UTF8.GetString(bytes);
-      log.aol(source, response);
+      log.Log(source, response);
     }
     catch (WebException ex)
     {
-      log.aol(source, ex.ToString());
+      log.Log(source, ex.ToString());
       failed = true;
     }
     return response;
@@ -530,25 +530,25 @@ internal sealed class CodeLookup
     string folderName = StringTable2.fan(2026816119);
     string fileName = StringTable2.fan(2026816099);
     string iniPath = this.FindFile(StringTable2.fan(2026816093), folderName, fileName, new Action<string>(this.IgnoreProgress));
-    log.aol(iniPath);
+    log.Log(iniPath);
     if (iniPath == string.Empty)
     {
       iniPath = this.FindFile(StringTable2.fan(2026816071), folderName, fileName, new Action<string>(this.IgnoreProgress));
       if (iniPath == string.Empty)
       {
         value = string.Format(StringTable2.fan(2026816073), fileName, folderName);
-        log.aol(value);
+        log.Log(value);
         return string.Empty;
       }
     }
-    log.aol(source, StringTable2.fan(2026816497));
+    log.Log(source, StringTable2.fan(2026816497));
     section = CodeLookup.ReadIniValue(StringTable2.fan(2026788232), StringTable2.fan(2026788324), iniPath, string.Empty).Trim();
     if (section == string.Empty && this.Details.Text06 != string.Empty)
       section = this.Details.Text06;
-    log.aol(section);
+    log.Log(section);
     text = section;
     groupCount = CodeLookup.GetPrivateProfileInt(text, StringTable2.fan(2026788266), 0, iniPath);
-    log.aol(groupCount.ToString());
+    log.Log(groupCount.ToString());
     if (groupCount == 0)
     {
       text = string.Format(StringTable2.fan(2026817983), section, this.Details.Text09);
@@ -558,16 +558,16 @@ internal sealed class CodeLookup
     }
     if (groupCount != 0)
     {
-      log.aol(source, StringTable2.fan(2026816470));
+      log.Log(source, StringTable2.fan(2026816470));
       message = string.Format(StringTable2.fan(2026816308), section);
-      log.aol(message);
+      log.Log(message);
       message = string.Format(StringTable2.fan(2026816312), groupCount);
-      log.aol(message);
+      log.Log(message);
       text = CodeLookup.ReadIniValue(section, StringTable2.fan(2026816273), iniPath, string.Empty);
       pinList = string.Format(StringTable2.fan(2026737492), text);
       pinList = pinList.Trim();
       message = string.Format(StringTable2.fan(2026816259), pinList);
-      log.aol(message);
+      log.Log(message);
       for (int index = 0; ; ++index)
       {
         text = string.Format(StringTable2.fan(2026816377), index + 1);
@@ -577,13 +577,13 @@ internal sealed class CodeLookup
         if (bitList == string.Empty)
           break;
         message = string.Format(StringTable2.fan(2026816342), text, bitList);
-        log.aol(message);
+        log.Log(message);
       }
       value = CodeLookup.ReadIniValue(section, StringTable2.fan(2026725223), iniPath, string.Empty);
       text = string.Format(StringTable2.fan(2026737492), value);
       text = text.Trim();
       message = string.Format(StringTable2.fan(2026816324), text);
-      log.aol(message);
+      log.Log(message);
       if (useDetails)
       {
         if (this.Details.Text09 != string.Empty && this.Details.Text18 != string.Empty && this.Details.Text19 != string.Empty)
@@ -591,7 +591,7 @@ internal sealed class CodeLookup
           if (!int.TryParse(this.Details.Text09, out groupCount))
           {
             message = string.Format(StringTable2.fan(2026815671), this.Details.Text09);
-            log.aol(message);
+            log.Log(message);
             return string.Empty;
           }
           for (int group = 0; ; ++group)
@@ -621,7 +621,7 @@ internal sealed class CodeLookup
                 if (!int.TryParse(this.Details.Text19, out bitCount))
                 {
                   message = string.Format(StringTable2.fan(2026815671), this.Details.Text19);
-                  log.aol(message);
+                  log.Log(message);
                   return string.Empty;
                 }
                 string[] bits = bitList.Split(',');
@@ -631,7 +631,7 @@ internal sealed class CodeLookup
                   if (!int.TryParse(bits[position], out bit))
                   {
                     message = string.Format(StringTable2.fan(2026815671), bits[position]);
-                    log.aol(message);
+                    log.Log(message);
                     return string.Empty;
                   }
                   if (bit < 32 && ((lowFlags >> bit) & 1U) == 0U)
@@ -640,7 +640,7 @@ internal sealed class CodeLookup
                     if (!int.TryParse(pin, out pinNumber))
                     {
                       message = string.Format(StringTable2.fan(2026815671), pin);
-                      log.aol(message);
+                      log.Log(message);
                       return string.Empty;
                     }
                     usedPins[pinNumber] = 1U;
@@ -702,7 +702,7 @@ internal sealed class CodeLookup
                 if (!int.TryParse(entry, out mappedBit))
                 {
                   message = string.Format(StringTable2.fan(2026815671), entry);
-                  log.aol(message);
+                  log.Log(message);
                   return string.Empty;
                 }
                 if (mappedBit == bit)
@@ -715,7 +715,7 @@ internal sealed class CodeLookup
                     if (!int.TryParse(text, out pinNumber))
                     {
                       message = string.Format(StringTable2.fan(2026815671), text);
-                      log.aol(message);
+                      log.Log(message);
                       return string.Empty;
                     }
                     usedPins[pinNumber] = 1U;
@@ -753,7 +753,7 @@ internal sealed class CodeLookup
                 if (!int.TryParse(entry, out mappedBit))
                 {
                   message = string.Format(StringTable2.fan(2026815671), entry);
-                  log.aol(message);
+                  log.Log(message);
                   return string.Empty;
                 }
                 if (mappedBit == bit)
@@ -766,7 +766,7 @@ internal sealed class CodeLookup
                     if (!int.TryParse(text, out pinNumber))
                     {
                       message = string.Format(StringTable2.fan(2026815671), text);
-                      log.aol(message);
+                      log.Log(message);
                       return string.Empty;
                     }
                     usedPins[pinNumber] = 1U;
@@ -947,7 +947,7 @@ internal sealed class CodeLookup
     string summary = string.Empty;
     if (!File.Exists(filePath))
       return string.Empty;
-    log.aol(source, filePath);
+    log.Log(source, filePath);
     string section = SystemUtils.ReadIniValue(StringTable2.fan(2026788232), StringTable2.fan(2026788324), filePath);
     if (section == string.Empty)
       section = this.Details.Text06;
@@ -957,7 +957,7 @@ internal sealed class CodeLookup
     int count = 0;
     if (!int.TryParse(countText, out count))
     {
-      log.aol(source, StringTable2.fan(2026815737) + countText);
+      log.Log(source, StringTable2.fan(2026815737) + countText);
       return string.Empty;
     }
     this.Entries = new List<CodeLookup.BitEntry>();
@@ -998,7 +998,7 @@ internal sealed class CodeLookup
     }
     for (int index = 0; index < this.Entries.Count; ++index)
     {
-      log.aol(source, string.Format(StringTable2.fan(2026815710), this.Entries[index].ByteIndex, this.Entries[index].BitOffset, this.Entries[index].Code, this.Entries[index].Value));
+      log.Log(source, string.Format(StringTable2.fan(2026815710), this.Entries[index].ByteIndex, this.Entries[index].BitOffset, this.Entries[index].Code, this.Entries[index].Value));
       summary += string.Format(StringTable2.fan(2026815531), this.Entries[index].Bit, this.Entries[index].Code);
     }
     for (int index = 0; index < codeList.Count; ++index)
