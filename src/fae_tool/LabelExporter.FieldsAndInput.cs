@@ -1169,35 +1169,35 @@ internal sealed partial class LabelExporter
         {
             try
             {
-                string Suruu = StringTable2.fan(2026824358);
-                string Meri = @"\SAVE_DATA_RECEIVER_BC2CZNE.exe";
-                String Albk = pd.Drive.Firmware.Replace(StringTable2.fan(2026730620), StringTable2.fan(2026824335));
+                string receiverFolder = StringTable2.fan(2026824358);
+                string receiverExe = @"\SAVE_DATA_RECEIVER_BC2CZNE.exe";
+                String dataFile = pd.Drive.Firmware.Replace(StringTable2.fan(2026730620), StringTable2.fan(2026824335));
 
                 // 実行ファイルがあれば
-                if (System.IO.File.Exists(Suruu + Meri) == true)
+                if (System.IO.File.Exists(receiverFolder + receiverExe) == true)
                 {
                     lw.Log(Cassette_no, StringTable2.fan(2026824434));
-                    string Jl_li = string.Format(StringTable2.fan(2026824424), Cassette_no.ToString(), (StringTable2.fan(2026824240) + Albk), pd.Identity.Field001);
+                    string arguments = string.Format(StringTable2.fan(2026824424), Cassette_no.ToString(), (StringTable2.fan(2026824240) + dataFile), pd.Identity.Field001);
 
                     if (lw.Text.Contains(StringTable2.fan(2026719176)))
                     {
-                        lw.Log(Cassette_no, StringTable2.fan(2026824250) + Jl_li);
+                        lw.Log(Cassette_no, StringTable2.fan(2026824250) + arguments);
                     }
 
-                    if (System.IO.File.Exists(Albk) == false)
+                    if (System.IO.File.Exists(dataFile) == false)
                     {
-                        lw.Log(Cassette_no, StringTable2.fan(2026824217) + Albk);
+                        lw.Log(Cassette_no, StringTable2.fan(2026824217) + dataFile);
                     }
 
                     prc = new Process();
 
                     // プロセス実行の設定
                     prc.StartInfo.UseShellExecute = true;
-                    prc.StartInfo.WorkingDirectory = Suruu;         // EXEの格納位置
+                    prc.StartInfo.WorkingDirectory = receiverFolder;         // EXEの格納位置
                     prc.StartInfo.Verb = StringTable2.fan(2026824315);
-                    prc.StartInfo.FileName = Suruu + Meri;
+                    prc.StartInfo.FileName = receiverFolder + receiverExe;
 
-                    prc.StartInfo.Arguments = Jl_li;    // Arguments
+                    prc.StartInfo.Arguments = arguments;    // Arguments
                     prc.Start();
 
                     prc.WaitForExit();
