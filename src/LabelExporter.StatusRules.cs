@@ -233,7 +233,7 @@ internal sealed partial class LabelExporter
 
         if (report.Product.HasSmartData)
         {
-            remaining = (ulong)report.Product.SmartData.PercentUsed >= 100 ? 0 : 100 - (ulong)report.Product.SmartData.PercentUsed;
+            remaining = report.Product.SmartData.PercentUsed >= 100 ? 0 : 100 - (ulong)report.Product.SmartData.PercentUsed;
 
             if (remaining < minRemaining)
             {
