@@ -336,7 +336,7 @@ internal sealed partial class LabelExporter
 		string summaryFile = string.Empty;
 		string logRootDir = string.Empty;
 		int archiveMode = -1;
-		int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026781764), StringTable2.fan(2026659877)), out archiveMode);
+		int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026781764), GetIniPath()), out archiveMode);
 		reportDir = string.Format(StringTable2.fan(2026781771), DateTime.Now.ToString(StringTable2.fan(2026782117)), SystemUtils.GetEthernetMacAddress());
 		logRootDir = string.Format(StringTable2.fan(2026782122), DateTime.Now.ToString(StringTable2.fan(2026782117)), SystemUtils.GetEthernetMacAddress());
 		logDirName = string.Format(StringTable2.fan(2026782122), DateTime.Now.ToString(StringTable2.fan(2026782117)), report.Identity.Field022);

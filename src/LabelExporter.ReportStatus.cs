@@ -585,7 +585,7 @@ internal sealed partial class LabelExporter {
         StringTable settings = default(StringTable);
         ResetSettings(ref settings);
         detail = string.Empty;
-        int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026781764), StringTable2.fan(2026659877)), out checkMode);
+        int.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026781764), GetIniPath()), out checkMode);
         RunSlot(deviceIndex, handle, mode, results, logger, serial);
         if (PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026688050)) || PrinterStates[(int)deviceIndex].Identity.Field006.Contains(StringTable2.fan(2026662791))) {
             if (!ChipCheckPasses(deviceIndex, handle, PrinterStates[(int)deviceIndex], ref settings, logger, checkMode)) {

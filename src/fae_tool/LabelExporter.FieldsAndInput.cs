@@ -185,11 +185,11 @@ internal sealed partial class LabelExporter
         uint sendPacketCount_uint = 1;              // デフォルト値をセット
 
         // データ数を取得
-        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825958), StringTable2.fan(2026659877)), out fourth_packSendCount_uint) == false)
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825958), GetIniPath()), out fourth_packSendCount_uint) == false)
         {
             fourth_packSendCount_uint = 6;
         }
-        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825948), StringTable2.fan(2026659877)), out sendPacketCount_uint) == false)
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825948), GetIniPath()), out sendPacketCount_uint) == false)
         {
             sendPacketCount_uint = 1;
         }
@@ -217,11 +217,11 @@ internal sealed partial class LabelExporter
         uint sendPacketCount_uint = 1;              // デフォルト値をセット
 
         // データ数を取得
-        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825958), StringTable2.fan(2026659877)), out fourth_packSendCount_uint) == false)
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825958), GetIniPath()), out fourth_packSendCount_uint) == false)
         {
             fourth_packSendCount_uint = 6;
         }
-        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825948), StringTable2.fan(2026659877)), out sendPacketCount_uint) == false)
+        if (uint.TryParse(SystemUtils.ReadIniValue(StringTable2.fan(2026656541), StringTable2.fan(2026825948), GetIniPath()), out sendPacketCount_uint) == false)
         {
             sendPacketCount_uint = 1;
         }
